@@ -1,0 +1,302 @@
+namespace ZENRERIX
+{
+    using System;
+    using System.Collections;
+    using System.Windows.Forms;
+
+    using Tekla.Structures.Model;
+    using Tekla.Structures.Geometry3d;
+
+    using Point = Tekla.Structures.Geometry3d.Point;
+    using Vector = Tekla.Structures.Geometry3d.Vector;
+
+    public partial class Form_j17 : Form
+    {
+        // Builds a quarter arc from the first two points of the list, oriented by the reference object.
+        private static bool 按两点创建圆弧(object h, object m)
+        {
+            // The list must hold at least two items, or indexing throws; an item that is not a
+            // Point becomes null here.
+            ArrayList points = (ArrayList)h;
+            Point first = points[0] as Point;
+            Point second = points[1] as Point;
+            // The picked distance becomes the arc radius. The second point is kept as picked, so
+            // the arc passes through it.
+            double radius = Distance.PointToPoint(first, second);
+            CoordinateSystem system = 三维图形.取坐标系(first, second, m);
+            if (system == null)
+            {
+                return false;
+            }
+
+            // The end points are placed in the local system and then converted. With radius 500
+            // they are (-500,0,0) and (0,500,0) locally, a quarter turn apart.
+            first = new Point(-radius, 0d, 0d);
+            first = 三维图形.转换坐标(first, system, null);
+            Point third = new Point(0d, radius, 0d);
+            third = 三维图形.转换坐标(third, system, null);
+
+            if (建模工具.创建圆弧(first, second, third) == null)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        private static bool 检查线或弧(object h)
+        {
+            // This check counts points, while the one below tests Line for null, so the two can
+            // differ on the same object.
+            ULine line = new ULine(h);
+            if (line.Points.Count == 0)
+            {
+                UArc arc = new UArc(h);
+                return arc.Arc != null;
+            }
+            return true;
+        }
+
+        private static bool 检查直线或圆弧(object h)
+        {
+            ULine line = new ULine(h);
+            if (line.Line == null)
+            {
+                UArc arc = new UArc(h);
+                return arc.Arc != null;
+            }
+            return true;
+        }
+
+        private static bool 尝试三点创建(object h, object m, object n)
+        {
+            return 建模工具.三点创建(h, m, n) != null;
+        }
+
+        // Builds a square frame of the given size at the foot point, perpendicular to the line.
+        private static bool 创建方框(ULine h, Point m, double n = 1000d)
+        {
+            Point foot;
+            Point side;
+            // A point off the line is the side point and is projected onto the line. A point on
+            // the line is the foot itself, and a side point must be found.
+            if (!三维图形.点在直线上(h.Line.Point1, h.Line.Point2, m))
+            {
+                side = m;
+                foot = 三维图形.取投影点(h.Line.Point1, h.Line.Point2, side);
+            }
+            else
+            {
+                foot = m;
+                // The reference points are tried in turn, from origin to X to Y, with each later
+                // one used only when the previous gives null.
+                side = 三维图形.取垂线上点(h.Line.Point1, h.Line.Point2, m, new Point(0d, 0d, 0d));
+                if (side == null)
+                {
+                    side = 三维图形.取垂线上点(h.Line.Point1, h.Line.Point2, m, new Point(1000d, 0d, 0d));
+                    if (side == null)
+                    {
+                        side = 三维图形.取垂线上点(h.Line.Point1, h.Line.Point2, m, new Point(0d, 1000d, 0d));
+                    }
+                }
+            }
+
+            // The cross product gives a direction perpendicular to both the line and the side
+            // direction, so the frame plane is square to the line.
+            Point normal = (Point)abn(foot, Vector.Cross(new Vector(side - foot), new Vector(h.Line.Point2 - h.Line.Point1)));
+            // The corner moves half the size away from the side, then half away from the normal.
+            // With n = 1000 that is 500 each way, which centres the frame on the foot.
+            Point corner = (Point)abn(foot, n / 2d / Distance.PointToPoint(foot, side) * new Vector(foot - side));
+            corner = (Point)abn(corner, n / 2d / Distance.PointToPoint(foot, normal) * new Vector(foot - normal));
+            // Each edge is then n long from the corner, along the side and normal directions.
+            Point toSide = (Point)abn(corner, n / Distance.PointToPoint(foot, side) * new Vector(side - foot));
+            Point toNormal = (Point)abn(corner, n / Distance.PointToPoint(foot, normal) * new Vector(normal - foot));
+
+            return 建模工具.三点创建(corner, toSide, toNormal) != null;
+        }
+
+        // Moves the end of the line that lies farther from the reference point onto the foot point.
+        private static bool 移至垂足(ULine h, Point m, Point n)
+        {
+            // When no foot point is returned, the line is left unchanged.
+            Point foot = 三维图形.取垂足(h.Line.Point1, h.Line.Point2, m);
+            if (foot == null)
+            {
+                return false;
+            }
+
+            // When both ends are the same distance from n, Point2 is the one moved.
+            if (!(Distance.PointToPoint(h.Line.Point1, n) <= Distance.PointToPoint(h.Line.Point2, n)))
+            {
+                h.Line.Point1 = foot;
+            }
+            else
+            {
+                h.Line.Point2 = foot;
+            }
+
+            // The model is committed only after abp succeeds.
+            if (!abp(h))
+            {
+                return false;
+            }
+            new Model().CommitChanges();
+            return true;
+        }
+
+        private static bool 按坐标平面处理(object h, ModelObject m, object n)
+        {
+            ArrayList points = new ArrayList();
+            CoordinateSystem system = m.GetCoordinateSystem();
+            points.Add(new Point(system.Origin));
+            // Points 1000 along the X and Y axes from the origin give three points in the object's
+            // plane.
+            points.Add(new Point((Point)abn(system.Origin, system.AxisX * 1000d)));
+            points.Add(new Point((Point)abn(system.Origin, system.AxisY * 1000d)));
+            return 建模工具.平面处理(h, points, n);
+        }
+
+        private void 事件01(object sender, EventArgs e)
+        {
+            RoPVkQuDt(true);
+        }
+
+        private void 事件02(object sender, EventArgs e)
+        {
+            RoPVkQuDt(false);
+        }
+
+        private void 事件03(object sender, EventArgs e)
+        {
+            q2fNcn6AM();
+        }
+
+        private void 事件04(object sender, EventArgs e)
+        {
+            aas();
+        }
+
+        private void 事件05(object sender, EventArgs e)
+        {
+            y9KgNBBm5();
+        }
+
+        private void 事件06(object sender, EventArgs e)
+        {
+            xLe8fnEYI();
+        }
+
+        private void 事件07(object sender, EventArgs e)
+        {
+            aar();
+        }
+
+        private void 事件08(object sender, EventArgs e)
+        {
+            wCh49bxpY();
+        }
+
+        private void 事件09(object sender, EventArgs e)
+        {
+            LGDp6t7t0();
+        }
+
+        private void 控件_MouseLeave(object sender, EventArgs e)
+        {
+            界面工具.清空(DQsReatRaX.Items);
+        }
+
+        private void 事件10(object sender, EventArgs e)
+        {
+            iW911bXMP();
+        }
+
+        private void 控件_MouseEnter(object sender, EventArgs e)
+        {
+            // Only Control senders update the hint. The status strip needs at least one item.
+            Control control = sender as Control;
+            if (control != null)
+            {
+                string text = pMCMCIhUj(control.Text);
+                // The hint is fitted to the strip width before it is shown.
+                text = 界面工具.适应宽度(DQsReatRaX, text, DQsReatRaX.Size.Width);
+                DQsReatRaX.Items[0].Text = text;
+            }
+        }
+
+        private void 事件11(object sender, EventArgs e)
+        {
+            PUWudNgZs();
+        }
+
+        private void 事件12(object sender, EventArgs e)
+        {
+            uf2RP5Hry();
+        }
+
+        private void 事件13(object sender, EventArgs e)
+        {
+            lMZFeCUfc();
+        }
+
+        private void 事件14(object sender, EventArgs e)
+        {
+            WrWa8YJgl();
+        }
+
+        private void 事件15(object sender, EventArgs e)
+        {
+            tQxHOZJrb();
+        }
+
+        private void 事件16(object sender, EventArgs e)
+        {
+            pNMqmynCT();
+        }
+
+        private void 事件17(object sender, EventArgs e)
+        {
+            J6p7XSrJ5();
+        }
+
+        private void 事件18(object sender, EventArgs e)
+        {
+            pfUvYRnK2();
+        }
+
+        private void 事件19(object sender, EventArgs e)
+        {
+            aat();
+        }
+
+        private void 事件20(object sender, EventArgs e)
+        {
+            bOqnGuc5l();
+        }
+
+        private void 事件21(object sender, EventArgs e)
+        {
+            cYPkToMoc();
+        }
+
+        private void 事件22(object sender, EventArgs e)
+        {
+            TxkWbNObV();
+        }
+
+        private void 事件23(object sender, EventArgs e)
+        {
+            sQLbyx36g();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && ZYCR8BuQGC != null)
+            {
+                // The field is disposed before the base form so that it is released along with the
+                // dialog.
+                ZYCR8BuQGC.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

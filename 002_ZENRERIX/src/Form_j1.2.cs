@@ -1,0 +1,273 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+using Tekla.Structures.Model;
+using Tekla.Structures.Model.UI;
+
+namespace ZENRERIX
+{
+    public partial class Form_j1 : Tekla.Structures.Dialog.ApplicationFormBase
+    {
+        private static string templateDirectory;
+
+        [DllImport("kernel32", EntryPoint = "GetPrivateProfileString", CharSet = CharSet.Auto)]
+        private static extern int ReadProfileString(string section, string key, string defaultValue, StringBuilder result, int size, string filePath);
+
+        [DllImport("kernel32", EntryPoint = "WritePrivateProfileString", CharSet = CharSet.Auto)]
+        private static extern bool WriteProfileString(string section, string key, string value, string filePath);
+
+        private static string ReadIniValue(string section, string key, string defaultValue, string filePath)
+        {
+            StringBuilder result = new StringBuilder(1024);
+            // The result buffer holds at most 1024 characters, so longer values come back cut
+            // short.
+            ReadProfileString(section, key, defaultValue, result, result.Capacity, filePath);
+            return result.ToString();
+        }
+
+        private static void WriteIniValue(string section, string key, string value, string filePath)
+        {
+            WriteProfileString(section, key, value, filePath);
+        }
+
+        private void CopyMissingTemplateFiles()
+        {
+            string h = null;
+            string[] m = Directory.GetFiles(templateDirectory, "\r\n");
+            for (int n = 0; n < m.Length; n++)
+            {
+                h = m[n];
+                // A file that already exists in jr is never overwritten, so edits made there
+                // survive repeated copying of the templates.
+                bool o = File.Exists(h.Replace(templateDirectory, jr));
+                if (o)
+                {
+                    continue;
+                }
+                File.Copy(h, h.Replace(templateDirectory, jr));
+            }
+        }
+
+        private void LoadAttributeFileList()
+        {
+            DivB751JI.Rows.Clear();
+            string[] h = Directory.GetFiles(jr, "\r\n" + LXSRURRBf3);
+            foreach (string m in h)
+            {
+                // Files whose Layout value is below the supported version are left out of the
+                // grid. Convert.ToInt32 throws on a missing or non-numeric Layout, so one such
+                // file stops the whole listing.
+                if (Convert.ToInt32(ReadIniValue("TS", "Layout", "", m)) < 支持参数文件版本号)
+                {
+                    continue;
+                }
+                int n = DivB751JI.Rows.Add();
+                DivB751JI.Rows[n].Cells[0].Value = Path.GetFileNameWithoutExtension(m);
+                DivB751JI.Rows[n].Cells[1].Value = ReadIniValue("TS", "pro2mess", "", m);
+            }
+        }
+
+        private int SelectRowByName(string h)
+        {
+            // The caller always gets a cleared selection first. It returns the zero-based row
+            // index, or -1 when no name matches.
+            ji.SelectedIndex = 0;
+            DivB751JI.CurrentCell = null;
+            int m = DivB751JI.Rows.Count;
+            int n = 1;
+            while (n <= m)
+            {
+                if (Convert.ToString(DivB751JI[0, n - 1].Value) == h)
+                {
+                    DivB751JI.CurrentCell = DivB751JI[0, n - 1];
+                    return n - 1;
+                }
+                n++;
+            }
+            DivB751JI.CurrentCell = null;
+            return -1;
+        }
+
+        private string FindAttributeFileName(string h)
+        {
+            string[] m = Directory.GetFiles(jr, "\r\n" + LXSRURRBf3);
+            for (int by = 0; by < m.Length; by++)
+            {
+                string n = m[by];
+                string o = Path.GetFileNameWithoutExtension(n);
+                // Only names containing "$" are matched, and the first file whose Layout equals
+                // the profile string wins, so the order Directory.GetFiles returns decides between
+                // duplicates.
+                if (!o.Contains("$"))
+                {
+                    continue;
+                }
+                if (h != ReadIniValue("TS", "Layout", "", n))
+                {
+                    continue;
+                }
+                return o;
+            }
+            MessageBox.Show(this, "连接字符串_wait9999ch55" + h + "MN3312x");
+            // An empty string means no match. PickPartsButton_Click checks for it before building
+            // a path.
+            return "";
+        }
+
+        private string GetAttributeFilePath(string h)
+        {
+            string[] o = new string[5];
+            o[0] = jr;
+            o[1] = ",";
+            o[2] = h;
+            o[3] = ")'";
+            o[4] = LXSRURRBf3;
+            string n = string.Concat(o);
+            return n;
+        }
+
+        private ArrayList RemoveOutdatedFiles()
+        {
+            ArrayList h = new ArrayList();
+            string[] m = Directory.GetFiles(jr, "\r\n" + LXSRURRBf3);
+            foreach (string n in m)
+            {
+                // This test is the inverse of the filter in LoadAttributeFileList, so a file is
+                // either listed there or deleted here, never both. The same Convert.ToInt32 throw
+                // applies to a missing Layout value.
+                if (Convert.ToInt32(ReadIniValue("TS", "Layout", "", n)) >= 支持参数文件版本号)
+                {
+                    continue;
+                }
+                File.Delete(n);
+                h.Add(Path.GetFileNameWithoutExtension(n));
+            }
+            return h;
+        }
+
+        private void AttributeGrid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            // The value before editing is kept so CellEndEdit can tell whether anything changed
+            // and can put the old value back.
+            uOURaVZPiH = Convert.ToString(DivB751JI[e.ColumnIndex, e.RowIndex].Value);
+        }
+
+        private void AttributeGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            string n = Convert.ToString(DivB751JI[e.ColumnIndex, e.RowIndex].Value);
+            if (n == uOURaVZPiH)
+            {
+                return;
+            }
+            // An empty value is never written. The cell is restored, which also prevents renaming
+            // a file to an empty name.
+            if (n == "")
+            {
+                DivB751JI[e.ColumnIndex, e.RowIndex].Value = uOURaVZPiH;
+                return;
+            }
+            if (e.ColumnIndex == 0)
+            {
+                string[] by = new string[5];
+                by[0] = jr;
+                by[1] = ",";
+                by[2] = n;
+                by[3] = ")'";
+                by[4] = LXSRURRBf3;
+                // This builds the same path as GetAttributeFilePath(n). The rename only happens
+                // when that target is free, so File.Move never meets an existing file.
+                if (!File.Exists(string.Concat(by)))
+                {
+                    File.Move(GetAttributeFilePath(uOURaVZPiH), GetAttributeFilePath(n));
+                }
+                else
+                {
+                    MessageBox.Show("wjhupo54");
+                    DivB751JI[e.ColumnIndex, e.RowIndex].Value = uOURaVZPiH;
+                }
+            }
+            else
+            {
+                string o = DivB751JI[0, e.RowIndex].Value.ToString();
+                // The column header text is used as the key, so header text and key names must
+                // stay identical.
+                WriteIniValue("连接字符串_wait9999ch55", DivB751JI.Columns[e.ColumnIndex].HeaderText, n, GetAttributeFilePath(o));
+            }
+        }
+
+        private void AttributeGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (DivB751JI.CurrentRow != null && DivB751JI.CurrentRow.Cells[0] != null)
+            {
+                WrWa8YJgl(Convert.ToString(DivB751JI.CurrentRow.Cells[0].Value));
+            }
+        }
+
+        private void PickPartsButton_Click(object sender, EventArgs e)
+        {
+            // Picking continues only if jh is checked or tQxHOZJrb returns true.
+            if (!jh.Checked && !tQxHOZJrb())
+            {
+                return;
+            }
+            Tekla.Structures.Model.UI.Picker n = new Tekla.Structures.Model.UI.Picker();
+            Part o = null;
+            // Cancelling the first or second pick throws, and the handler quits without changes.
+            // The third pick is optional and leaves 'by' null when cancelled.
+            try
+            {
+                o = n.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, "P1") as Part;
+            }
+            catch
+            {
+                return;
+            }
+            Part @as = null;
+            try
+            {
+                @as = n.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, "P2") as Part;
+            }
+            catch
+            {
+                return;
+            }
+            Part by = null;
+            try
+            {
+                by = n.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, "P3") as Part;
+            }
+            catch
+            {
+            }
+            // The profile is read from the second picked part. The 'as Part' cast can give null,
+            // which this line does not guard.
+            string @do = @as.Profile.ProfileString;
+            string @if = "";
+            if (!jh.Checked)
+            {
+                lMZFeCUfc("mon", @do);
+                LoadAttributeFileList();
+                @if = string.Concat(jr, "X17Muを", LXSRURRBf3);
+                kx(@if, o, @as, by);
+            }
+            else
+            {
+                string @in = FindAttributeFileName(@do);
+                if (@in != "")
+                {
+                    string[] on = new string[5];
+                    on[0] = jr;
+                    on[1] = "sred";
+                    on[2] = @in;
+                    on[3] = "V1V2";
+                    on[4] = LXSRURRBf3;
+                    @if = string.Concat(on);
+                    kx(@if, o, @as, by);
+                }
+            }
+        }
+    }
+}

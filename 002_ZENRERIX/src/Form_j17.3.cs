@@ -1,0 +1,188 @@
+namespace ZENRERIX
+{
+	public partial class Form_j17 : global::System.Windows.Forms.Form
+	{
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private bool q2fNcn6AM()
+		{
+			if (HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.uf2RP5Hry(1308))
+			{
+				return false;
+			}
+			global::System.Collections.ArrayList firstPoints = TS模型.选择点(1, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54046));
+			// The first pick must give at least two points, and the second must give at least one.
+			// Only the first point of the second pick is used.
+			if (nw8FpY6hL5DngnclxHd(firstPoints) < 2)
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54066));
+				return false;
+			}
+			global::System.Collections.ArrayList secondPoints = TS模型.选择点(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54080));
+			if (nw8FpY6hL5DngnclxHd(secondPoints) == 0)
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54100));
+				return false;
+			}
+			if (S0GIw46uZA04LEO6yjT(firstPoints, wygYhj6IWmaf7K8AOVq(secondPoints, 0) as global::Tekla.Structures.Geometry3d.Point))
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54120));
+				return true;
+			}
+			uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54134));
+			return false;
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private bool iW911bXMP()
+		{
+			if (HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.uf2RP5Hry(1312))
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54346));
+				return false;
+			}
+			double distance = I8vYC26MWx72yTAM41C(PmoR8V6JxmV4O9D5HfO(aan));
+			// Zero and negative distances are rejected before any picking starts, so the user is
+			// not asked for objects that cannot be used.
+			if (distance <= 0.0)
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54148));
+				return false;
+			}
+			global::Tekla.Structures.Model.ModelObject firstObject = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54166));
+			if (firstObject == null)
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54192));
+				return false;
+			}
+			if (!(firstObject is global::Tekla.Structures.Model.ControlCircle) && !(firstObject is global::Tekla.Structures.Model.ControlLine))
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54218));
+				return false;
+			}
+			global::Tekla.Structures.Model.ModelObject secondObject = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54248));
+			if (secondObject == null)
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54274));
+				return false;
+			}
+			if (!(secondObject is global::Tekla.Structures.Model.ControlCircle) && !(secondObject is global::Tekla.Structures.Model.ControlLine))
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54300));
+				return false;
+			}
+			global::System.Collections.ArrayList points = TS模型.选择点(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54330));
+			if (nw8FpY6hL5DngnclxHd(points) == 0)
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54346));
+				return false;
+			}
+			global::Tekla.Structures.Geometry3d.Point pickedPoint = wygYhj6IWmaf7K8AOVq(points, 0) as global::Tekla.Structures.Geometry3d.Point;
+			bool succeeded = false;
+			if (firstObject is global::Tekla.Structures.Model.ControlLine && secondObject is global::Tekla.Structures.Model.ControlLine)
+			{
+				succeeded = abj(firstObject as global::Tekla.Structures.Model.ControlLine, secondObject as global::Tekla.Structures.Model.ControlLine, pickedPoint, distance);
+			}
+			else if (firstObject is global::Tekla.Structures.Model.ControlCircle && secondObject is global::Tekla.Structures.Model.ControlCircle)
+			{
+				succeeded = QTtDNV6dHfdDiJ30Wpp(firstObject as global::Tekla.Structures.Model.ControlCircle, secondObject as global::Tekla.Structures.Model.ControlCircle, pickedPoint, distance);
+			}
+			else if (firstObject is global::Tekla.Structures.Model.ControlLine && secondObject is global::Tekla.Structures.Model.ControlCircle)
+			{
+				succeeded = UVpaC16boaQKhdpFw99(secondObject as global::Tekla.Structures.Model.ControlCircle, firstObject as global::Tekla.Structures.Model.ControlLine, pickedPoint, distance);
+			}
+			else if (firstObject is global::Tekla.Structures.Model.ControlCircle && secondObject is global::Tekla.Structures.Model.ControlLine)
+			{
+				succeeded = UVpaC16boaQKhdpFw99(firstObject as global::Tekla.Structures.Model.ControlCircle, secondObject as global::Tekla.Structures.Model.ControlLine, pickedPoint, distance);
+			}
+			// Only the four line and circle pairings are possible at this point, because both
+			// picks were rejected above unless they were a control line or a control circle.
+			if (!succeeded)
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54378));
+				return false;
+			}
+			uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54362));
+			return true;
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private bool PUWudNgZs()
+		{
+			if (HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.uf2RP5Hry(1316))
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54624));
+				return false;
+			}
+			global::Tekla.Structures.Model.ModelObject firstObject = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54462));
+			if (firstObject == null)
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54484));
+				return false;
+			}
+			if (!(firstObject is global::Tekla.Structures.Model.ControlLine))
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54506));
+				return false;
+			}
+			global::Tekla.Structures.Model.ModelObject secondObject = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54532));
+			if (secondObject == null)
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54554));
+				return false;
+			}
+			if (!(secondObject is global::Tekla.Structures.Model.ControlLine))
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54576));
+				return false;
+			}
+			global::Tekla.Structures.Model.ModelObject thirdObject = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54602));
+			if (thirdObject == null)
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54624));
+				return false;
+			}
+			if (!(thirdObject is global::Tekla.Structures.Model.ControlLine))
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54646));
+				return false;
+			}
+			global::System.Collections.ArrayList points = TS模型.选择点(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54672));
+			if (nw8FpY6hL5DngnclxHd(points) == 0)
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54688));
+				return false;
+			}
+			global::Tekla.Structures.Geometry3d.Point pickedPoint = wygYhj6IWmaf7K8AOVq(points, 0) as global::Tekla.Structures.Geometry3d.Point;
+			if (!e52DIN63XIJcsYaFGOm(firstObject as global::Tekla.Structures.Model.ControlLine, secondObject as global::Tekla.Structures.Model.ControlLine, thirdObject as global::Tekla.Structures.Model.ControlLine, pickedPoint))
+			{
+				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54718));
+				return false;
+			}
+			uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54704));
+			return true;
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private bool cYPkToMoc()
+		{
+			if (!HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.uf2RP5Hry(1320))
+			{
+				global::System.Collections.ArrayList points = TS模型.选择点(2, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54802));
+				// Fewer than three points stops the method before any of them is read, so the
+				// indexes 0 to 2 below stay in range.
+				if (nw8FpY6hL5DngnclxHd(points) < 3)
+				{
+					uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54818));
+					return false;
+				}
+				if (!sm2G8Y62ku6WapUDg6W(wygYhj6IWmaf7K8AOVq(points, 0) as global::Tekla.Structures.Geometry3d.Point, wygYhj6IWmaf7K8AOVq(points, 1) as global::Tekla.Structures.Geometry3d.Point, wygYhj6IWmaf7K8AOVq(points, 2) as global::Tekla.Structures.Geometry3d.Point))
+				{
+					uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54854));
+					return false;
+				}
+			}
+			uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54834));
+			return true;
+		}
+	}
+}

@@ -1,0 +1,241 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+
+using System.Windows;
+using System.Drawing.Drawing2D;
+
+using System.Runtime.CompilerServices;
+
+using Tekla.Structures.Model;
+using Tekla.Structures;
+using Tekla.Structures.Geometry3d;
+using Tekla.Structures.Model.UI;
+
+
+namespace ZENRERIX
+{
+    public partial class Form_j17 : Form
+    {
+        /// <summary>
+        /// Returns true only when a value above 100 is given, a ControlLine and a point are picked,
+        /// and the operation on them succeeds; every other path reports a message and returns
+        /// false.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool ApplyValueToControlLine()
+        {
+            double value = I8vYC26MWx72yTAM41C(PmoR8V6JxmV4O9D5HfO(OcPRDwNJjo));
+            // Values of 100 or less are rejected before any picking starts, so the user is never
+            // asked to pick anything for an out-of-range value.
+            if (value <= 100.0)
+            {
+                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54910));
+                return false;
+            }
+
+            ModelObject selected;
+            // Picking repeats until a ControlLine is chosen; any other object type shows a message
+            // and asks again, while a cancelled pick (null) ends the whole operation with false.
+            while (true)
+            {
+                selected = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54954));
+                if (selected == null)
+                {
+                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54972));
+                    return false;
+                }
+                if (selected is ControlLine)
+                {
+                    break;
+                }
+                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54990));
+            }
+
+            ArrayList points = TS模型.选择点(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55026));
+            if (nw8FpY6hL5DngnclxHd(points) == 0)
+            {
+                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55060));
+                return false;
+            }
+
+            // Only the first picked point is passed on; any further points the pick returns are
+            // ignored.
+            if (!E6n0bWWI6(selected as ControlLine, wygYhj6IWmaf7K8AOVq(points, 0) as Tekla.Structures.Geometry3d.Point, value))
+            {
+                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55114));
+                return false;
+            }
+
+            uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55094));
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReportSelectedObjectCheck()
+        {
+            ArrayList objects = (ArrayList)ybE9rP6e7QDYhsoNXPv();
+            int passed = 0;
+            // The index runs from 1 to the count and is shifted by one on access, so every element
+            // from 0 to count-1 is checked once; an empty list gives 0 passed and 0 failed.
+            for (int index = 1; index <= nw8FpY6hL5DngnclxHd(objects); index++)
+            {
+                if (BHrVNh6lQmR0Wb6H2K5(wygYhj6IWmaf7K8AOVq(objects, index - 1)))
+                {
+                    passed++;
+                }
+            }
+
+            string[] parts = new string[5];
+            parts[0] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55136);
+            parts[1] = passed.ToString();
+            parts[2] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55148);
+            // The failed count is the total minus the passed count, so the two numbers always add
+            // up to the number of objects. For example, 7 objects with 5 passing gives 5 and 2.
+            parts[3] = (nw8FpY6hL5DngnclxHd(objects) - passed).ToString();
+            parts[4] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55160);
+            uR3ZOg6N7BQkb3gWxRY(TVYApK6yN86y10UyY4P(parts));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReportControlObjectCheck()
+        {
+            // Only objects of these two types can be picked in the multi-object selection below.
+            System.Type[] types = new System.Type[2];
+            types[0] = yO8pkr6moMKvd9bZ52o(waoWjg6Aaj9k9UMyQi0(16777508));
+            types[1] = yO8pkr6moMKvd9bZ52o(waoWjg6Aaj9k9UMyQi0(16777510));
+
+            ArrayList objects = TS模型.选择多个对象(types, false, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55180));
+            // An empty selection ends the method before counting, so no report is shown with zero
+            // totals.
+            if (nw8FpY6hL5DngnclxHd(objects) == 0)
+            {
+                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55206));
+                return;
+            }
+
+            int passed = 0;
+            for (int index = 1; index <= nw8FpY6hL5DngnclxHd(objects); index++)
+            {
+                if (WMSBg66K61nO2gkSpWY(wygYhj6IWmaf7K8AOVq(objects, index - 1)))
+                {
+                    passed++;
+                }
+            }
+
+            string[] parts = new string[5];
+            parts[0] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55232);
+            parts[1] = passed.ToString();
+            parts[2] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55244);
+            parts[3] = (nw8FpY6hL5DngnclxHd(objects) - passed).ToString();
+            parts[4] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55256);
+            uR3ZOg6N7BQkb3gWxRY(TVYApK6yN86y10UyY4P(parts));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ProcessPointsWithControlLine()
+        {
+            // The base points are picked once up front and reused for every control line chosen in
+            // the loop below.
+            ArrayList basePoints = TS模型.选择点(4, null);
+            if (nw8FpY6hL5DngnclxHd(basePoints) == 0)
+            {
+                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55276));
+                return;
+            }
+
+            // Loops until the user cancels a pick. Each pass applies the same base points to a
+            // newly chosen ControlLine and point; a wrong object type only restarts the pass.
+            while (true)
+            {
+                ModelObject selected = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55292));
+                if (selected == null)
+                {
+                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55314));
+                    return;
+                }
+                if (!(selected is ControlLine))
+                {
+                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55336));
+                    continue;
+                }
+
+                ArrayList points = TS模型.选择点(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55372));
+                if (nw8FpY6hL5DngnclxHd(points) == 0)
+                {
+                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55396));
+                    return;
+                }
+
+                rIh2La661temvvnL4u0(selected as ControlLine, basePoints, wygYhj6IWmaf7K8AOVq(points, 0) as Tekla.Structures.Geometry3d.Point);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ProcessControlPlaneAndLine()
+        {
+            // The plane is fixed after the first loop, so every line processed in the second loop
+            // is paired with that same ControlPlane.
+            ModelObject plane;
+            while (true)
+            {
+                plane = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55422));
+                if (plane == null)
+                {
+                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55444));
+                    return;
+                }
+                if (plane is ControlPlane)
+                {
+                    break;
+                }
+                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55466));
+            }
+
+            // Only a cancelled line pick or an empty point pick leaves this loop; non-ControlLine
+            // picks ask again.
+            while (true)
+            {
+                ModelObject line = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55506));
+                if (line == null)
+                {
+                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55528));
+                    return;
+                }
+                if (!(line is ControlLine))
+                {
+                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55550));
+                    continue;
+                }
+
+                ArrayList points = TS模型.选择点(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55586));
+                if (nw8FpY6hL5DngnclxHd(points) == 0)
+                {
+                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55610));
+                    return;
+                }
+
+                abk(line as ControlLine, plane as ControlPlane, wygYhj6IWmaf7K8AOVq(points, 0) as Tekla.Structures.Geometry3d.Point);
+            }
+        }
+
+        /// <summary>
+        /// Tries the two patterns in order and returns the result of the first that matches; the
+        /// first pattern wins if both match, and an empty string means neither matched.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string ExtractMatchedValue(string text)
+        {
+            if (ynj7X26qJT5UXaRr0L5(text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55636)))
+            {
+                return (string)alw4Hm6ftQKMZ40PnUR(text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55668));
+            }
+            if (ynj7X26qJT5UXaRr0L5(text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55696)))
+            {
+                return (string)alw4Hm6ftQKMZ40PnUR(text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55728));
+            }
+            return "";
+        }
+    }
+}

@@ -1,0 +1,208 @@
+using Tekla.Structures;
+using Tekla.Structures.Catalogs;
+using Tekla.Structures.Filtering;
+using Tekla.Structures.Filtering.Categories;
+using Tekla.Structures.Geometry3d;
+using Tekla.Structures.Model;
+using Tekla.Structures.Model.UI;
+using Tekla.Structures.Dialog.UIControls;
+using Tekla.Structures.Dialog;
+using Tekla.Structures.Drawing;
+
+using TSM = Tekla.Structures.Model;
+using TSMUI = Tekla.Structures.Model.UI;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace ZENRERIX
+{
+    public partial class Form_j5 : System.Windows.Forms.Form
+    {
+        [MethodImplAttribute(MethodImplOptions.NoInlining)]
+        public static Tekla.Structures.Drawing.PointList 取极点(Tekla.Structures.Drawing.PointList 点集, out int[] 位置)
+        {
+            Tekla.Structures.Geometry3d.Point 左端上点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 左端下点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 右端上点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 右端下点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 顶端左点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 顶端右点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 底端左点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 底端右点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            // Indices are 1-based, counting from 1 for the first point. If the first point stays
+            // the extreme, its index stays 1, which matches that point.
+            int 左端上序号 = 1, 左端下序号 = 1, 右端上序号 = 1, 右端下序号 = 1;
+            int 顶端左序号 = 1, 顶端右序号 = 1, 底端左序号 = 1, 底端右序号 = 1;
+            int 序号 = 0;
+            foreach (Tekla.Structures.Geometry3d.Point 点 in 点集)
+            {
+                // The counter is incremented before any comparison, so 位置 holds 1-based positions.
+                // For example, the third point gets the value 3.
+                序号++;
+                // Only a strictly smaller X, or an equal X with a strictly larger Y, replaces the
+                // point. On a full tie the earliest point is kept.
+                if (y9aZ18Nuie75L0fWl2m(点.X - 左端上点.X) < 0.0 || (y9aZ18Nuie75L0fWl2m(点.X - 左端上点.X) == 0.0 && y9aZ18Nuie75L0fWl2m(点.Y - 左端上点.Y) > 0.0))
+                {
+                    // The reference is taken from the list, not copied. The returned list wraps
+                    // each point in a new Point, so callers never get these same objects back.
+                    左端上点 = 点;
+                    左端上序号 = 序号;
+                }
+                if (y9aZ18Nuie75L0fWl2m(点.X - 左端下点.X) < 0.0 || (y9aZ18Nuie75L0fWl2m(点.X - 左端下点.X) == 0.0 && y9aZ18Nuie75L0fWl2m(点.Y - 左端下点.Y) < 0.0))
+                {
+                    左端下点 = 点;
+                    左端下序号 = 序号;
+                }
+                if (y9aZ18Nuie75L0fWl2m(点.X - 右端上点.X) > 0.0 || (y9aZ18Nuie75L0fWl2m(点.X - 右端上点.X) == 0.0 && y9aZ18Nuie75L0fWl2m(点.Y - 右端上点.Y) > 0.0))
+                {
+                    右端上点 = 点;
+                    右端上序号 = 序号;
+                }
+                if (y9aZ18Nuie75L0fWl2m(点.X - 右端下点.X) > 0.0 || (y9aZ18Nuie75L0fWl2m(点.X - 右端下点.X) == 0.0 && y9aZ18Nuie75L0fWl2m(点.Y - 右端下点.Y) < 0.0))
+                {
+                    右端下点 = 点;
+                    右端下序号 = 序号;
+                }
+                if (y9aZ18Nuie75L0fWl2m(点.Y - 顶端左点.Y) > 0.0 || (y9aZ18Nuie75L0fWl2m(点.Y - 顶端左点.Y) == 0.0 && y9aZ18Nuie75L0fWl2m(点.X - 顶端左点.X) < 0.0))
+                {
+                    顶端左点 = 点;
+                    顶端左序号 = 序号;
+                }
+                if (y9aZ18Nuie75L0fWl2m(点.Y - 顶端右点.Y) > 0.0 || (y9aZ18Nuie75L0fWl2m(点.Y - 顶端右点.Y) == 0.0 && y9aZ18Nuie75L0fWl2m(点.X - 顶端右点.X) > 0.0))
+                {
+                    顶端右点 = 点;
+                    顶端右序号 = 序号;
+                }
+                if (y9aZ18Nuie75L0fWl2m(点.Y - 底端左点.Y) < 0.0 || (y9aZ18Nuie75L0fWl2m(点.Y - 底端左点.Y) == 0.0 && y9aZ18Nuie75L0fWl2m(点.X - 底端左点.X) < 0.0))
+                {
+                    底端左点 = 点;
+                    底端左序号 = 序号;
+                }
+                if (y9aZ18Nuie75L0fWl2m(点.Y - 底端右点.Y) < 0.0 || (y9aZ18Nuie75L0fWl2m(点.Y - 底端右点.Y) == 0.0 && y9aZ18Nuie75L0fWl2m(点.X - 底端右点.X) > 0.0))
+                {
+                    底端右点 = 点;
+                    底端右序号 = 序号;
+                }
+            }
+            // The order of the points added here must match the order of the indices in 位置.
+            // Callers pair the two arrays by position.
+            Tekla.Structures.Drawing.PointList pointList = new Tekla.Structures.Drawing.PointList();
+            pointList.Add(new Tekla.Structures.Geometry3d.Point(左端上点));
+            pointList.Add(new Tekla.Structures.Geometry3d.Point(左端下点));
+            pointList.Add(new Tekla.Structures.Geometry3d.Point(右端上点));
+            pointList.Add(new Tekla.Structures.Geometry3d.Point(右端下点));
+            pointList.Add(new Tekla.Structures.Geometry3d.Point(顶端左点));
+            pointList.Add(new Tekla.Structures.Geometry3d.Point(顶端右点));
+            pointList.Add(new Tekla.Structures.Geometry3d.Point(底端左点));
+            pointList.Add(new Tekla.Structures.Geometry3d.Point(底端右点));
+            位置 = new int[]
+            {
+                左端上序号,
+                左端下序号,
+                右端上序号,
+                右端下序号,
+                顶端左序号,
+                顶端右序号,
+                底端左序号,
+                底端右序号
+            };
+            return pointList;
+        }
+
+        [MethodImplAttribute(MethodImplOptions.NoInlining)]
+        private void LGDp6t7t0(object sender, EventArgs e)
+        {
+            List<Identifier> 板集 = new List<Identifier>();
+            Boolean 有选模型 = false;
+            // Nothing is processed or reported unless this check succeeds. On failure the handler
+            // exits with no message.
+            有选模型 = lMZFeCUfc();
+            int count1 = 0;
+            if (有选模型)
+            {
+                // One width value is read once and applied to every selected plate.
+                string 宽度 = "";
+                宽度 = WrWa8YJgl("宽度");
+                板集 = 取选中的板零件();
+                foreach (var 原板字符串 in 板集)
+                {
+                    // count1 is raised before the message is built, so the first status reads 1
+                    // rather than 0, out of the total count of 板集.
+                    count1 += 1;
+                    string[] 输出语句 = new string[5];
+                    输出语句[0] = "完成板零件";
+                    输出语句[1] = count1.ToString();
+                    输出语句[2] = "块,选用";
+                    输出语句[3] = mj((板集)).ToString();
+                    输出语句[4] = "个零件";
+                    // The status is shown before the plate is processed. The text therefore names
+                    // the plate currently being worked on, not one already finished.
+                    pYWfR8N3Y2xjJHVvusX(String.Concat(输出语句));
+                    mPdWlUN2ewAfofxZpmp(原板字符串, 宽度);
+                }
+                pYWfR8N3Y2xjJHVvusX(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23888));
+                ma();
+                RoPVkQuDt();
+            }
+        }
+
+        [MethodImplAttribute(MethodImplOptions.NoInlining)]
+        private void wCh49bxpY(object sender, EventArgs e)
+        {
+            // An empty entry is not passed on. Instead the user sees a message and the control is
+            // handed back to the method below.
+            if ((eaqOgYOOC.Text) != "")
+            {
+                WrWa8YJgl(eaqOgYOOC.Text);
+                pfUvYRnK2();
+            }
+            else
+            {
+                SgnAS7hxkecxyOhJ5qQ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23902));
+                W44SrphJ5ytMqKHcl7S(eaqOgYOOC);
+            }
+        }
+
+        [MethodImplAttribute(MethodImplOptions.NoInlining)]
+        private void y9KgNBBm5(object sender, EventArgs e)
+        {
+            tQxHOZJrb(HqqZlcDMN.Text);
+        }
+
+        [MethodImplAttribute(MethodImplOptions.NoInlining)]
+        private void xLe8fnEYI(object sender, EventArgs e)
+        {
+            // The text in HqqZlcDMN is placed between TxkWbNObV followed by a double quote and the
+            // fixed suffix, then followed by PUWudNgZs. The resulting string is the command to
+            // run.
+            string[] array = new string[5];
+            array[0] = TxkWbNObV;
+            array[1] = "\"";
+            array[2] = HqqZlcDMN.Text;
+            array[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23928);
+            array[4] = PUWudNgZs;
+            mk(String.Concat(array));
+            pfUvYRnK2();
+        }
+
+        [MethodImplAttribute(MethodImplOptions.NoInlining)]
+        private void mb(object sender, EventArgs e)
+        {
+            INI文件 配置文件 = new INI文件((string)e9jQ74Nlm9CruiYJgIJ());
+            System.Windows.Forms.Control control = sender as System.Windows.Forms.Control;
+            // The handler only acts on controls. Any other sender is ignored with no hint shown.
+            if (control == null)
+            {
+                return;
+            }
+            string 提示 = (string)lRTrnRhrDBW6tiTHsRD(i4Nh9XNyD74CxJHLVqN(control), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23934), ml(配置文件, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23940), i4Nh9XNyD74CxJHLVqN(control)));
+            // The hint is fitted to the width of DivB751JI before it is written into item 0 of
+            // that bar.
+            提示 = (string)vJMLS3NKb5j3cLgTU8X(DivB751JI, 提示, bl4KQUNm2iuuBYYJa7X(DivB751JI).Width);
+            eSAbTINqsjerg1AKFpo(Zl5X5oNj1qPtSI6gsII(fgcNOUN63sRaoxIxlTx(DivB751JI), 0), 提示);
+        }
+    }
+}

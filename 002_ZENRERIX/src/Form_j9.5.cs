@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace ZENRERIX
+{
+	public partial class Form_j9 : Form
+	{
+		static Form_j9()
+		{
+			支持参数文件版本号 = 20210823;
+			// Folder name must be set first; its trailing backslash joins later paths.
+			iW911bXMP = @"CJ锦图工具\";
+			PUWudNgZs = iW911bXMP + @"CJ锦图工具.ini";
+			cYPkToMoc = YqFLUsp5FE5gsshpwEt() + @"\attributes\" + iW911bXMP;
+		}
+	}
+}
