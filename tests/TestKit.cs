@@ -35,6 +35,32 @@ namespace ZENRERIX.Tests
             throw new MissingMethodException(target.ToString(), name);
         }
 
+        /// <summary>
+        /// Runs an action while answering every modal dialog it opens (message boxes and other modal forms)
+        /// with <paramref name="answer"/>; returns the texts of the message boxes (a modal form's title otherwise), in order.
+        /// </summary>
+        public static System.Collections.Generic.List<string> Dialogs(Action action, System.Windows.Forms.DialogResult answer = System.Windows.Forms.DialogResult.OK)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 30 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                {
+                    if (!f.Modal) continue;
+                    FieldInfo text = f.GetType().GetField("msgbox_text", All);
+                    texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    f.DialogResult = answer;
+                    f.Close();
+                    break;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
         /// <summary>Reads a field or property by name.</summary>
         public static T Get<T>(object target, string name)
         {
