@@ -593,6 +593,37 @@ namespace ZENRERIX
         }
 
         /// <summary>
+        /// 根据两点创建CAD直线
+        /// </summary>
+        /// <param name="起点">起点坐标</param>
+        /// <param name="终点">终点坐标</param>
+        public static AcadLine 创建直线(UPoint 起点, UPoint 终点)
+        {
+            AcadModelSpace 模型空间 = 取模型空间();
+            UPoint 临时起点;
+            UPoint 临时终点;
+            AcadLine 直线;
+
+            if (模型空间 == null)
+            {
+                return null;
+            }
+
+            临时起点 = 点坐标转换(起点, AcCoordinateSystem.acUCS, AcCoordinateSystem.acWorld);
+            临时终点 = 点坐标转换(终点, AcCoordinateSystem.acUCS, AcCoordinateSystem.acWorld);
+            try
+            {
+                直线 = 模型空间.AddLine(临时起点.To3dDouble(), 临时终点.To3dDouble());
+            }
+            catch
+            {
+                return null;
+            }
+            更新程序();
+            return 直线;
+        }
+
+        /// <summary>
         /// 根据圆心、半径创建CAD圆
         /// </summary>
         /// <param name="圆心">圆心坐标</param>

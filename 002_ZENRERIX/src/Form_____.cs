@@ -1,6 +1,5 @@
 namespace ZENRERIX
 {
-    using RALRERIX;
     using MySql.Data.MySqlClient;
     using System;
     using System.Collections.Generic;
@@ -48,11 +47,11 @@ namespace ZENRERIX
             // Convert.ToInt32 turns a null setting into 0 but throws FormatException on
             // non-numeric text.
             this.MaximumSize = new Size(
-                Convert.ToInt32(INI文件.读取键值(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47896), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47908), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47920), 设置文件路径)),
-                Convert.ToInt32(INI文件.读取键值(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47930), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47942), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47954), 设置文件路径)));
+                Convert.ToInt32(INI文件.读配置项(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47896), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47908), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47920), 设置文件路径)),
+                Convert.ToInt32(INI文件.读配置项(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47930), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47942), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47954), 设置文件路径)));
             // Enum.Parse ignores case here but throws ArgumentException when the stored name is
             // not a View member.
-            this.listView节点.View = (View) Enum.Parse(typeof(View), INI文件.读取键值(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47964), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47976), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47984), 设置文件路径), true);
+            this.listView节点.View = (View) Enum.Parse(typeof(View), INI文件.读配置项(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47964), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47976), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(47984), 设置文件路径), true);
             this.Text = "钢筋节点数据库连接  程序版本号: " + 程序版本号.ToString();
             if (NetworkInterface.GetIsNetworkAvailable())
             {
@@ -61,7 +60,7 @@ namespace ZENRERIX
                 this.按钮_导入钢筋节点.Enabled = false;
                 MySqlConnection connection1 = MYSQL.连接(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(48034), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(48066), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(48092), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(48108));
                 this.按钮_导入钢筋节点.Enabled = (connection1 != null);
-                connection1.Close();
+                connection1?.Close();
             }
         }
 
@@ -88,7 +87,7 @@ namespace ZENRERIX
                     image1 = Image.FromFile(图片目录 + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(48170) + 节名);
                     this.imageList1.Images.Add(节名, image1);
                 }
-                string 分组名 = INI文件.读取键值(节名, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(48176), "", 节点文件路径);
+                string 分组名 = INI文件.读配置项(节名, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(48176), "", 节点文件路径);
                 // The Groups indexer returns null for an unknown key, so each category gets one
                 // group that later nodes reuse.
                 ListViewGroup 分组 = this.listView节点.Groups[分组名];
@@ -99,7 +98,8 @@ namespace ZENRERIX
                 }
                 ListViewItem 节点项 = new ListViewItem();
                 节点项.Text = 节名列表[num1 - 1];
-                节点项.ToolTipText = INI文件.读取键值(节名, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(48182), "", 节点文件路径);
+                节点项.Name = 节名;
+                节点项.ToolTipText = INI文件.读配置项(节名, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(48182), "", 节点文件路径);
                 this.listView节点.Items.Add(节点项);
                 // The group is set after the item is added to the list.
                 节点项.Group = 分组;

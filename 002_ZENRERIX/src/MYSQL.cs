@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
+using System.Configuration;
 using System.Windows;
 using MySql.Data.MySqlClient;//需要引用的文件 MySql.Data
 
@@ -20,6 +21,12 @@ namespace ZENRERIX
 
             //初始化数据库句柄
             MySqlConnection result = null;
+            //程序配置（App.config，即 ZENRERIX.exe.config）里设了服务器、账号、密码、数据库时用配置的值
+            KeyValueConfigurationCollection 配置 = ConfigurationManager.OpenExeConfiguration(typeof(MYSQL).Assembly.Location).AppSettings.Settings;
+            服务器 = 配置["服务器"]?.Value ?? 服务器;
+            账号 = 配置["账号"]?.Value ?? 账号;
+            密码 = 配置["密码"]?.Value ?? 密码;
+            数据库 = 配置["数据库"]?.Value ?? 数据库;
             //一般初始化都设置为空或者设置为null
             //连接数据库测试（网络环境）
             bool bool_连接测试 = 杂类.是否联网();

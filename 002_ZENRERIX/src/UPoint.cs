@@ -1,5 +1,4 @@
 using Tekla.Structures.Geometry3d;
-using MyTool;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Collections;

@@ -1,4 +1,3 @@
-using 超级工具箱.模块.操作模块;
 using System.Collections.Generic;
 using System.IO;
 using Tekla.Structures.Model;

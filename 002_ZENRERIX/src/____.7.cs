@@ -1,4 +1,3 @@
-using 超级工具箱.模块.操作模块;
 using System;
 using System.Windows.Forms;
 using Tekla.Structures.Model;

@@ -27,17 +27,17 @@ namespace ZENRERIX
 		private void 节点列表_ItemSelectionChanged(object h, System.Windows.Forms.ListViewItemSelectionChangedEventArgs m)
 		{
 			string s = "";
-			if(TxkWbNObV.SelectedItems.Count != 0)
+			if(listView节点.SelectedItems.Count != 0)
 			{
-				s = TxkWbNObV.SelectedItems[0].Text;
+				s = listView节点.SelectedItems[0].Text;
 				// Only single selection is kept: the first selected item is reselected alone,
 				// which raises this event again with one item.
-				if(TxkWbNObV.SelectedItems.Count > 1)
+				if(listView节点.SelectedItems.Count > 1)
 				{
-					TxkWbNObV.SelectedItems.Clear();
-					TxkWbNObV.Items[s].Selected = true;
+					listView节点.SelectedItems.Clear();
+					listView节点.Items[s].Selected = true;
 				}
-				eaqOgYOOC.Text = s + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50526) + cjC.cjINI.读配置I(s, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50536), "", q2fNcn6AM);
+				eaqOgYOOC.Text = s + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50526) + INI文件.读配置项(s, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50536), "", 节点文件路径);
 			}
 		}
 		private void 打开节点窗口(object h, System.Windows.Forms.MouseEventArgs m)
@@ -47,8 +47,8 @@ namespace ZENRERIX
 			this.Visible = false;
 			// GetItemAt returns null when the double-click lands on empty space, so li.Text would
 			// then throw; the form has already been hidden at that point.
-			System.Windows.Forms.ListViewItem li = (ListViewItem)TxkWbNObV.GetItemAt(m.X, m.Y);
-			string 类型 = cjC.cjINI.读配置I(li.Text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50544), "", q2fNcn6AM);
+			System.Windows.Forms.ListViewItem li = (ListViewItem)listView节点.GetItemAt(m.X, m.Y);
+			string 类型 = INI文件.读配置项(li.Text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50544), "", 节点文件路径);
 			if(类型 == HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50552))
 			{
 				运行节点(li.Text);
@@ -63,10 +63,10 @@ namespace ZENRERIX
 				{
 					// Only one tool window is kept open at a time: the new one takes the old one's
 					// position and the old one is closed.
-					if(PUWudNgZs != null)
+					if(f1 != null)
 					{
-						f.Location = PUWudNgZs.Location;
-						PUWudNgZs.Close();
+						f.Location = f1.Location;
+						f1.Close();
 					}
 					f.Text = li.ToolTipText;
 					f.Visible = true;
@@ -74,7 +74,7 @@ namespace ZENRERIX
 					// Owning the tool window ties it to this form, so it stays in front of it and
 					// closes with it.
 					f.Owner = this;
-					PUWudNgZs = f;
+					f1 = f;
 				}
 			}
 			this.Visible = true;
@@ -83,78 +83,78 @@ namespace ZENRERIX
 		{
 			// The list fills the window apart from a 210-pixel band, and the note box sits
 			// directly below the list.
-			TxkWbNObV.Size = new System.Drawing.Size(this.Width - 25,this.Height -210);
-			EIxmUwtfK.Size = new System.Drawing.Size(this.Width - 10,EIxmUwtfK.Height);
-			EIxmUwtfK.Location = new System.Drawing.Point(5, TxkWbNObV.Location.Y + TxkWbNObV.Height);
-			eaqOgYOOC.Size = new System.Drawing.Size(EIxmUwtfK.Width - 25,eaqOgYOOC.Height);
+			listView节点.Size = new System.Drawing.Size(this.Width - 25,this.Height -210);
+			groupBox1.Size = new System.Drawing.Size(this.Width - 10,groupBox1.Height);
+			groupBox1.Location = new System.Drawing.Point(5, listView节点.Location.Y + listView节点.Height);
+			eaqOgYOOC.Size = new System.Drawing.Size(groupBox1.Width - 25,eaqOgYOOC.Height);
 			// Every resize writes the width and height to the settings file, so the next start
 			// reopens at the last size.
-			cjC.cjINI.写配置I(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50588), @"节点主窗口", this.Width.ToString(), yu);
-			cjC.cjINI.写配置I(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50612), @"节点主窗口", this.Height.ToString(), yu);
+			INI文件.写配置项(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50588), @"节点主窗口", this.Width.ToString(), 设置文件路径);
+			INI文件.写配置项(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50612), @"节点主窗口", this.Height.ToString(), 设置文件路径);
 		}
 		private void 大图标显示(object sender, System.EventArgs e)
 		{
-			TxkWbNObV.View = System.Windows.Forms.View.LargeIcon;
-			cjC.cjINI.写配置I(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50636), @"节点主窗口", @"LargeIcon", yu);
+			listView节点.View = System.Windows.Forms.View.LargeIcon;
+			INI文件.写配置项(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50636), @"节点主窗口", @"LargeIcon", 设置文件路径);
 		}
 		private void 小图标显示(object sender, System.EventArgs e)
 		{
-			TxkWbNObV.View = System.Windows.Forms.View.SmallIcon;
-			cjC.cjINI.写配置I(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50678), @"节点主窗口", @"SmallIcon", yu);
+			listView节点.View = System.Windows.Forms.View.SmallIcon;
+			INI文件.写配置项(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50678), @"节点主窗口", @"SmallIcon", 设置文件路径);
 		}
 		private void 列表显示(object sender, System.EventArgs e)
 		{
-			TxkWbNObV.View = System.Windows.Forms.View.List;
-			cjC.cjINI.写配置I(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50720), @"节点主窗口", @"List", yu);
+			listView节点.View = System.Windows.Forms.View.List;
+			INI文件.写配置项(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50720), @"节点主窗口", @"List", 设置文件路径);
 		}
 		private void 平铺显示(object sender, System.EventArgs e)
 		{
-			TxkWbNObV.View = System.Windows.Forms.View.Tile;
-			cjC.cjINI.写配置I(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50752), @"节点主窗口", @"Tile", yu);
+			listView节点.View = System.Windows.Forms.View.Tile;
+			INI文件.写配置项(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50752), @"节点主窗口", @"Tile", 设置文件路径);
 		}
 		private void 备注提示(object sender, System.EventArgs e)
 		{
-			System.Windows.Forms.DialogResult 节点 = cjC.cjMes.提示信息框5(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50784), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50846), System.Windows.Forms.MessageBoxButtons.YesNoCancel);
+			System.Windows.Forms.DialogResult 节点 = MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50784), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50846), System.Windows.Forms.MessageBoxButtons.YesNoCancel);
 			if(节点 == System.Windows.Forms.DialogResult.No)
 			{
-				cjC.cjMes.提示信息框(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50942));
+				MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50942));
 			}
 			else if (节点 == System.Windows.Forms.DialogResult.Yes)
 			{
-				cjC.cjMes.提示信息框(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50858));
+				MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50858));
 			}
 		}
 		private void 显示运行目录(object sender, System.EventArgs e)
 		{
-			cjC.cjMes.提示信息框(运行目录);
+			MessageBox.Show(运行目录);
 		}
 		private void 检查Tekla连接(object sender, System.EventArgs e)
 		{	
 			Tekla.Structures.Model.Model t = new Tekla.Structures.Model.Model();
 			if(t.GetConnectionStatus())
 			{
-				cjC.cjMes.提示信息框(t.GetInfo().ModelName + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(51030));
+				MessageBox.Show(t.GetInfo().ModelName + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(51030));
 			}
 			else
 			{
-				cjCad.Tekla进入CAD("未运行CAD");
+				MessageBox.Show("未运行CAD");
 			}
 		}
 		private void 拾取CAD圆心(object sender, System.EventArgs e)
 		{
-			System.Collections.ArrayList line = cjC0.SelectLine();
+			System.Collections.ArrayList line = CAD操作.选择线弧();
 			// Only the first picked entity is used; the cast gives null if it is not a circle.
-			if(cjC.cjLi.indc(line) != 0)
+			if(line.Count != 0)
 			{
 				AutoCAD.AcadCircle mline = line[0] as AutoCAD.AcadCircle;
-				cjC0.SetPt(new UPoint(),new UPoint((double[])mline.Center));
+				CAD操作.创建直线(new UPoint(),new UPoint((double[])mline.Center));
 			}
 		}					
 		protected override void Dispose(bool disposing)
 		{
-			if(disposing && (cYPkToMoc != null))
+			if(disposing && (components != null))
 			{
-				cYPkToMoc.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}
