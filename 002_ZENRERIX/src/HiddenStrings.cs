@@ -7,5 +7,8 @@ namespace HDq2fcVn6AMiW91bXM
         internal static string lMZFeCUfc(int id) => id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         internal static bool uf2RP5Hry(int id) => false;
+
+        /// <summary>The obfuscator's runtime initialiser: nothing to set up.</summary>
+        internal static void 初始化() { }
     }
 }

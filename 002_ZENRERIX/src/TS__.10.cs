@@ -4,7 +4,6 @@ using System.Diagnostics;
 using Tekla.Structures.Model;
 using Tekla.Structures.Geometry3d;
 using System.Collections;
-using Plane = Tekla.Structures.Geometry3d.Plane;
 using Point = Tekla.Structures.Geometry3d.Point;
 using Line = Tekla.Structures.Geometry3d.Line;
 using Vector = Tekla.Structures.Geometry3d.Vector;
@@ -114,7 +113,7 @@ namespace ZENRERIX
                     // The bolt group is deleted so that only the cuts remain in place of the
                     // holes.
                     螺栓组.Delete();
-                    设置工作平面(计算坐标系);
+                    置工作平面(计算坐标系);
                     // Nothing reaches the model view until the changes are committed.
                     new Model().CommitChanges();
                     正确输入 = true;
@@ -168,9 +167,9 @@ namespace ZENRERIX
             {
                 // Offsetting is done in the outline's own plane system and then mapped back to
                 // world coordinates.
-                调整了顶点后的点集 = FF世界坐标转局部坐标(轮廓点集, null, TSGeometry.getPlanePointCoordinateSystem(轮廓点集));
-                调整了顶点后的点集 = FF点集指针扭转(调整了顶点后的点集, TSGeometry.getPointOffset(调整了顶点后的点集, 偏移距离));
-                调整了顶点后的点集 = FF世界坐标转局部坐标(调整了顶点后的点集, TSGeometry.getPlanePointCoordinateSystem(轮廓点集), null);
+                调整了顶点后的点集 = 轮廓点集坐标转换(轮廓点集, null, 创建点集坐标系(轮廓点集));
+                调整了顶点后的点集 = 轮廓点集批量修改点(调整了顶点后的点集, 平面图形.取偏移多边形(调整了顶点后的点集, 偏移距离));
+                调整了顶点后的点集 = 轮廓点集坐标转换(调整了顶点后的点集, 创建点集坐标系(轮廓点集), null);
                 调整了偏移后的点集 = 调整了顶点后的点集;
             }
             else
@@ -187,26 +186,26 @@ namespace ZENRERIX
         /// <returns>投影后的轮廓点集</returns>
         public static ArrayList 轮廓点集投影到面(ArrayList 轮廓点集, ArrayList 面点集)
         {
-            CoordinateSystem 面坐标系= TSGeometry.getPlanePointCoordinateSystem(面点集);
-            ArrayList 轮廓点集1 = FF世界坐标转局部坐标(轮廓点集, null, 面坐标系);
+            CoordinateSystem 面坐标系= 创建点集坐标系(面点集);
+            ArrayList 轮廓点集1 = 轮廓点集坐标转换(轮廓点集, null, 面坐标系);
             // Here the items must be ContourPoint. Zeroing the local Z drops each point straight
             // onto the plane.
             foreach (ContourPoint 点 in 轮廓点集1 )
             {
                 点.Z = 0;
             }
-            轮廓点集1 = FF世界坐标转局部坐标(轮廓点集1, 面坐标系, null);
+            轮廓点集1 = 轮廓点集坐标转换(轮廓点集1, 面坐标系, null);
             return 轮廓点集1;
         }
         public static Point 点投影到面(Point 点,ArrayList 面点集)
         {
-            CoordinateSystem  面坐标系;面坐标系 = TSGeometry.getPlanePointCoordinateSystem(面点集);
+            CoordinateSystem  面坐标系;面坐标系 = 创建点集坐标系(面点集);
             Point 投影点;投影点 = 点;
-            投影点 = FFF世界坐标转局部坐标(投影点, null, 面坐标系);
+            投影点 = 点坐标转换(投影点, null, 面坐标系);
             // Zeroing Z in the plane's system is the projection itself. The plane origin and axes
             // come from the face points.
             投影点.Z = 0;
-            投影点 = FFF世界坐标转局部坐标(投影点, 面坐标系, null);
+            投影点 = 点坐标转换(投影点, 面坐标系, null);
             return 投影点;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

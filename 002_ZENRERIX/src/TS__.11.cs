@@ -38,7 +38,7 @@ namespace ZENRERIX
 				point3 = new Point(contourPoint3.X, contourPoint3.Y, contourPoint3.Z);
 				// A chamfered middle point is kept even when collinear, so its chamfer is not
 				// lost.
-				if (contourPoint2.Chamfer.Type != Chamfer.ChamferTypeEnum.CHAMFER_NONE || !TS模型.三点共线(point, point2, point3))
+				if (contourPoint2.Chamfer.Type != Chamfer.ChamferTypeEnum.CHAMFER_NONE || !三维图形.判断三点是否共线(point, point2, point3))
 				{
 					arrayList2.Add(contourPoint2);
 				}
@@ -66,7 +66,7 @@ namespace ZENRERIX
 				point = new Point(contourPoint.X, contourPoint.Y, contourPoint.Z);
 				point2 = new Point(contourPoint2.X, contourPoint2.Y, contourPoint2.Z);
 				point3 = new Point(contourPoint3.X, contourPoint3.Y, contourPoint3.Z);
-				if (!TS模型.三点共线(point, point2, point3))
+				if (!三维图形.判断三点是否共线(point, point2, point3))
 				{
 					arrayList2.Add(contourPoint2);
 				}
@@ -85,7 +85,7 @@ namespace ZENRERIX
 				point = new Point(contourPoint.X, contourPoint.Y, contourPoint.Z);
 				point2 = new Point(contourPoint2.X, contourPoint2.Y, contourPoint2.Z);
 				point3 = new Point(contourPoint3.X, contourPoint3.Y, contourPoint3.Z);
-				if (!TS模型.三点共线(point, point2, point3))
+				if (!三维图形.判断三点是否共线(point, point2, point3))
 				{
 					arrayList2.Insert(0, contourPoint2);
 				}
@@ -127,7 +127,7 @@ namespace ZENRERIX
 		public static ArrayList 轮廓点集插入点(ArrayList 轮廓点集, int 边序号, Point 插入点)
 		{
 			ArrayList arrayList = new ArrayList(轮廓点集);
-			Point point = (Point)TS模型.点投影到轮廓点集平面(插入点, arrayList);
+			Point point = (Point)TS模型.点投影到面(插入点, arrayList);
 			ContourPoint contourPoint = new ContourPoint(point, new Chamfer());
 			// 边序号 is 1-based, so the point goes after the start point of that edge; values below 1
 			// insert at the front, and values from Count on append.
@@ -170,12 +170,12 @@ namespace ZENRERIX
 		{
 			// The work is done in the outline's own coordinate system, then converted back to the
 			// current one.
-			ArrayList arrayList = (ArrayList)TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.轮廓点集坐标系(轮廓点集));
-			Point toPoint = (Point)TS模型.点坐标转换(线起点, null, TS模型.轮廓点集坐标系(轮廓点集));
-			Point toPoint2 = (Point)TS模型.点坐标转换(线终点, null, TS模型.轮廓点集坐标系(轮廓点集));
-			Point p = (Point)TS模型.点投影到线上(toPoint, toPoint2, arrayList[点序号 - 1] as Point);
+			ArrayList arrayList = (ArrayList)TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.创建点集坐标系(轮廓点集));
+			Point toPoint = (Point)TS模型.点坐标转换(线起点, null, TS模型.创建点集坐标系(轮廓点集));
+			Point toPoint2 = (Point)TS模型.点坐标转换(线终点, null, TS模型.创建点集坐标系(轮廓点集));
+			Point p = (Point)平面图形.取点在线的投影位置(toPoint, toPoint2, arrayList[点序号 - 1] as Point);
 			arrayList = (ArrayList)TS模型.轮廓点集修改点(arrayList, 点序号, p);
-			arrayList = (ArrayList)TS模型.轮廓点集坐标转换(arrayList, TS模型.轮廓点集坐标系(轮廓点集), null);
+			arrayList = (ArrayList)TS模型.轮廓点集坐标转换(arrayList, TS模型.创建点集坐标系(轮廓点集), null);
 			return arrayList;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -189,15 +189,15 @@ namespace ZENRERIX
 			}
 			else
 			{
-				arrayList = (ArrayList)TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.轮廓点集坐标系(轮廓点集));
-				int num = TS模型.轮廓点集边终点序号(arrayList, 边序号);
+				arrayList = (ArrayList)TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.创建点集坐标系(轮廓点集));
+				int num = TS模型.轮廓点集取边终点序号(arrayList, 边序号);
 				ArrayList arrayList2 = null;
 				// The distance is negated before the edge is shifted; both end points of the edge
 				// move by the same offset.
-				arrayList2 = (ArrayList)TS模型.线段偏移(arrayList[边序号 - 1] as Point, arrayList[num - 1] as Point, -偏移距离);
+				arrayList2 = (ArrayList)平面图形.取平行线(arrayList[边序号 - 1] as Point, arrayList[num - 1] as Point, -偏移距离);
 				arrayList = TS模型.轮廓点集修改点(arrayList, 边序号, arrayList2[0] as Point);
 				arrayList = TS模型.轮廓点集修改点(arrayList, num, arrayList2[1] as Point);
-				arrayList = (ArrayList)TS模型.轮廓点集坐标转换(arrayList, TS模型.轮廓点集坐标系(轮廓点集), null);
+				arrayList = (ArrayList)TS模型.轮廓点集坐标转换(arrayList, TS模型.创建点集坐标系(轮廓点集), null);
 			}
 			return arrayList;
 		}

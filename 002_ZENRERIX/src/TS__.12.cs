@@ -21,16 +21,16 @@ namespace ZENRERIX
 
             // Work in the outline's own coordinate system so the offset and intersections are
             // planar, then transform back at the end.
-            ArrayList 要偏移的轮廓点集 = TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.轮廓点集取坐标系(轮廓点集));
+            ArrayList 要偏移的轮廓点集 = TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.创建点集坐标系(轮廓点集));
             int 终点序号 = TS模型.轮廓点集取边终点序号(要偏移的轮廓点集, 边序号);
             // Offset by the negated distance, so the sign of 偏移距离 sets which side of the edge the
             // copy moves to.
-            ArrayList 偏移线 = TS模型.线段平行偏移(要偏移的轮廓点集[边序号 - 1] as Point, 要偏移的轮廓点集[终点序号 - 1] as Point, -偏移距离);
+            ArrayList 偏移线 = 平面图形.取平行线(要偏移的轮廓点集[边序号 - 1] as Point, 要偏移的轮廓点集[终点序号 - 1] as Point, -偏移距离);
             // Insert both offset points after the edge start, start first, so the edge becomes
             // start, offset start, offset end, end. The outline gains two points.
             要偏移的轮廓点集 = TS模型.轮廓点集插入点(要偏移的轮廓点集, 边序号, 偏移线[0] as Point);
             要偏移的轮廓点集 = TS模型.轮廓点集插入点(要偏移的轮廓点集, 边序号 + 1, 偏移线[1] as Point);
-            要偏移的轮廓点集 = TS模型.轮廓点集坐标转换(要偏移的轮廓点集, TS模型.轮廓点集取坐标系(轮廓点集), null);
+            要偏移的轮廓点集 = TS模型.轮廓点集坐标转换(要偏移的轮廓点集, TS模型.创建点集坐标系(轮廓点集), null);
             new Model().CommitChanges();
             return 要偏移的轮廓点集;
         }
@@ -40,9 +40,9 @@ namespace ZENRERIX
             if (偏移距离 == 0.0)
                 return 轮廓点集;
 
-            ArrayList 要偏移的轮廓点集 = TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.轮廓点集取坐标系(轮廓点集));
+            ArrayList 要偏移的轮廓点集 = TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.创建点集坐标系(轮廓点集));
             int 终点序号 = TS模型.轮廓点集取边终点序号(要偏移的轮廓点集, 边序号);
-            ArrayList 偏移线 = TS模型.线段平行偏移(要偏移的轮廓点集[边序号 - 1] as Point, 要偏移的轮廓点集[终点序号 - 1] as Point, -偏移距离);
+            ArrayList 偏移线 = 平面图形.取平行线(要偏移的轮廓点集[边序号 - 1] as Point, 要偏移的轮廓点集[终点序号 - 1] as Point, -偏移距离);
 
             // Edge numbers are 1-based and the outline is closed, so the point before point 1 is
             // the last point.
@@ -61,18 +61,18 @@ namespace ZENRERIX
 
             // The new ends are where the offset line meets the lines of the neighbouring edges.
             // This keeps the edge's neighbours on their own lines and the point count unchanged.
-            Point 新起点 = 平面图形.求两直线线交点(偏移线[0] as Point, 偏移线[1] as Point, 要偏移的轮廓点集[前一点序号 - 1] as Point, 要偏移的轮廓点集[边序号 - 1] as Point);
-            Point 新终点 = 平面图形.求两直线线交点(偏移线[0] as Point, 偏移线[1] as Point, 要偏移的轮廓点集[终点序号 - 1] as Point, 要偏移的轮廓点集[后一点序号 - 1] as Point);
+            Point 新起点 = 平面图形.取线交点(偏移线[0] as Point, 偏移线[1] as Point, 要偏移的轮廓点集[前一点序号 - 1] as Point, 要偏移的轮廓点集[边序号 - 1] as Point);
+            Point 新终点 = 平面图形.取线交点(偏移线[0] as Point, 偏移线[1] as Point, 要偏移的轮廓点集[终点序号 - 1] as Point, 要偏移的轮廓点集[后一点序号 - 1] as Point);
             要偏移的轮廓点集 = TS模型.轮廓点集修改点(要偏移的轮廓点集, 边序号, 新起点);
             要偏移的轮廓点集 = TS模型.轮廓点集修改点(要偏移的轮廓点集, 终点序号, 新终点);
-            要偏移的轮廓点集 = TS模型.轮廓点集坐标转换(要偏移的轮廓点集, TS模型.轮廓点集取坐标系(轮廓点集), null);
+            要偏移的轮廓点集 = TS模型.轮廓点集坐标转换(要偏移的轮廓点集, TS模型.创建点集坐标系(轮廓点集), null);
             new Model().CommitChanges();
             return 要偏移的轮廓点集;
         }
 
         public static ArrayList 轮廓点集边延长指定距离(ArrayList 轮廓点集, int 边序号, double 延长长度, bool 延长起点 = true)
         {
-            ArrayList 要延长的轮廓点集 = TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.轮廓点集取坐标系(轮廓点集));
+            ArrayList 要延长的轮廓点集 = TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.创建点集坐标系(轮廓点集));
             int 终点序号 = TS模型.轮廓点集取边终点序号(要延长的轮廓点集, 边序号);
             Point point = 平面图形.取线段延长点(要延长的轮廓点集[边序号 - 1] as Point, 要延长的轮廓点集[终点序号 - 1] as Point, 延长长度, 延长起点);
 
@@ -81,18 +81,18 @@ namespace ZENRERIX
             else
                 要延长的轮廓点集 = TS模型.轮廓点集修改点(要延长的轮廓点集, 终点序号, point);
 
-            要延长的轮廓点集 = TS模型.轮廓点集坐标转换(要延长的轮廓点集, TS模型.轮廓点集取坐标系(轮廓点集), null);
+            要延长的轮廓点集 = TS模型.轮廓点集坐标转换(要延长的轮廓点集, TS模型.创建点集坐标系(轮廓点集), null);
             new Model().CommitChanges();
             return 要延长的轮廓点集;
         }
 
         public static ArrayList 轮廓点集边延长到线(ArrayList 轮廓点集, int 边序号, Point 线起点, Point 线终点)
         {
-            ArrayList 要延长的轮廓点集 = TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.轮廓点集取坐标系(轮廓点集));
-            Point 局部线起点 = TS模型.点坐标转换(线起点, null, TS模型.轮廓点集取坐标系(轮廓点集));
-            Point 局部线终点 = TS模型.点坐标转换(线终点, null, TS模型.轮廓点集取坐标系(轮廓点集));
+            ArrayList 要延长的轮廓点集 = TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.创建点集坐标系(轮廓点集));
+            Point 局部线起点 = TS模型.点坐标转换(线起点, null, TS模型.创建点集坐标系(轮廓点集));
+            Point 局部线终点 = TS模型.点坐标转换(线终点, null, TS模型.创建点集坐标系(轮廓点集));
             int 终点序号 = TS模型.轮廓点集取边终点序号(要延长的轮廓点集, 边序号);
-            Point 交点 = 平面图形.求两直线线交点(要延长的轮廓点集[边序号 - 1] as Point, 要延长的轮廓点集[终点序号 - 1] as Point, 局部线起点, 局部线终点);
+            Point 交点 = 平面图形.取线交点(要延长的轮廓点集[边序号 - 1] as Point, 要延长的轮廓点集[终点序号 - 1] as Point, 局部线起点, 局部线终点);
 
             // Parallel lines give no intersection, and the original list is returned unchanged.
             if (交点 == null)
@@ -106,7 +106,7 @@ namespace ZENRERIX
             else
                 TS模型.轮廓点集修改点(要延长的轮廓点集, 边序号, 交点);
 
-            要延长的轮廓点集 = TS模型.轮廓点集坐标转换(要延长的轮廓点集, TS模型.轮廓点集取坐标系(轮廓点集), null);
+            要延长的轮廓点集 = TS模型.轮廓点集坐标转换(要延长的轮廓点集, TS模型.创建点集坐标系(轮廓点集), null);
             return 要延长的轮廓点集;
         }
 
@@ -121,19 +121,19 @@ namespace ZENRERIX
             if (角度1 * 角度2 <= 0)
                 角度2 = -角度2;
 
-            ArrayList 要倒边的轮廓点集 = TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.轮廓点集取坐标系(轮廓点集));
+            ArrayList 要倒边的轮廓点集 = TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.创建点集坐标系(轮廓点集));
             Point 起点 = 要倒边的轮廓点集[边序号 - 1] as Point;
             Point 终点 = 要倒边的轮廓点集[TS模型.轮廓点集取边终点序号(要倒边的轮廓点集, 边序号) - 1] as Point;
-            double 线角度1 = TS模型.线段旋转角度(起点, 终点, -角度1);
-            Point point1 = TS模型.由某点偏移角度一定距离(起点, 线角度1);
-            double 线角度2 = TS模型.线段旋转角度(起点, 终点, 角度2);
-            Point point2 = TS模型.由某点偏移角度一定距离(终点, 线角度2);
-            Point 交点 = 平面图形.求两直线线交点(起点, point1, 终点, point2);
+            double 线角度1 = 平面图形.取夹角线斜率(起点, 终点, -角度1);
+            Point point1 = 平面图形.取线上一个点(起点, 线角度1);
+            double 线角度2 = 平面图形.取夹角线斜率(起点, 终点, 角度2);
+            Point point2 = 平面图形.取线上一个点(终点, 线角度2);
+            Point 交点 = 平面图形.取线交点(起点, point1, 终点, point2);
 
             if (交点 != null)
                 要倒边的轮廓点集 = TS模型.轮廓点集插入点(要倒边的轮廓点集, 边序号, 交点);
 
-            要倒边的轮廓点集 = TS模型.轮廓点集坐标转换(要倒边的轮廓点集, TS模型.轮廓点集取坐标系(轮廓点集), null);
+            要倒边的轮廓点集 = TS模型.轮廓点集坐标转换(要倒边的轮廓点集, TS模型.创建点集坐标系(轮廓点集), null);
             return 要倒边的轮廓点集;
         }
 
@@ -149,18 +149,18 @@ namespace ZENRERIX
             if (偏移距离 == 0)
                 return null;
 
-            ArrayList 要倒边的轮廓点集 = TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.轮廓点集取坐标系(轮廓点集));
+            ArrayList 要倒边的轮廓点集 = TS模型.轮廓点集坐标转换(轮廓点集, null, TS模型.创建点集坐标系(轮廓点集));
             Point 起点 = 要倒边的轮廓点集[边序号 - 1] as Point;
             Point 终点 = 要倒边的轮廓点集[TS模型.轮廓点集取边终点序号(要倒边的轮廓点集, 边序号) - 1] as Point;
-            ArrayList 偏移线 = TS模型.线段平行偏移(起点, 终点, -偏移距离);
+            ArrayList 偏移线 = 平面图形.取平行线(起点, 终点, -偏移距离);
             // The new point divides the offset line in the ratio 直边长度 / 斜边长度. For example, 50 and
             // 100 give 0.5.
-            Point 新点 = TS模型.线段取比例点(偏移线[0] as Point, 偏移线[1] as Point, 直边长度 / 斜边长度);
+            Point 新点 = 平面图形.取线段比例点(偏移线[0] as Point, 偏移线[1] as Point, 直边长度 / 斜边长度);
 
             if (新点 != null)
                 要倒边的轮廓点集 = TS模型.轮廓点集插入点(要倒边的轮廓点集, 边序号, 新点);
 
-            要倒边的轮廓点集 = TS模型.轮廓点集坐标转换(要倒边的轮廓点集, TS模型.轮廓点集取坐标系(轮廓点集), null);
+            要倒边的轮廓点集 = TS模型.轮廓点集坐标转换(要倒边的轮廓点集, TS模型.创建点集坐标系(轮廓点集), null);
             return 要倒边的轮廓点集;
         }
 

@@ -17,7 +17,7 @@ namespace ZENRERIX
         /// <param name="拆分线"></param>
         /// <param name="取左侧部分"></param>
         /// <returns></returns>
-        public static System.Collections.ArrayList 轮廓点集拆分(System.Collections.ArrayList 轮廓点集, System.Collections.ArrayList 拆分线, Boolean 取左侧部分)
+        public static System.Collections.ArrayList 轮廓点集拆分(System.Collections.ArrayList 轮廓点集, System.Collections.ArrayList 拆分线, System.Boolean 取左侧部分)
         {
             int pos_start = 0, pos_end = 0;
 
@@ -30,9 +30,9 @@ namespace ZENRERIX
             // Both the outline and the cut line are moved into the outline's own coordinate system
             // so that position tests work in its plane. Line 139 converts back with the same
             // system.
-            ArrayList contourPoint = (ArrayList)点集坐标转换(轮廓点集, null, 取点集坐标系(轮廓点集));
+            ArrayList contourPoint = (ArrayList)点集坐标转换(轮廓点集, null, 创建点集坐标系(轮廓点集));
             splittingLine = (ArrayList)拆分线.Clone();
-            splittingLine = (ArrayList)点集坐标转换(splittingLine, null, 取点集坐标系(轮廓点集));
+            splittingLine = (ArrayList)点集坐标转换(splittingLine, null, 创建点集坐标系(轮廓点集));
 
             ((Point)splittingLine[0]).Z = 0;
             ((Point)splittingLine[1]).Z = 0;
@@ -49,7 +49,7 @@ namespace ZENRERIX
             // The requested side is relative to the contour's winding, so a contour with direction
             // 1 inverts it.
             var is_forward = 取左侧部分;
-            if (取点集方向(contourPoint) == 1)
+            if (平面图形.取多边形路径方向(contourPoint) == 1)
                 is_forward = !is_forward;
 
             // The line is reversed below whenever the start index is larger, so the direction is
@@ -148,7 +148,7 @@ namespace ZENRERIX
             if (segmentList.Count < 3)
                 return null;
 
-            segmentList = (ArrayList)点集坐标转换(segmentList, 取点集坐标系(轮廓点集), null);
+            segmentList = (ArrayList)点集坐标转换(segmentList, 创建点集坐标系(轮廓点集), null);
             return segmentList;
         }
     }

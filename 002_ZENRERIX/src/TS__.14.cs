@@ -17,14 +17,14 @@ namespace ZENRERIX
         public static ArrayList 轮廓点集合并(ArrayList 轮廓点集1, ArrayList 拆分线1, ArrayList 轮廓点集2, ArrayList 拆分线2)
         {
             if (拆分线1.Count < 2 || 拆分线2.Count < 2) return null;
-            ArrayList pA = (ArrayList)坐标转换(轮廓点集1, null, 取平面坐标系(轮廓点集1));
+            ArrayList pA = (ArrayList)轮廓点集坐标转换(轮廓点集1, null, 创建点集坐标系(轮廓点集1));
             // Outline 2 and both split lines are moved into outline 1's plane, so every side test
             // and segment below uses one shared coordinate system.
-            ArrayList pB = (ArrayList)坐标转换(轮廓点集2, null, 取平面坐标系(轮廓点集1));
+            ArrayList pB = (ArrayList)轮廓点集坐标转换(轮廓点集2, null, 创建点集坐标系(轮廓点集1));
             ArrayList ptA = (ArrayList)拆分线1.Clone();
             ArrayList ptB = (ArrayList)拆分线2.Clone();
-            ptA = (ArrayList)坐标转换(ptA, null, 取平面坐标系(轮廓点集1));
-            ptB = (ArrayList)坐标转换(ptB, null, 取平面坐标系(轮廓点集1));
+            ptA = (ArrayList)点集坐标转换(ptA, null, 创建点集坐标系(轮廓点集1));
+            ptB = (ArrayList)点集坐标转换(ptB, null, 创建点集坐标系(轮廓点集1));
 
             int int_s = 平面图形.取点在多边形上位置(pA, ptA[0] as Point, 5);
             int int_e = 平面图形.取点在多边形上位置(pA, ptA[ptA.Count - 1] as Point, 5);
@@ -41,8 +41,8 @@ namespace ZENRERIX
                 同侧 = int_s > int_e;
             else
             {
-                侧1 = 点在直线哪侧(ptA[0] as Point, ptA[1] as Point, ptB[0] as Point);
-                侧2 = 点在直线哪侧(ptA[0] as Point, ptA[1] as Point, ptB[1] as Point);
+                侧1 = 平面图形.取点在线的位置(ptA[0] as Point, ptA[1] as Point, ptB[0] as Point);
+                侧2 = 平面图形.取点在线的位置(ptA[0] as Point, ptA[1] as Point, ptB[1] as Point);
                 // A product of -1 means the other split line's first two points lie on opposite
                 // sides of this split line, so no single stretch can be chosen.
                 if (侧1 * 侧2 == -1) return null;
@@ -58,7 +58,7 @@ namespace ZENRERIX
             // other.
             bool 取补段 = true;
             if (!同侧) 取补段 = !取补段;
-            if (平面图形.轮廓点集的包围方向(pA) == 1) 取补段 = !取补段;
+            if (平面图形.取多边形路径方向(pA) == 1) 取补段 = !取补段;
             if (int_s > int_e)
             {
                 取补段 = !取补段;
@@ -94,8 +94,8 @@ namespace ZENRERIX
                 同侧 = int_s2 > int_e2;
             else
             {
-                侧1 = 点在直线哪侧(ptB[0] as Point, ptB[1] as Point, ptA[0] as Point);
-                侧2 = 点在直线哪侧(ptB[0] as Point, ptB[1] as Point, ptA[1] as Point);
+                侧1 = 平面图形.取点在线的位置(ptB[0] as Point, ptB[1] as Point, ptA[0] as Point);
+                侧2 = 平面图形.取点在线的位置(ptB[0] as Point, ptB[1] as Point, ptA[1] as Point);
                 if (侧1 * 侧2 == -1) return null;
                 // Here both points lying on the line give false, while the matching test for
                 // outline 1 gives true.
@@ -108,7 +108,7 @@ namespace ZENRERIX
             }
             取补段 = true;
             if (!同侧) 取补段 = !取补段;
-            if (平面图形.轮廓点集的包围方向(pB) == 1) 取补段 = !取补段;
+            if (平面图形.取多边形路径方向(pB) == 1) 取补段 = !取补段;
             if (int_s2 > int_e2)
             {
                 取补段 = !取补段;
@@ -131,12 +131,12 @@ namespace ZENRERIX
 
             // Both stretches must wind the same way before being appended, or the joined outline
             // would cross itself.
-            if (平面图形.轮廓点集的包围方向(段A) != 平面图形.轮廓点集的包围方向(段B))
+            if (平面图形.取多边形路径方向(段A) != 平面图形.取多边形路径方向(段B))
                 段B.Reverse();
             // The plane is now passed as the source, which maps the points back to model
             // coordinates.
-            段A = (ArrayList)坐标转换(段A, 取平面坐标系(轮廓点集1), null);
-            段B = (ArrayList)坐标转换(段B, 取平面坐标系(轮廓点集1), null);
+            段A = (ArrayList)轮廓点集坐标转换(段A, 创建点集坐标系(轮廓点集1), null);
+            段B = (ArrayList)轮廓点集坐标转换(段B, 创建点集坐标系(轮廓点集1), null);
             段A.AddRange(段B);
             return 段A;
         }

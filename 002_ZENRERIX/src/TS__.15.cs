@@ -119,6 +119,13 @@ namespace ZENRERIX
 
 		}
 		/// <summary>
+		/// The length of the text.
+		/// </summary>
+		private static int rk(string 文本)
+		{
+			return 文本.Length;
+		}
+		/// <summary>
 		/// 取属性文件名称列表
 		/// </summary>
 		/// <returns></returns>

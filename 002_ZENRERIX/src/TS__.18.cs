@@ -54,7 +54,7 @@ namespace ZENRERIX
         internal static void 运行时初始化()
         {
             // Runtime support must be initialised before the add-in's other helpers run.
-            运行时支持.初始化器.初始化();
+            HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.初始化();
         }
     }
 }

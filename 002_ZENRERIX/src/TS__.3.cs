@@ -51,15 +51,15 @@ namespace ZENRERIX
             // Only the first matching category is used, checked in the order part, weld,
             // reinforcement. If the array holds several kinds, the picker is limited to the first
             // of them. Anything else uses the unrestricted object picker.
-            if (ZENRERIX.TS模型.是否包含数据类型(typeof(Part), 对象类型数组))
+            if (ZENRERIX.TS模型.是否指定数据类型(typeof(Part), 对象类型数组))
             {
                 模型对象 = ZENRERIX.TS模型.选择一个对象(1, 提示);
             }
-            else if (ZENRERIX.TS模型.是否包含数据类型(typeof(BaseWeld), 对象类型数组))
+            else if (ZENRERIX.TS模型.是否指定数据类型(typeof(BaseWeld), 对象类型数组))
             {
                 模型对象 = ZENRERIX.TS模型.选择一个对象(2, 提示);
             }
-            else if (ZENRERIX.TS模型.是否包含数据类型(typeof(Reinforcement), 对象类型数组))
+            else if (ZENRERIX.TS模型.是否指定数据类型(typeof(Reinforcement), 对象类型数组))
             {
                 模型对象 = ZENRERIX.TS模型.选择一个对象(3, 提示);
             }
@@ -190,15 +190,15 @@ namespace ZENRERIX
 
             // The same category order as in the single-object version decides which picker is
             // shown.
-            if (ZENRERIX.TS模型.是否包含数据类型(typeof(Part), 对象类型数组))
+            if (ZENRERIX.TS模型.是否指定数据类型(typeof(Part), 对象类型数组))
             {
                 选择对象集 = ZENRERIX.TS模型.选择多个对象(1, 提示);
             }
-            else if (ZENRERIX.TS模型.是否包含数据类型(typeof(BaseWeld), 对象类型数组))
+            else if (ZENRERIX.TS模型.是否指定数据类型(typeof(BaseWeld), 对象类型数组))
             {
                 选择对象集 = ZENRERIX.TS模型.选择多个对象(2, 提示);
             }
-            else if (ZENRERIX.TS模型.是否包含数据类型(typeof(Reinforcement), 对象类型数组))
+            else if (ZENRERIX.TS模型.是否指定数据类型(typeof(Reinforcement), 对象类型数组))
             {
                 选择对象集 = ZENRERIX.TS模型.选择多个对象(3, 提示);
             }
@@ -353,7 +353,7 @@ namespace ZENRERIX
         /// <param name="对象">被检查对象</param>
         /// <returns>真:属于该类型,假:不属于该类型</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool 是否指定数据类型(Type[] 数据类型数组, Object 对象)
+        public static bool 是否指定数据类型(Type[] 数据类型数组, System.Object 对象)
         {
             int 序号 = 0;
             bool 结果 = false;

@@ -69,8 +69,8 @@ namespace ZENRERIX {
             Point point = list[0] as Point;
             // Contour points and the picked point are both moved into the plate's own coordinate
             // system, so the polygon test runs in the plate's local frame.
-            ArrayList Points = (ArrayList)坐标转换(板.Contour.ContourPoints, null, 板.GetCoordinateSystem());
-            Point point2 = (Point)坐标转换(point, null, 板.GetCoordinateSystem());
+            ArrayList Points = (ArrayList)点集坐标转换(板.Contour.ContourPoints, null, 板.GetCoordinateSystem());
+            Point point2 = (Point)点坐标转换(point, null, 板.GetCoordinateSystem());
             int indexAtSegment = 平面图形.取点在多边形上位置(Points, point2, 0d);
             if (indexAtSegment < 0) {
                 return -1 * indexAtSegment;
@@ -102,8 +102,8 @@ namespace ZENRERIX {
                 return 0;
             }
             Point point = list[0] as Point;
-            ArrayList Points = (ArrayList)坐标转换(板.Contour.ContourPoints, null, 板.GetCoordinateSystem());
-            Point point2 = (Point)坐标转换(point, null, 板.GetCoordinateSystem());
+            ArrayList Points = (ArrayList)点集坐标转换(板.Contour.ContourPoints, null, 板.GetCoordinateSystem());
+            Point point2 = (Point)点坐标转换(point, null, 板.GetCoordinateSystem());
             // Only a positive result, a point on a contour vertex, is a corner number; edge hits
             // (negative) and misses fall through to 0.
             int indexAtSegment = 平面图形.取点在多边形上位置(Points, point2, 0d);
@@ -151,11 +151,33 @@ namespace ZENRERIX {
             // The picked point is first snapped to the nearest point on the polybeam contour so
             // the segment lookup can find an edge for a pick made off the line.
             Point point2 = (Point)取折线上最近点(point, beam.Contour.ContourPoints);
-            int indexAtSegment = 取点在折线上位置(beam.Contour.ContourPoints, point2);
+            int indexAtSegment = 三维图形.取点投影在多段线位置(beam.Contour.ContourPoints, point2);
             if (indexAtSegment < 0) {
                 return -indexAtSegment;
             }
             return 0;
+        }
+
+        /// <summary>
+        /// The point of the polyline nearest to 点: its foot on the nearest segment, or a vertex
+        /// when the foot falls outside every segment.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static Point 取折线上最近点(Point 点, ArrayList 折线点集) {
+            Point 最近点 = null;
+            double 最近距离 = double.MaxValue;
+            for (int i = 1; i <= 折线点集.Count - 1; i++) {
+                Point 起点 = 折线点集[i - 1] as Point;
+                Vector 边 = new Vector((折线点集[i] as Point) - 起点);
+                double 长度平方 = Vector.Dot(边, 边);
+                double 比例 = 长度平方 == 0 ? 0 : Math.Max(0, Math.Min(1, Vector.Dot(new Vector(点 - 起点), 边) / 长度平方));
+                Point 垂足 = 起点 + 边 * 比例;
+                if (Distance.PointToPoint(点, 垂足) < 最近距离) {
+                    最近距离 = Distance.PointToPoint(点, 垂足);
+                    最近点 = 垂足;
+                }
+            }
+            return 最近点;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -17,7 +17,7 @@ namespace ZENRERIX
 		{
 			// The part is highlighted first so the user can see which part the vertex pick applies
 			// to.
-			选中零件(零件);
+			选中对象(零件);
 
 			// 1. 交互式选择点
 			ArrayList pts = 选择点(0, 提示);
@@ -33,11 +33,11 @@ namespace ZENRERIX
 				// Returned indices are 1-based, so index i maps to ContourPoints[i - 1].
 				for (int i = 1; i <= polyBeam.Contour.ContourPoints.Count; i++)
 				{
-					double dist = 求两个点的距离(polyBeam.Contour.ContourPoints[i - 1] as Point, clickPt);
+					double dist = 三维图形.取两点距离(polyBeam.Contour.ContourPoints[i - 1] as Point, clickPt);
 
 					// A contour point counts only when the rounded distance is zero, which means
 					// the click must land on the vertex itself.
-					if (取整(dist) == 0d)
+					if (System.Math.Round(dist) == 0d)
 					{
 						return i;
 					}
@@ -54,8 +54,8 @@ namespace ZENRERIX
 
 			// 4. 求最小距离的端点
 			double dStart, dEnd;
-			dStart = 求两个点的距离(beam.StartPoint, clickPt);
-			dEnd = 求两个点的距离(beam.EndPoint, clickPt);
+			dStart = 三维图形.取两点距离(beam.StartPoint, clickPt);
+			dEnd = 三维图形.取两点距离(beam.EndPoint, clickPt);
 
 			// A straight beam always yields 1 or 2, the nearer end, with ties going to the end
 			// point.
@@ -113,7 +113,7 @@ namespace ZENRERIX
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool 板组合(ContourPlate 板1, ArrayList 拆分线1, ContourPlate 板2, ArrayList 拆分线2)
 		{
-			ArrayList value = 轮廓点集组合(板1.Contour.ContourPoints, 拆分线1, 板2.Contour.ContourPoints, 拆分线2);
+			ArrayList value = 轮廓点集合并(板1.Contour.ContourPoints, 拆分线1, 板2.Contour.ContourPoints, 拆分线2);
 			if (value == null)
 			{
 				bool result = false;
@@ -121,7 +121,7 @@ namespace ZENRERIX
 			}
 			// The merged outline is cleaned before it is applied, so redundant vertices from the
 			// two split lines are dropped.
-			value = 轮廓点集清理(value, true);
+			value = 轮廓点集清理点(value, true);
 			ContourPlate board = Operation.CopyObject(板1, new Vector(0d, 0d, 0d)) as ContourPlate;
 			board.Contour.ContourPoints = value;
 			board.Modify();
@@ -167,13 +167,13 @@ namespace ZENRERIX
 			if (零件 is ContourPlate)
 			{
 				ContourPlate contourPlate = 零件 as ContourPlate;
-				contourPlate.Contour.ContourPoints = 求面投影轮廓点集(contourPlate.Contour.ContourPoints, 面点集);
+				contourPlate.Contour.ContourPoints = 轮廓点集投影到面(contourPlate.Contour.ContourPoints, 面点集);
 				contourPlate.Modify();
 			}
 			else if (零件 is PolyBeam)
 			{
 				PolyBeam polyBeam = 零件 as PolyBeam;
-				polyBeam.Contour.ContourPoints = 求面投影轮廓点集(polyBeam.Contour.ContourPoints, 面点集);
+				polyBeam.Contour.ContourPoints = 轮廓点集投影到面(polyBeam.Contour.ContourPoints, 面点集);
 				polyBeam.Modify();
 			}
 			else if (零件 is Beam)
@@ -217,7 +217,7 @@ namespace ZENRERIX
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void 板顶点添加(ContourPlate 板, int 边序号, Point 点坐标)
 		{
-			板.Contour.ContourPoints = 轮廓点集添加点(板.Contour.ContourPoints, 边序号, 点坐标);
+			板.Contour.ContourPoints = 轮廓点集插入点(板.Contour.ContourPoints, 边序号, 点坐标);
 			板.Modify();
 			new Tekla.Structures.Model.Model().CommitChanges();
 		}
@@ -233,7 +233,7 @@ namespace ZENRERIX
 			if (零件 is ContourPlate)
 			{
 				ContourPlate contourPlate = 零件 as ContourPlate;
-				contourPlate.Contour.ContourPoints = 轮廓点集清理(contourPlate.Contour.ContourPoints, true);
+				contourPlate.Contour.ContourPoints = 轮廓点集清理点(contourPlate.Contour.ContourPoints, true);
 				contourPlate.Modify();
 				new Tekla.Structures.Model.Model().CommitChanges();
 				return;
@@ -241,7 +241,7 @@ namespace ZENRERIX
 			if (零件 is PolyBeam)
 			{
 				PolyBeam polyBeam = 零件 as PolyBeam;
-				value = 轮廓点集清理(polyBeam.Contour.ContourPoints, false);
+				value = 轮廓点集清理点(polyBeam.Contour.ContourPoints, false);
 				// A poly beam must keep more than two points; with exactly two it is replaced
 				// below, and with fewer nothing is saved.
 				if (value.Count > 2)
@@ -259,7 +259,7 @@ namespace ZENRERIX
 				beam = new Beam();
 				beam.StartPoint = value[0] as Point;
 				beam.EndPoint = value[1] as Point;
-				复制零件属性(零件, beam);
+				零件属性复制(零件, beam);
 				beam.Insert();
 				// Fittings are copied onto the new beam before the poly beam is deleted, so they
 				// are not lost.
@@ -276,7 +276,7 @@ namespace ZENRERIX
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void 板顶点移动(ContourPlate 板, int 点序号, Point 点)
 		{
-			板.Contour.ContourPoints = 轮廓点集移动点(板.Contour.ContourPoints, 点序号, 点);
+			板.Contour.ContourPoints = 轮廓点集修改点(板.Contour.ContourPoints, 点序号, 点);
 			板.Modify();
 			new Tekla.Structures.Model.Model().CommitChanges();
 		}

@@ -92,7 +92,7 @@ namespace ZENRERIX
             点表1.AddRange(点表2);
             // The combined list holds both joined ends next to each other; 点表简化 is expected to
             // merge or drop redundant points, so two collinear beams reduce to two points.
-            点表1 = (ArrayList)点表简化(点表1, false);
+            点表1 = (ArrayList)轮廓点集清理点(点表1, false);
 
             // More than two points after simplification means the joined member is bent, so a
             // polybeam is kept or created; an existing polybeam is reused so it keeps its own

@@ -23,9 +23,9 @@ namespace ZENRERIX
                 梁 = 对象 as Beam;
                 string 截面类型 = "";
                 梁.GetReportProperty("PROFILE", ref 截面类型);
-                if (是否包括(截面类型, "H*")) return null;
+                if (Microsoft.VisualBasic.CompilerServices.LikeOperator.LikeString(截面类型, "H*", Microsoft.VisualBasic.CompareMethod.Binary)) return null;
                 截面 = 梁.Profile.ProfileString;
-                截面尺寸 = (double[])G.字符转多数值数组(截面);
+                截面尺寸 = (double[])文本操作.取数值(截面);
                 // At least two positive values are needed to get thickness and width.
                 if (截面尺寸.Length < 2) return null;
                 if (!(截面尺寸[0] > 0 && 截面尺寸[1] > 0)) return null;
@@ -53,7 +53,7 @@ namespace ZENRERIX
                     点集合.Add(new Tekla.Structures.Geometry3d.Point(长度, 0, -板宽 / 2d));
                     点集合.Add(new Tekla.Structures.Geometry3d.Point(长度, 0, 板宽 / 2d));
                 }
-                板.Contour.ContourPoints = 转为轮廓点(坐标转换(点集合, 梁.GetCoordinateSystem(), null));
+                板.Contour.ContourPoints = 点集到轮廓点集(点集坐标转换(点集合, 梁.GetCoordinateSystem(), null));
                 板.Profile.ProfileString = string.Concat("", 板厚.ToString());
                 板.Name = 梁.Name;
                 板.Material = 梁.Material;
@@ -87,7 +87,7 @@ namespace ZENRERIX
                 // A contour needs at least three points; only the first element's type is checked.
                 if (点集合.Count <= 2) return null;
                 if (!(点集合[0] is Tekla.Structures.Geometry3d.Point)) return null;
-                板.Contour.ContourPoints = 转为轮廓点(点集合);
+                板.Contour.ContourPoints = 点集到轮廓点集(点集合);
                 板.Profile.ProfileString = "";
                 板.Insert();
                 new Model().CommitChanges();

@@ -7,7 +7,6 @@ using Tekla.Structures;
 using Tekla.Structures.Filtering;
 using Tekla.Structures.Filtering.Categories;
 
-using Window = Tekla.Structures.Model.UI.Window;
 using TSM = Tekla.Structures.Model;
 using System;
 using View = Tekla.Structures.Model.Operations.Operation;
@@ -182,5 +181,30 @@ namespace ZENRERIX
                 }
             }
         }
+
+        // The secondary parts of a connection or seam, in order.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ArrayList Get配件(Connection 连接) { return 连接.GetSecondaryObjects(); }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ArrayList Get配件(Seam 节点) { return 节点.GetSecondaryObjects(); }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool Set配件(Connection 连接, ArrayList 配件) { return 连接.SetSecondaryObjects(配件); }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool Set配件(Seam 节点, ArrayList 配件) { return 节点.SetSecondaryObjects(配件); }
+    }
+
+    /// <summary>
+    /// Puts a part in place of another in a detail or connection: the part becomes its primary object.
+    /// </summary>
+    internal static class 配件信息
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 提取信息并添加相同螺栓(Detail 详图, Part 零件) { 详图.SetPrimaryObject(零件); }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 修改连接件1(Connection 连接, Part 零件) { 连接.SetPrimaryObject(零件); }
     }
 }

@@ -55,10 +55,10 @@ namespace ZENRERIX
                         坐标系 = 板.GetCoordinateSystem();
 
                         // 转换坐标
-                        点1 = (Point)坐标转换(点1, null, 坐标系);
-                        点2 = (Point)坐标转换(点2, null, 坐标系);
-                        点3 = (Point)坐标转换(点3, null, 坐标系);
-                        点4 = (Point)坐标转换(点4, null, 坐标系);
+                        点1 = (Point)点坐标转换(点1, null, 坐标系);
+                        点2 = (Point)点坐标转换(点2, null, 坐标系);
+                        点3 = (Point)点坐标转换(点3, null, 坐标系);
+                        点4 = (Point)点坐标转换(点4, null, 坐标系);
 
                         // The plane is captured here so the same plate system can be passed to
                         // 设置工作平面 after the plate is deleted.
@@ -87,7 +87,7 @@ namespace ZENRERIX
                         }
 
                         // 设置截面尺寸及位置
-                        截面 = (double[])截面数值(板.Profile.ProfileString);
+                        截面 = (double[])文本操作.取数值(板.Profile.ProfileString);
                         厚度 = 截面[0];
                         // The profile string is thickness followed by the short side, e.g. a 10 by
                         // 300 by 2000 plate gives thickness 10 and width 300; the beam runs along
@@ -105,7 +105,7 @@ namespace ZENRERIX
                         配件复制到零件(板, 梁, true, true, true, true);
                         板.Delete();
 
-                        设置工作平面(平面);
+                        置工作平面(平面);
                         new Model().CommitChanges();
 
                         // 返回构件

@@ -16,8 +16,8 @@ namespace ZENRERIX
 
             // Both endpoints of the edge are moved in turn; the second index is read from the
             // contour as it stands after the first move.
-            轮廓改为点平移(板.Contour, 轮廓点集平移次序(板.Contour.ContourPoints, 边序号, 线段起点));
-            轮廓改为点平移(板.Contour, 轮廓点集平移次序(板.Contour.ContourPoints, 轮廓点集下一点序号(板.Contour.ContourPoints, 边序号), 线段终点));
+            板.Contour.ContourPoints = 轮廓点集修改点(板.Contour.ContourPoints, 边序号, 线段起点);
+            板.Contour.ContourPoints = 轮廓点集修改点(板.Contour.ContourPoints, 轮廓点集取边终点序号(板.Contour.ContourPoints, 边序号), 线段终点);
 
             var 有轮廓 = 板.Contour.CalculatePolygon(out 轮廓);
             MessageBox.Show(有轮廓.ToString());
@@ -27,8 +27,8 @@ namespace ZENRERIX
             if (!板.Contour.CalculatePolygon(out 轮廓))
             {
                 // 轮廓无效时,起点和终点对调后重新平移
-                轮廓改为点平移(板.Contour, 轮廓点集平移次序(板.Contour.ContourPoints, 边序号, 线段终点));
-                轮廓改为点平移(板.Contour, 轮廓点集平移次序(板.Contour.ContourPoints, 轮廓点集下一点序号(板.Contour.ContourPoints, 边序号), 线段起点));
+                板.Contour.ContourPoints = 轮廓点集修改点(板.Contour.ContourPoints, 边序号, 线段终点);
+                板.Contour.ContourPoints = 轮廓点集修改点(板.Contour.ContourPoints, 轮廓点集取边终点序号(板.Contour.ContourPoints, 边序号), 线段起点);
             }
 
             // Modify only updates the plate object; the change reaches the model only after
@@ -43,17 +43,17 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void 板边投影到线上(ContourPlate 板, int 边序号, Point 线起点, Point 线终点)
         {
-            轮廓改为点平移(板.Contour, 轮廓点集投影到线上(板.Contour.ContourPoints, 边序号, 线起点, 线终点));
+            板.Contour.ContourPoints = 轮廓点集点投影到线上(板.Contour.ContourPoints, 边序号, 线起点, 线终点);
             // The edge's start point is projected first, then the point after it, so both ends of
             // the edge land on the line.
-            轮廓改为点平移(板.Contour, 轮廓点集投影到线上(板.Contour.ContourPoints, 轮廓点集下一点序号(板.Contour.ContourPoints, 边序号), 线起点, 线终点));
+            板.Contour.ContourPoints = 轮廓点集点投影到线上(板.Contour.ContourPoints, 轮廓点集取边终点序号(板.Contour.ContourPoints, 边序号), 线起点, 线终点);
             板.Modify();
             new Model().CommitChanges();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void 板顶点投影到线上(ContourPlate 板, int 点序号, Point 线起点, Point 线终点)
         {
-            轮廓改为点平移(板.Contour, 轮廓点集投影到线上(板.Contour.ContourPoints, 点序号, 线起点, 线终点));
+            板.Contour.ContourPoints = 轮廓点集点投影到线上(板.Contour.ContourPoints, 点序号, 线起点, 线终点);
             板.Modify();
             new Model().CommitChanges();
         }
@@ -64,7 +64,7 @@ namespace ZENRERIX
             // returned.
             if (偏移距离 != 0)
             {
-                轮廓改为点平移(板.Contour, 轮廓点集边定长偏移(板.Contour.ContourPoints, 边序号, 偏移距离));
+                板.Contour.ContourPoints = 轮廓点集边定长偏移(板.Contour.ContourPoints, 边序号, 偏移距离);
                 板.Modify();
                 new Model().CommitChanges();
                 return true;
@@ -77,7 +77,7 @@ namespace ZENRERIX
         {
             if (偏移距离 != 0)
             {
-                轮廓改为点平移(板.Contour, 轮廓点集边凹凸偏移(板.Contour.ContourPoints, 边序号, 偏移距离));
+                板.Contour.ContourPoints = 轮廓点集边凹凸偏移(板.Contour.ContourPoints, 边序号, 偏移距离);
                 板.Modify();
                 new Model().CommitChanges();
                 return true;
@@ -90,7 +90,7 @@ namespace ZENRERIX
         {
             if (偏移距离 != 0)
             {
-                轮廓改为点平移(板.Contour, 轮廓点集边变长偏移(板.Contour.ContourPoints, 边序号, 偏移距离));
+                板.Contour.ContourPoints = 轮廓点集边变长偏移(板.Contour.ContourPoints, 边序号, 偏移距离);
                 板.Modify();
                 new Model().CommitChanges();
                 return true;
@@ -104,7 +104,7 @@ namespace ZENRERIX
         {
              // Unlike the offsets, no distance check is made here, and the method returns true
              // whatever the length.
-             轮廓改为点平移(板.Contour,轮廓点集边延长指定距离(板.Contour.ContourPoints,边序号,延长长度,延长起点));
+             板.Contour.ContourPoints = 轮廓点集边延长指定距离(板.Contour.ContourPoints,边序号,延长长度,延长起点);
             板.Modify();
             new Model().CommitChanges();
 
@@ -114,7 +114,7 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool 板边延长到线(ContourPlate 板, int 边序号, Point 线起点, Point 线终点)
         {
-            轮廓改为点平移(板.Contour, 轮廓点集边延长到线(板.Contour.ContourPoints, 边序号, 线起点, 线终点));
+            板.Contour.ContourPoints = 轮廓点集边延长到线(板.Contour.ContourPoints, 边序号, 线起点, 线终点);
             板.Modify();
             var 模型 = new Model();
             模型.CommitChanges();
@@ -124,7 +124,7 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool 板边倒边(ContourPlate 板, int 边序号, double 角度1, double 角度2)
         {
-            ArrayList 倒边数据 = 轮廓点集边角度倒边(板.Contour.ContourPoints, 边序号, 角度1, 角度2);
+            ArrayList 倒边数据 = 轮廓点集倒边(板.Contour.ContourPoints, 边序号, 角度1, 角度2);
 
             // A null result means the bevel could not be formed from these angles; the plate is
             // left unmodified.
@@ -133,7 +133,7 @@ namespace ZENRERIX
                 return false;
             }
 
-            轮廓改为点平移(板.Contour, 倒边数据);
+            板.Contour.ContourPoints = 倒边数据;
             板.Modify();
             new Model().CommitChanges();
 
@@ -145,12 +145,12 @@ namespace ZENRERIX
 
             // The length bevel takes one long side and two short sides; a null result leaves the
             // plate unchanged.
-            var 倒边数据 = 轮廓点集边长度倒边(板.Contour.ContourPoints, 边序号, 长边, 短边1, 短边2);
+            var 倒边数据 = 轮廓点集倒边(板.Contour.ContourPoints, 边序号, 长边, 短边1, 短边2);
 
 
             if (倒边数据 != null)
             {
-                轮廓改为点平移(板.Contour, 倒边数据);
+                板.Contour.ContourPoints = 倒边数据;
                 板.Modify();
                 new Model().CommitChanges();
 

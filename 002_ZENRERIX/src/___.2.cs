@@ -155,7 +155,7 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         static public bool 梁延伸到面(Tekla.Structures.Model.Beam 梁, System.Collections.ArrayList 面点集)
         {
-            Tekla.Structures.Geometry3d.Point 交点 = (Tekla.Structures.Geometry3d.Point)线面交点(梁.StartPoint, 梁.EndPoint, 面点集);
+            Tekla.Structures.Geometry3d.Point 交点 = (Tekla.Structures.Geometry3d.Point)三维图形.取线与面交点(梁.StartPoint, 梁.EndPoint, 面点集);
             if (!(交点 == null))
             {
                 // Only the end nearer the intersection moves. On a tie the end point moves. For a
@@ -220,10 +220,10 @@ namespace ZENRERIX
             Tekla.Structures.Model.ContourPlate Selected = selectedModelObject as Tekla.Structures.Model.ContourPlate;
             // Only a sign of exactly 1 picks the first message. Zero and negative values both show
             // the second one.
-            if (Math.Sign(取点集方向(Selected.Contour.ContourPoints, null, Selected.GetCoordinateSystem())) == 1)
-                MessageBox.Show(ProComm.瀹璇Говорить(8572));
+            if (Math.Sign(平面图形.取多边形路径方向(点集坐标转换(Selected.Contour.ContourPoints, null, Selected.GetCoordinateSystem()))) == 1)
+                MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(8572));
             else
-                MessageBox.Show(ProComm.瀹璇Говорить(8610));
+                MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(8610));
         }
     }
 }

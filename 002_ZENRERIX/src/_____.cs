@@ -13,7 +13,7 @@ namespace ZENRERIX
             ArrayList new_点集 = new ArrayList();
             foreach (ContourPoint 轮廓点 in 轮廓点集)
             {
-                new_点集.Add(点坐标转换(轮廓点, 原坐标系, 新坐标系));
+                new_点集.Add(轮廓点坐标转换(轮廓点, 原坐标系, 新坐标系));
             }
             return new_点集;
         }
@@ -137,11 +137,19 @@ namespace ZENRERIX
         public static CoordinateSystem 创建坐标系(Point 原点, Point X点, Point Y点)
         {
             //判断3点是否共线
-            if (!三点共线(原点, X点, Y点))
+            if (!三维图形.判断三点是否共线(原点, X点, Y点))
             {
                 return new CoordinateSystem(new Point(原点.X, 原点.Y, 原点.Z), new Vector(X点.X - 原点.X, X点.Y - 原点.Y, X点.Z - 原点.Z), new Vector(Y点.X - 原点.X, Y点.Y - 原点.Y, Y点.Z - 原点.Z));
             }
             return null;
+        }
+
+        /// <summary>
+        /// 三角形周长
+        /// </summary>
+        public static double 三角形周长(Point 点1, Point 点2, Point 点3)
+        {
+            return Distance.PointToPoint(点1, 点2) + Distance.PointToPoint(点2, 点3) + Distance.PointToPoint(点3, 点1);
         }
 
         /// <summary>

@@ -17,3 +17,7 @@ namespace Tekla.Structures.Catalogs { }
 namespace Tekla.Structures.Filtering { }
 namespace Tekla.Structures.Filtering.Categories { }
 namespace Tekla.Structures.Plugins { }
+
+// An assembly shows a namespace to its users only when a type lies in it.
+namespace Tekla.Structures.ModelInternal { public static partial class NamespaceMarker { } }
+namespace Tekla.Structures.Plugins { public static partial class NamespaceMarker { } }
