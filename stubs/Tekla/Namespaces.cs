@@ -21,3 +21,7 @@ namespace Tekla.Structures.Plugins { }
 // An assembly shows a namespace to its users only when a type lies in it.
 namespace Tekla.Structures.ModelInternal { public static partial class NamespaceMarker { } }
 namespace Tekla.Structures.Plugins { public static partial class NamespaceMarker { } }
+namespace Tekla.Structures.Drawing.UI { public static partial class NamespaceMarker { } }
+namespace Tekla.Structures.Dialog { public static partial class NamespaceMarker { } }
+namespace Tekla.Structures.Dialog.DataTypes { public static partial class NamespaceMarker { } }
+namespace Tekla.Structures.Datatype { public static partial class NamespaceMarker { } }
