@@ -6,6 +6,7 @@ using System.Resources;
 using System.Windows.Forms;
 using Tekla.Structures.Model;
 using static ZENRERIX.模块1;
+using Assembly = System.Reflection.Assembly;
 
 namespace ZENRERIX
 {
