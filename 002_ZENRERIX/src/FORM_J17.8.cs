@@ -23,7 +23,7 @@ namespace ZENRERIX
             // The picked distance becomes the arc radius. The second point is kept as picked, so
             // the arc passes through it.
             double radius = Distance.PointToPoint(first, second);
-            CoordinateSystem system = 三维图形.取坐标系(first, second, m);
+            CoordinateSystem system = TS模型.创建坐标系(first, second, (Point)m);
             if (system == null)
             {
                 return false;
@@ -32,11 +32,11 @@ namespace ZENRERIX
             // The end points are placed in the local system and then converted. With radius 500
             // they are (-500,0,0) and (0,500,0) locally, a quarter turn apart.
             first = new Point(-radius, 0d, 0d);
-            first = 三维图形.转换坐标(first, system, null);
+            first = TS模型.点坐标转换(first, system, null);
             Point third = new Point(0d, radius, 0d);
-            third = 三维图形.转换坐标(third, system, null);
+            third = TS模型.点坐标转换(third, system, null);
 
-            if (建模工具.创建圆弧(first, second, third) == null)
+            if (CreateControlCircle(first, second, third) == null)
             {
                 return false;
             }
@@ -48,10 +48,10 @@ namespace ZENRERIX
             // This check counts points, while the one below tests Line for null, so the two can
             // differ on the same object.
             ULine line = new ULine(h);
-            if (line.Points.Count == 0)
+            if (line.CreatTEKLA().Count == 0)
             {
                 UArc arc = new UArc(h);
-                return arc.Arc != null;
+                return arc.CreatTEKLA() != null;
             }
             return true;
         }
@@ -59,30 +59,30 @@ namespace ZENRERIX
         private static bool 检查直线或圆弧(object h)
         {
             ULine line = new ULine(h);
-            if (line.Line == null)
+            if (line.CreatCAD() == null)
             {
                 UArc arc = new UArc(h);
-                return arc.Arc != null;
+                return arc.CreatCADCircle() != null;
             }
             return true;
         }
 
         private static bool 尝试三点创建(object h, object m, object n)
         {
-            return 建模工具.三点创建(h, m, n) != null;
+            return CreateControlPlane(h, m, n) != null;
         }
 
         // Builds a square frame of the given size at the foot point, perpendicular to the line.
-        private static bool 创建方框(ULine h, Point m, double n = 1000d)
+        private static bool 创建方框(ControlLine h, Point m, double n = 1000d)
         {
             Point foot;
             Point side;
             // A point off the line is the side point and is projected onto the line. A point on
             // the line is the foot itself, and a side point must be found.
-            if (!三维图形.点在直线上(h.Line.Point1, h.Line.Point2, m))
+            if (!三维图形.判断三点是否共线(h.Line.Point1, h.Line.Point2, m))
             {
                 side = m;
-                foot = 三维图形.取投影点(h.Line.Point1, h.Line.Point2, side);
+                foot = 三维图形.取点在线的投影点(h.Line.Point1, h.Line.Point2, side);
             }
             else
             {
@@ -111,14 +111,14 @@ namespace ZENRERIX
             Point toSide = (Point)abn(corner, n / Distance.PointToPoint(foot, side) * new Vector(side - foot));
             Point toNormal = (Point)abn(corner, n / Distance.PointToPoint(foot, normal) * new Vector(normal - foot));
 
-            return 建模工具.三点创建(corner, toSide, toNormal) != null;
+            return CreateControlPlane(corner, toSide, toNormal) != null;
         }
 
         // Moves the end of the line that lies farther from the reference point onto the foot point.
-        private static bool 移至垂足(ULine h, Point m, Point n)
+        private static bool 移至垂足(ControlLine h, Point m, Point n)
         {
             // When no foot point is returned, the line is left unchanged.
-            Point foot = 三维图形.取垂足(h.Line.Point1, h.Line.Point2, m);
+            Point foot = 三维图形.取点在线的投影点(h.Line.Point1, h.Line.Point2, m);
             if (foot == null)
             {
                 return false;
@@ -152,7 +152,7 @@ namespace ZENRERIX
             // plane.
             points.Add(new Point((Point)abn(system.Origin, system.AxisX * 1000d)));
             points.Add(new Point((Point)abn(system.Origin, system.AxisY * 1000d)));
-            return 建模工具.平面处理(h, points, n);
+            return 平面处理(h, points, n);
         }
 
         private void 事件01(object sender, EventArgs e)
@@ -202,7 +202,7 @@ namespace ZENRERIX
 
         private void 控件_MouseLeave(object sender, EventArgs e)
         {
-            界面工具.清空(DQsReatRaX.Items);
+            DQsReatRaX.Items[0].Text = "";
         }
 
         private void 事件10(object sender, EventArgs e)
@@ -218,7 +218,7 @@ namespace ZENRERIX
             {
                 string text = pMCMCIhUj(control.Text);
                 // The hint is fitted to the strip width before it is shown.
-                text = 界面工具.适应宽度(DQsReatRaX, text, DQsReatRaX.Size.Width);
+                text = 文本操作.自动换行(DQsReatRaX, text, DQsReatRaX.Size.Width);
                 DQsReatRaX.Items[0].Text = text;
             }
         }

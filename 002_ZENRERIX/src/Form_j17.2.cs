@@ -7,8 +7,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
 using Tekla.Structures.Model.UI;
-using 查找窗口;
-using TS模型 = 查找窗口.TS模型;
 
 namespace ZENRERIX
 {

@@ -15,7 +15,7 @@ namespace ZENRERIX
             var upperLine = (ArrayList)ZF3gOsjUpj4IKUJG4rU(JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(m)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(m)), o, DCIgunjT1ey6JxjB2Vl(h));
             var lowerLine = (ArrayList)ZF3gOsjUpj4IKUJG4rU(JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(m)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(m)), -o, DCIgunjT1ey6JxjB2Vl(h));
             var firstHits = (ArrayList)gEwpEMjxtIK3u7KyWIL(wygYhj6IWmaf7K8AOVq(offsetFace, 0) as Point, wygYhj6IWmaf7K8AOVq(offsetFace, 1) as Point, wygYhj6IWmaf7K8AOVq(offsetFace, 2) as Point, wygYhj6IWmaf7K8AOVq(upperLine, 0) as Point, wygYhj6IWmaf7K8AOVq(upperLine, 1) as Point);
-            var secondHits = (ArrayList)gEwpEMjxtIK3u7KyWIL(wygYhj6IWmaf7K8AOVq(offsetFace, 0) as Point, wygYhj6IWmaf7K8AOVq(offsetFace, 1) as Point, wygYhj6IWmaf7K8AOVq(offsetFace, 2) as Point, wygYhj6IWmaf7K8AOVq(upperLine, 0) as Point, wygYhj6IWmaf7K8AOVq(upperLine, 1) as Point);
+            var secondHits = (ArrayList)gEwpEMjxtIK3u7KyWIL(wygYhj6IWmaf7K8AOVq(offsetFace, 0) as Point, wygYhj6IWmaf7K8AOVq(offsetFace, 1) as Point, wygYhj6IWmaf7K8AOVq(offsetFace, 2) as Point, wygYhj6IWmaf7K8AOVq(lowerLine, 0) as Point, wygYhj6IWmaf7K8AOVq(lowerLine, 1) as Point);
             var hits = new ArrayList();
             if (!(nw8FpY6hL5DngnclxHd(firstHits) == 0))
                 abm(hits, firstHits);

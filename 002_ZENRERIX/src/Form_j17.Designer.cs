@@ -7,7 +7,7 @@ namespace ZENRERIX
     {
         internal static void InitializeRuntime()
         {
-            tTeaqg1YOOCSSWoZkH.EJpVwyNWv9kXOcFtJi.snlmypGzkj1qS();
+            HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.初始化();
         }
         
         internal static bool ReturnTrue()
@@ -67,62 +67,62 @@ namespace ZENRERIX
         
         internal static bool Check04(object h, object m)
         {
-            return SSWwoZkHH(h, m);
+            return CreateLineToFoundPoint(h, m);
         }
         
         internal static bool Check05(object h, object m)
         {
-            return HqqZlcDMN(h, m);
+            return CreateFromObjectAxes(h, m);
         }
         
         internal static bool Check06(object h, bool m)
         {
-            return DivB751JI(h, m);
+            return CreatePolyline(h, m);
         }
         
         internal static bool Check07(object h, object m)
         {
-            return YX2smx3BT(h, m);
+            return CreateRectangle(h, m);
         }
         
         internal static bool Check08(object h, object m, object n, int o)
         {
-            return aaw(h, m, n, o);
+            return CreateCircumscribedPolygon(h, m, n, o);
         }
         
         internal static bool Check09(object h, object m, object n, int o)
         {
-            return Bu3Pcs9eA(h, m, n, o);
+            return CreateInscribedPolygon(h, m, n, o);
         }
         
         internal static bool Check10(object h, object m)
         {
-            return myeG5RyV6(h, m);
+            return CreateArcOnChord(h, m);
         }
         
         internal static bool Check11(object h)
         {
-            return aax(h);
+            return CreateArcThroughPoints(h);
         }
         
         internal static bool Check12(object h, object m)
         {
-            return Chq3R3yuE(h, m);
+            return CreateCenteredArc(h, m);
         }
         
         internal static bool Check13(object h, object m)
         {
-            return TxsombitY(h, m);
+            return 按两点创建圆弧(h, m);
         }
         
         internal static bool Check14(object h, object m, object n, double o)
         {
-            return yoZTDkQ9A(h, m, n, o);
+            return ConnectAtNearestOffsetCorner(h, m, n, o);
         }
         
         internal static bool Check15(object h, object m, object n, double o)
         {
-            return XT6QRnioJ(h, m, n, o);
+            return ConnectAtOffsetPlaneIntersection(h, m, n, o);
         }
         
         internal static bool Check16(object h, object m, object n, double o)
@@ -137,7 +137,7 @@ namespace ZENRERIX
         
         internal static bool Check18(object h, object m, object n)
         {
-            return aaz(h, m, n);
+            return 尝试三点创建(h, m, n);
         }
         
         internal static object SelectCadLineOrArc()
@@ -147,7 +147,7 @@ namespace ZENRERIX
         
         internal static bool Check19(object h)
         {
-            return vdP58muDc(h);
+            return 检查线或弧(h);
         }
         
         internal static object ConcatStrings(object h)
@@ -167,17 +167,17 @@ namespace ZENRERIX
         
         internal static bool Check20(object h)
         {
-            return aay(h);
+            return 检查直线或圆弧(h);
         }
         
         internal static bool Check21(object h, object m, object n)
         {
-            return q2mScDYoX(h, m, n);
+            return 平面处理(h, m, n);
         }
         
         internal static bool Check22(object h, object m, object n)
         {
-            return aba(h, m, n);
+            return 按坐标平面处理(h, (Tekla.Structures.Model.ModelObject)(m), n);
         }
         
         internal static bool StringEquals(object h, object m)
