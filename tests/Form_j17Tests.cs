@@ -65,12 +65,19 @@ namespace ZENRERIX.Tests
 
         private static double ToLine(Point p, ControlLine l) => Distance.PointToLine(p, new Line(l.Line));
 
-        private List<string> Run(string handler) => TestKit.Dialogs(() => TestKit.Call(form, handler));
+        /// <summary>Runs a handler (事件NN) or clicks a tool bar item (toolStrip...).</summary>
+        private void Do(string name)
+        {
+            if (name.StartsWith("toolStrip")) TestKit.Get<ToolStripItem>(form, name).PerformClick();
+            else TestKit.Call(form, name);
+        }
 
-        private List<string> Prompted(string handler)
+        private List<string> Run(string name) => TestKit.Dialogs(() => Do(name));
+
+        private List<string> Prompted(string name)
         {
             Operation.Prompts.Clear();
-            TestKit.Call(form, handler);
+            Do(name);
             return Operation.Prompts.ToList();
         }
 
@@ -276,24 +283,25 @@ namespace ZENRERIX.Tests
         [Fact]
         public void Cancelled_picks_and_bad_values_show_the_message_and_create_nothing()
         {
-            Assert.Equal(new[] { "52588" }, Run("事件04"));            // no points
+            // Through the tool bar's items, as the user clicks them.
+            Assert.Equal(new[] { "52588" }, Run("toolStripMenuItem15"));  // no points
             Value("toolStripTextBox4", "0");
-            Assert.Equal(new[] { "52836" }, Run("事件06"));            // count < 1
+            Assert.Equal(new[] { "52836" }, Run("toolStripMenuItem17"));  // count < 1
             Value("toolStripTextBox5", "0");
-            Assert.Equal(new[] { "52922" }, Run("事件07"));            // length <= 0
+            Assert.Equal(new[] { "52922" }, Run("toolStripMenuItem19"));  // length <= 0
             Value("toolStripTextBox1", "2");
-            Assert.Equal(new[] { "53470" }, Run("事件13"));            // sides < 3
+            Assert.Equal(new[] { "53470" }, Run("toolStripMenuItem9"));  // sides < 3
             Value("toolStripTextBox2", "2");
-            Assert.Equal(new[] { "53616" }, Run("事件14"));
+            Assert.Equal(new[] { "53616" }, Run("toolStripMenuItem11"));
             Pick(Pts(0, 0, 0, 1, 1, 0));
-            Assert.Equal(new[] { "53902" }, Run("事件16"));            // two points for a 3-point arc
-            Assert.Equal(new[] { "54066" }, Prompted("事件03"));       // no points
+            Assert.Equal(new[] { "53902" }, Run("toolStripMenuItem5"));  // two points for a 3-point arc
+            Assert.Equal(new[] { "54066" }, Prompted("toolStripMenuItem7"));  // no points
             Value("toolStripTextBox3", "0");
-            Assert.Equal(new[] { "54148" }, Prompted("事件10"));       // radius <= 0
+            Assert.Equal(new[] { "54148" }, Prompted("toolStripMenuItem14"));  // radius <= 0
             Value("toolStripTextBox6", "100");
-            Assert.Equal(new[] { "54910" }, Prompted("事件18"));       // size <= 100
-            Assert.Equal(new[] { "54818" }, Prompted("事件21"));       // no points for a plane
-            Assert.Equal(new[] { "55206" }, Prompted("事件20"));       // nothing picked
+            Assert.Equal(new[] { "54910" }, Prompted("toolStripMenuItem26"));  // size <= 100
+            Assert.Equal(new[] { "54818" }, Prompted("toolStripMenuItem21"));  // no points for a plane
+            Assert.Equal(new[] { "55206" }, Prompted("toolStripMenuItem23"));  // nothing picked
             Assert.Empty(Picker.Answers);
             Assert.Empty(All<ModelObject>());
         }
