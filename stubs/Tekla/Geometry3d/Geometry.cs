@@ -4,7 +4,7 @@ using System;
 
 namespace Tekla.Structures.Geometry3d
 {
-    public class Point
+    public partial class Point
     {
         public const double EPSILON_SQUARED = 1e-6;
         public double X, Y, Z;
@@ -35,7 +35,7 @@ namespace Tekla.Structures.Geometry3d
         public override string ToString() => $"({X:0.000}, {Y:0.000}, {Z:0.000})";
     }
 
-    public class Vector : Point
+    public partial class Vector : Point
     {
         public Vector() { }
         public Vector(double x, double y, double z) : base(x, y, z) { }
@@ -68,7 +68,7 @@ namespace Tekla.Structures.Geometry3d
     }
 
     /// <summary>4 x 3 affine matrix as in Tekla: rows 0-2 rotation, row 3 translation; p' = p * M.</summary>
-    public class Matrix
+    public partial class Matrix
     {
         private readonly double[,] m = new double[4, 3];
         public Matrix() { m[0, 0] = m[1, 1] = m[2, 2] = 1; }
@@ -106,7 +106,7 @@ namespace Tekla.Structures.Geometry3d
         public static Point operator *(Point p, Matrix a) => a.Transform(p);
     }
 
-    public class CoordinateSystem
+    public partial class CoordinateSystem
     {
         public Point Origin;
         public Vector AxisX;
@@ -116,7 +116,7 @@ namespace Tekla.Structures.Geometry3d
         { Origin = new Point(origin); AxisX = new Vector(axisX); AxisY = new Vector(axisY); }
     }
 
-    public static class MatrixFactory
+    public static partial class MatrixFactory
     {
         /// <summary>Local coordinates of cs to global.</summary>
         public static Matrix FromCoordinateSystem(CoordinateSystem cs)
@@ -149,7 +149,7 @@ namespace Tekla.Structures.Geometry3d
         }
     }
 
-    public class LineSegment
+    public partial class LineSegment
     {
         public Point Point1;
         public Point Point2;
@@ -161,7 +161,7 @@ namespace Tekla.Structures.Geometry3d
         public Point EndPoint { get => Point2; set => Point2 = value; }
     }
 
-    public class Line
+    public partial class Line
     {
         public Point Origin;
         public Vector Direction;
@@ -171,7 +171,7 @@ namespace Tekla.Structures.Geometry3d
         public Line(LineSegment s) : this(s.Point1, s.Point2) { }
     }
 
-    public class GeometricPlane
+    public partial class GeometricPlane
     {
         public Point Origin;
         public Vector Normal;
@@ -182,7 +182,7 @@ namespace Tekla.Structures.Geometry3d
         public Vector GetNormal() { var n = new Vector(Normal); n.Normalize(); return n; }
     }
 
-    public class AABB
+    public partial class AABB
     {
         public Point MinPoint;
         public Point MaxPoint;
@@ -197,7 +197,7 @@ namespace Tekla.Structures.Geometry3d
             MaxPoint.Y >= o.MinPoint.Y && MinPoint.Z <= o.MaxPoint.Z && MaxPoint.Z >= o.MinPoint.Z;
     }
 
-    public static class Distance
+    public static partial class Distance
     {
         public static double PointToPoint(Point a, Point b)
         {
