@@ -154,8 +154,16 @@ namespace ZENRERIX.Tests
             Assert.Equal("0,0,0 2000,0,0", XYZ(merged.StartPoint) + " " + XYZ(merged.EndPoint));
             Assert.Equal(merged, ((Weld)new Model().SelectModelObject(weld.Identifier)).MainObject); // the weld went along
 
-            // A chain of three beams, given out of order, becomes one new beam.
+            // Two beams at an angle become one bent beam.
             merged.Delete();
+            Beam x = Beam(0, 0, 1000, 0), y = Beam(1000, 0, 1000, 1000);
+            Assert.True(TS模型.梁组合(x, new Point(1000, 0, 0), y, new Point(1000, 0, 0)));
+            PolyBeam bent = All<PolyBeam>().Single();
+            Assert.Equal("0,0,0 1000,0,0 1000,1000,0", string.Join(" ", bent.Contour.ContourPoints.Cast<Point>().Select(XYZ)));
+            Assert.Empty(All<Beam>());
+
+            // A chain of three beams, given out of order, becomes one new beam.
+            bent.Delete();
             Beam a = Beam(0, 0, 1000, 0), b = Beam(2000, 0, 3000, 0), c = Beam(1000, 0, 2000, 0);
             TS模型.梁连续组合(new ArrayList { a, b, c });
             Beam chain = All<Beam>().Single();

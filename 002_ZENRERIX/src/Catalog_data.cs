@@ -108,7 +108,7 @@ namespace ZENRERIX
                     }
                     // The shared joint now appears twice in a row, and removing duplicates leaves
                     // a single vertex. Two straight beams A-B and B-C become A-B-C.
-                    节点组1 = (ArrayList)轮廓点集清理点(节点组1, false);
+                    节点组1 = (ArrayList)点表简化(节点组1, false);
                     // With exactly two points left, the result is a straight member. With fewer
                     // points, the pair is skipped.
                     if (节点组1.Count <= 2)

@@ -92,7 +92,7 @@ namespace ZENRERIX
             点表1.AddRange(点表2);
             // The combined list holds both joined ends next to each other; 点表简化 is expected to
             // merge or drop redundant points, so two collinear beams reduce to two points.
-            点表1 = (ArrayList)轮廓点集清理点(点表1, false);
+            点表1 = (ArrayList)点表简化(点表1, false);
 
             // More than two points after simplification means the joined member is bent, so a
             // polybeam is kept or created; an existing polybeam is reused so it keeps its own
@@ -182,6 +182,23 @@ namespace ZENRERIX
             }
             new Model().CommitChanges();
             return true;
+        }
+
+        /// <summary>
+        /// Drops each contour point that lies on the one kept before it (the joint of two members
+        /// appears twice), then the points 轮廓点集清理点 finds redundant. Two collinear members
+        /// A-B, B-C give A, C; a bent pair gives A, B, C.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static ArrayList 点表简化(ArrayList 点表, bool 闭合)
+        {
+            ArrayList 去重点表 = new ArrayList();
+            foreach (Point 点 in 点表)
+            {
+                if (去重点表.Count == 0 || System.Math.Round(Distance.PointToPoint(去重点表[去重点表.Count - 1] as Point, 点)) != 0)
+                    去重点表.Add(点);
+            }
+            return 轮廓点集清理点(去重点表, 闭合);
         }
     }
 }

@@ -168,7 +168,7 @@ namespace ZENRERIX
 
             // After duplicates are removed, two points give a straight Beam and more give a
             // PolyBeam.
-            list = (ArrayList)轮廓点集清理点(list, false);
+            list = (ArrayList)点表简化(list, false);
             if (list.Count < 2)
             {
                 return;
