@@ -18,17 +18,17 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool 创建图纸(Tekla.Structures.Identifier 零件ID, string 参数文件路径)
         {
-            string text = (string)ini操作.Read_ini("系统", "出图布局方式", "", 参数文件路径);
-            string text2 = (string)ini操作.Read_ini("系统", "图纸属性", "", 参数文件路径);
-            string obj = (string)ini操作.Read_ini("系统", "出图比例", "", 参数文件路径);
+            string text = (string)INI文件.读配置项("系统", "出图布局方式", "", 参数文件路径);
+            string text2 = (string)INI文件.读配置项("系统", "图纸属性", "", 参数文件路径);
+            string obj = (string)INI文件.读配置项("系统", "出图比例", "", 参数文件路径);
             // The ini stores the denominator of the scale, so a value of 20 gives 1/20 = 0.05. A
             // missing or non-numeric value makes double.Parse throw, and a value of 0 gives
             // infinity.
             double num = 1.0 / double.Parse(obj);
             DrawingHandler drawingHandler = new DrawingHandler();
             SinglePartDrawing single = new SinglePartDrawing(零件ID);
-            设置图纸布局(取图纸布局(single), text2);
-            设置图纸名称(single, text);
+            LoadAttributesFile(GetDrawingLayout(single), text2);
+            SetDrawingName(single, text);
             // The layout and name are set before Insert so the drawing is created with them. An
             // insert failure returns before the work plane is touched.
             if (!single.Insert())
@@ -36,7 +36,7 @@ namespace ZENRERIX
                 return false;
             }
             drawingHandler.SetActiveDrawing(single, false);
-            初始化图纸(single);
+            ClearViews(single);
             Model model = new Model();
             WorkPlaneHandler workPlaneHandler = model.GetWorkPlaneHandler();
             // The current plane is saved here and restored at the end, because the next lines
@@ -49,11 +49,11 @@ namespace ZENRERIX
             part = model.SelectModelObject(零件ID) as Part;
             View obje;
             View.CreateFrontView(single, new Point(0.0, 0.0, 0.0), new_视图属性(num, 0.0, null), out obje);
-            设置视图轴(obje, 取坐标轴(part.GetCoordinateSystem()));
-            调整视图(obje, 取坐标轴(part.GetCoordinateSystem()));
-            设置视图内容(obje, 取零件信息(零件ID));
-            修改视图(obje);
-            更新视图(obje);
+            SetDisplayCoordinateSystem(obje, 取坐标轴(part.GetCoordinateSystem()));
+            SetViewCoordinateSystem(obje, 取坐标轴(part.GetCoordinateSystem()));
+            SetRestrictionBox(obje, GetBoundingBox(零件ID));
+            ClearAnnotations(obje);
+            ModifyObject(obje);
             // The eight corner points and four edge point lists are used by index below, so their
             // order must match what 取板方向点 returns.
             ArrayList arrayList = 取板方向点(part, 1, out var v);
@@ -69,7 +69,7 @@ namespace ZENRERIX
             PointList pointList2 = arrayList[1] as PointList;
             PointList pointList3 = arrayList[2] as PointList;
             PointList pointList4 = arrayList[3] as PointList;
-            PointList pointList6 = 取孔位点(part);
+            PointList pointList6 = 取螺栓位置(part);
             // With holes present, the hole points are merged into whichever of the two opposite
             // edges has fewer points. The other edge keeps its own chain, and the overall
             // dimension moves out to 130 when that second chain is drawn at 65.
@@ -189,8 +189,8 @@ namespace ZENRERIX
             // The part mark is centred between the two points horizontally and placed 195 below
             // point6. That keeps it clear of the dimension lines at 65 and 130.
             Point point8 = new Point(point.X / 2.0 + val.X / 2.0, point6.Y - 195.0, 0.0);
-            创建标记(取图纸对象(obje, part) as DrawingPart, point8, 零件标记内容(取图纸对象(obje, part) as DrawingPart, new string[] { "标记内容1", "标记内容2", "标记内容3" }, 1));
-            ModelObjectEnumerator children = part.GetChildren();
+            创建标记(取图纸对象(obje, part) as DrawingPart, point8, new_零件标记属性(取图纸对象(obje, part) as DrawingPart, new string[] { "标记内容1", "标记内容2", "标记内容3" }, 1));
+            ModelObjectEnumerator children = part.GetBolts();
             int num2 = 0;
             // The enumerator is cast to BoltGroup on each item, so a child of any other type would
             // throw here.
@@ -212,9 +212,9 @@ namespace ZENRERIX
                 {
                     point8 = item.BoltPositions[0] as Point;
                 }
-                创建标记(取图纸对象(obje, item) as DrawingBolt, point8, 螺栓标记内容(取图纸对象(obje, item) as DrawingBolt, new string[] { "螺栓标记内容" }, 2));
+                创建标记(取图纸对象(obje, item) as DrawingBolt, point8, new_螺栓标记属性(取图纸对象(obje, item) as DrawingBolt, new string[] { "螺栓标记内容" }, 2));
             }
-            提交图纸(single);
+            PlaceDrawingViews(single);
             // Passing true saves the drawing on close, and the original work plane is restored
             // afterwards.
             drawingHandler.CloseActiveDrawing(true);

@@ -47,7 +47,7 @@ namespace ZENRERIX
             TSD.PointList 面4 = new TSD.PointList();
 
             //按点集方向分割为4面
-            if (取点集方向(new ArrayList(点集.ToArray())) == -1)
+            if (GetPathDirection(new ArrayList(点集.ToArray())) == -1)
             {
                 // When the start number is past the end number, the edge wraps past the end of the
                 // outline. It is then taken in two pieces: from the start to the last point, then

@@ -119,7 +119,7 @@ namespace ZENRERIX
             Boolean 有选模型 = false;
             // Nothing is processed or reported unless this check succeeds. On failure the handler
             // exits with no message.
-            有选模型 = lMZFeCUfc();
+            有选模型 = ValidateInput();
             int count1 = 0;
             if (有选模型)
             {
@@ -136,16 +136,16 @@ namespace ZENRERIX
                     输出语句[0] = "完成板零件";
                     输出语句[1] = count1.ToString();
                     输出语句[2] = "块,选用";
-                    输出语句[3] = mj((板集)).ToString();
+                    输出语句[3] = GetIdentifierCount((板集)).ToString();
                     输出语句[4] = "个零件";
                     // The status is shown before the plate is processed. The text therefore names
                     // the plate currently being worked on, not one already finished.
                     pYWfR8N3Y2xjJHVvusX(String.Concat(输出语句));
-                    mPdWlUN2ewAfofxZpmp(原板字符串, 宽度);
+                    CreateDrawing(原板字符串, 宽度);
                 }
                 pYWfR8N3Y2xjJHVvusX(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23888));
-                ma();
-                RoPVkQuDt();
+                AddToHistory();
+                LoadHistory();
             }
         }
 
@@ -157,7 +157,7 @@ namespace ZENRERIX
             if ((eaqOgYOOC.Text) != "")
             {
                 WrWa8YJgl(eaqOgYOOC.Text);
-                pfUvYRnK2();
+                LoadParameterFileList();
             }
             else
             {
@@ -169,7 +169,7 @@ namespace ZENRERIX
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void y9KgNBBm5(object sender, EventArgs e)
         {
-            tQxHOZJrb(HqqZlcDMN.Text);
+            LoadParameters(HqqZlcDMN.Text);
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -179,30 +179,30 @@ namespace ZENRERIX
             // fixed suffix, then followed by PUWudNgZs. The resulting string is the command to
             // run.
             string[] array = new string[5];
-            array[0] = TxkWbNObV;
-            array[1] = "\"";
+            array[0] = settingsFolder;
+            array[1] = "\\";
             array[2] = HqqZlcDMN.Text;
             array[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23928);
-            array[4] = PUWudNgZs;
-            mk(String.Concat(array));
-            pfUvYRnK2();
+            array[4] = parameterFileExtension;
+            DeleteFile(String.Concat(array));
+            LoadParameterFileList();
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void mb(object sender, EventArgs e)
         {
-            INI文件 配置文件 = new INI文件((string)e9jQ74Nlm9CruiYJgIJ());
+            INI文件 配置文件 = new INI文件((string)GetJ5Resource());
             System.Windows.Forms.Control control = sender as System.Windows.Forms.Control;
             // The handler only acts on controls. Any other sender is ignored with no hint shown.
             if (control == null)
             {
                 return;
             }
-            string 提示 = (string)lRTrnRhrDBW6tiTHsRD(i4Nh9XNyD74CxJHLVqN(control), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23934), ml(配置文件, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23940), i4Nh9XNyD74CxJHLVqN(control)));
+            string 提示 = (string)lRTrnRhrDBW6tiTHsRD(GetControlName(control), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23934), ReadIniValue(配置文件, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23940), GetControlName(control)));
             // The hint is fitted to the width of DivB751JI before it is written into item 0 of
             // that bar.
-            提示 = (string)vJMLS3NKb5j3cLgTU8X(DivB751JI, 提示, bl4KQUNm2iuuBYYJa7X(DivB751JI).Width);
-            eSAbTINqsjerg1AKFpo(Zl5X5oNj1qPtSI6gsII(fgcNOUN63sRaoxIxlTx(DivB751JI), 0), 提示);
+            提示 = (string)WrapText(DivB751JI, 提示, GetControlSize(DivB751JI).Width);
+            eSAbTINqsjerg1AKFpo(Zl5X5oNj1qPtSI6gsII(GetToolStripItems(DivB751JI), 0), 提示);
         }
     }
 }

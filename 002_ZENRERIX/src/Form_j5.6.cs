@@ -21,7 +21,7 @@ namespace ZENRERIX
             this.lw = new Label();
             this.bOqnGuc5l = new Button();
             this.pMCMCIhUj = new GroupBox();
-            this.yoZTDkQ9A = new ComboBox();
+            this.historyComboBox = new ComboBox();
             this.XT6QRnioJ = new Label();
             this.lx = new ComboBox();
             this.EIxmUwtfK = new Label();
@@ -55,7 +55,7 @@ namespace ZENRERIX
             this.bOqnGuc5l.Enter += new EventHandler(this.mb);
 
             this.pMCMCIhUj.Controls.Add(this.bOqnGuc5l);
-            this.pMCMCIhUj.Controls.Add(this.yoZTDkQ9A);
+            this.pMCMCIhUj.Controls.Add(this.historyComboBox);
             this.pMCMCIhUj.Controls.Add(this.lw);
             this.pMCMCIhUj.Controls.Add(this.XT6QRnioJ);
             this.pMCMCIhUj.Controls.Add(this.lx);
@@ -69,17 +69,17 @@ namespace ZENRERIX
             this.pMCMCIhUj.TabStop = false;
             this.pMCMCIhUj.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24028);
 
-            this.yoZTDkQ9A.FormattingEnabled = true;
-            this.yoZTDkQ9A.Items.AddRange(new object[]
+            this.historyComboBox.FormattingEnabled = true;
+            this.historyComboBox.Items.AddRange(new object[]
             {
                 Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24036),
                 Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24044)
             });
-            this.yoZTDkQ9A.Location = new Point(122, 20);
-            this.yoZTDkQ9A.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24052);
-            this.yoZTDkQ9A.Size = new Size(98, 20);
-            this.yoZTDkQ9A.TabIndex = 39;
-            this.yoZTDkQ9A.Enter += new EventHandler(this.mb);
+            this.historyComboBox.Location = new Point(122, 20);
+            this.historyComboBox.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24052);
+            this.historyComboBox.Size = new Size(98, 20);
+            this.historyComboBox.TabIndex = 39;
+            this.historyComboBox.Enter += new EventHandler(this.mb);
 
             this.XT6QRnioJ.AutoSize = true;
             this.XT6QRnioJ.Location = new Point(226, 79);
@@ -146,6 +146,7 @@ namespace ZENRERIX
             this.HqqZlcDMN.Size = new Size(98, 20);
             this.HqqZlcDMN.TabIndex = 37;
             this.HqqZlcDMN.Enter += new EventHandler(this.mb);
+            this.HqqZlcDMN.SelectedIndexChanged += new EventHandler(this.y9KgNBBm5);
 
             this.DivB751JI.Items.AddRange(new ToolStripItem[]
             {

@@ -54,13 +54,13 @@ namespace ZENRERIX
             // date always gives a larger integer.
             支持参数文件版本号 = 20210823;
             // iW911bXMP must be assigned before the next two lines, since both of them read it.
-            iW911bXMP = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24518);
+            settingsName = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24518);
             // Concat2 returns object, so the result is cast back to string. Any null part is
             // joined as an empty string rather than throwing.
-            PUWudNgZs = (string)Concat2(iW911bXMP, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24526));
+            parameterFileExtension = (string)Concat2(settingsName, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24526));
             // The order of the three parts matters: the value from mo() comes first and iW911bXMP
             // comes last.
-            cYPkToMoc = (string)Concat3(mo(), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24534), iW911bXMP);
+            templateFolder = (string)lRTrnRhrDBW6tiTHsRD(mo(), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24534), settingsName);
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace ZENRERIX
             return ((Tekla.Structures.Model.Model)h).GetConnectionStatus();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Windows.Forms.DialogResult ShowMessage(object h)
+        internal static System.Windows.Forms.DialogResult SgnAS7hxkecxyOhJ5qQ(object h)
         {
             // The message box is modal and blocks the calling thread until the user closes it.
             return System.Windows.Forms.MessageBox.Show((string)h);
@@ -98,7 +98,7 @@ namespace ZENRERIX
             return ((Tekla.Structures.Model.ModelInfo)h).ModelPath;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object Concat3(object h, object m, object n)
+        internal static object lRTrnRhrDBW6tiTHsRD(object h, object m, object n)
         {
             // string.Concat treats a null part as empty, so Concat3("a", null, "b") gives "ab".
             return string.Concat((string)h, (string)m, (string)n);
@@ -109,7 +109,7 @@ namespace ZENRERIX
             return string.Concat((string)h, (string)m, (string)n, (string)o);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CreateFolder(object h)
+        internal static object mc(object h)
         {
             // CreateDirectory does nothing if the folder already exists, and it creates any
             // missing parent folders. It can therefore be called on every start.
@@ -121,14 +121,14 @@ namespace ZENRERIX
             ((System.Windows.Forms.Control)h).Show();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFiles(object h, object m)
+        internal static object odTvwvhBBBo39jetFuI(object h, object m)
         {
             // m is a search pattern such as "*.ini". The call throws DirectoryNotFoundException if
             // folder h does not exist.
             return System.IO.Directory.GetFiles((string)h, (string)m);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ReplaceText(object h, object m, object n)
+        internal static object HDPFQShhoPnJV42gFx5(object h, object m, object n)
         {
             // Replace returns a new string and replaces every occurrence, not only the first. The
             // call throws if m is null or empty.
@@ -148,7 +148,7 @@ namespace ZENRERIX
             System.IO.File.Copy((string)h, (string)m);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetControlText(object h)
+        internal static object wAbRgjhkhSyv2MbGr1S(object h)
         {
             return ((System.Windows.Forms.Control)h).Text;
         }
@@ -159,7 +159,7 @@ namespace ZENRERIX
             return (string)h == (string)m;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SelectControl(object h)
+        internal static void W44SrphJ5ytMqKHcl7S(object h)
         {
             ((System.Windows.Forms.Control)h).Select();
         }
@@ -171,12 +171,12 @@ namespace ZENRERIX
             return 文本操作.到整数((string)h);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ConcatArray(object h)
+        internal static object DDKBVph0sIjjTyKXwQY(object h)
         {
             return string.Concat((string[])h);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool WriteIniItem(object h, object m, object n, object o)
+        internal static bool x9br4rhMTkZ04NTNqnL(object h, object m, object n, object o)
         {
             // The four strings are passed in the same order that INI文件.写配置项 takes them. The return
             // value reports whether the write worked.
@@ -188,19 +188,19 @@ namespace ZENRERIX
             return (string)h != (string)m;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlText(object h, object m)
+        internal static void YiFsRvh1wMuf4wsQfhC(object h, object m)
         {
             ((System.Windows.Forms.Control)h).Text = (string)m;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ReadIniItem(object h, object m, object n, object o)
+        internal static object V877DahwDqwaxuGS468(object h, object m, object n, object o)
         {
             // This takes the same four-string order as WriteIniItem, so a value written there can
             // be read back with matching arguments.
             return INI文件.读配置项((string)h, (string)m, (string)n, (string)o);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetComboItems(object h)
+        internal static object me(object h)
         {
             // This returns the live item collection, so changes made through the other combo
             // wrappers show up in the box at once.
@@ -219,7 +219,7 @@ namespace ZENRERIX
             ((System.Windows.Forms.ListControl)h).SelectedIndex = m;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ClearComboItems(object h)
+        internal static void gqwivshOEFhCR0eGyOR(object h)
         {
             ((System.Windows.Forms.ComboBox.ObjectCollection)h).Clear();
         }
@@ -249,7 +249,7 @@ namespace ZENRERIX
             return TS模型.取属性文件名称列表((string)h);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddComboItems(object h, object m)
+        internal static void BYpOBIhdFxmke8rap7O(object h, object m)
         {
             ((System.Windows.Forms.ComboBox.ObjectCollection)h).AddRange((object[])m);
         }
@@ -360,7 +360,7 @@ namespace ZENRERIX
             return ((Tekla.Structures.Model.Part)h).GetSolid();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLocalFrontViewCoordinateSystem(object h)
+        internal static object 取坐标轴(object h)
         {
             return TS坐标系.取局部前视图坐标系((Tekla.Structures.Geometry3d.CoordinateSystem)h);
         }
@@ -421,12 +421,12 @@ namespace ZENRERIX
             return ((System.Collections.CollectionBase)h).Count;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddPointRange(object h, object m)
+        internal static void 合并点(object h, object m)
         {
             ((Tekla.Structures.Drawing.PointList)h).AddRange((Tekla.Structures.Drawing.PointList)m);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ToDrawingObject(object h, object m)
+        internal static object 取图纸对象(object h, object m)
         {
             // The model object is mapped to the matching object in view h. Mark creation below
             // needs this drawing-side object, not the model object.
@@ -592,7 +592,7 @@ namespace ZENRERIX
             return ((System.Collections.CollectionBase)h).GetEnumerator();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double RoundValue(double h)
+        internal static double y9aZ18Nuie75L0fWl2m(double h)
         {
             // Rounding is to the nearest even integer on ties: RoundValue(2.5) gives 2, and
             // RoundValue(3.5) gives 4.
@@ -615,7 +615,7 @@ namespace ZENRERIX
             return ((System.Collections.Generic.List<Tekla.Structures.Identifier>)h).Count;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool ShowPrompt(object h)
+        internal static bool pYWfR8N3Y2xjJHVvusX(object h)
         {
             // DisplayPrompt writes the text to the Tekla status bar without blocking, unlike
             // ShowMessage.
@@ -663,6 +663,21 @@ namespace ZENRERIX
         internal static object GetToolStripItems(object h)
         {
             return ((System.Windows.Forms.ToolStrip)h).Items;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object Zl5X5oNj1qPtSI6gsII(object h, int m)
+        {
+            return ((System.Windows.Forms.ToolStripItemCollection)h)[m];
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void eSAbTINqsjerg1AKFpo(object h, object m)
+        {
+            ((System.Windows.Forms.ToolStripItem)h).Text = (string)m;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object mo()
+        {
+            return System.Windows.Forms.Application.StartupPath;
         }
     }
 

@@ -19,22 +19,22 @@ namespace ZENRERIX
         private string settingsFile = "";
         public bool 连接状态 = false;
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Label lw;
+        private System.Windows.Forms.Button bOqnGuc5l;
+        private System.Windows.Forms.GroupBox pMCMCIhUj;
         private System.Windows.Forms.ComboBox historyComboBox;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.ComboBox optionComboBox;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.TextBox valueTextBox;
-        private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.TextBox fileNameTextBox;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.ComboBox parameterFileComboBox;
-        private System.Windows.Forms.StatusStrip statusStrip1;
-        private System.Windows.Forms.ToolStripStatusLabel statusLabel;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Label XT6QRnioJ;
+        private System.Windows.Forms.ComboBox lx;
+        private System.Windows.Forms.Label EIxmUwtfK;
+        private System.Windows.Forms.Label ly;
+        private System.Windows.Forms.TextBox VwyAWv9kX;
+        private System.Windows.Forms.Label OcFttJitT;
+        private System.Windows.Forms.TextBox eaqOgYOOC;
+        private System.Windows.Forms.Button SSWwoZkHH;
+        private System.Windows.Forms.ComboBox HqqZlcDMN;
+        private System.Windows.Forms.StatusStrip DivB751JI;
+        private System.Windows.Forms.ToolStripStatusLabel YX2smx3BT;
+        private System.Windows.Forms.Button lz;
 
         /// <summary>
         /// The constructor sets up the folders and fills the controls only when the model
@@ -46,16 +46,16 @@ namespace ZENRERIX
             Model model = default;
             string modelPath = default;
 
-            q2fNcn6AM();
+            InitializeComponent();
             model = new Model();
-            连接状态 = wIsgLkhDo0JbDkRBEhE(model);
+            连接状态 = ModelIsConnected(model);
             if (连接状态)
             {
                 // The settings folder and settings file paths come from the open model's path and
                 // settingsName, so each model gets its own folder.
-                modelPath = (string)xP0qkcho2Qx0ciBMLcI(aCPbjvhCAsB9GrhdOEK(model));
+                modelPath = (string)GetModelPath(GetModelInfo(model));
                 settingsFolder = (string)lRTrnRhrDBW6tiTHsRD(modelPath, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23294), settingsName);
-                settingsFile = (string)ASvTPOhZ3s6S0fxwFg4(settingsFolder, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23306), settingsName, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23318));
+                settingsFile = (string)Concat4(settingsFolder, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23306), settingsName, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23318));
                 mc(settingsFolder);
                 mc(templateFolder);
                 // Template copying must run before the parameter file list is loaded, so the
@@ -67,7 +67,7 @@ namespace ZENRERIX
                 // is filled, so a stored option can be matched against its items.
                 LoadParameters(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23326));
                 LoadHistory();
-                TOgJjxhV2qxjfEMVWSL(this);
+                ShowControl(this);
             }
             else
             {
@@ -93,9 +93,9 @@ namespace ZENRERIX
                 file = files[i];
                 // The copy depends on a check of the target path. This check decides whether a
                 // file already in the settings folder is left as it is.
-                if (!gfGPgOhNidg4LVyACne(HDPFQShhoPnJV42gFx5(file, templateFolder, settingsFolder)))
+                if (!FileExists(HDPFQShhoPnJV42gFx5(file, templateFolder, settingsFolder)))
                 {
-                    JXeXDchI5hp1H27QXx8(file, HDPFQShhoPnJV42gFx5(file, templateFolder, settingsFolder));
+                    CopyFile(file, HDPFQShhoPnJV42gFx5(file, templateFolder, settingsFolder));
                 }
                 i++;
             }
@@ -110,16 +110,16 @@ namespace ZENRERIX
         {
             bool result = default;
 
-            if (nV4BfCh7BG8sP3f2oGN(wAbRgjhkhSyv2MbGr1S(historyComboBox), ""))
+            if (TextEquals(wAbRgjhkhSyv2MbGr1S(historyComboBox), ""))
             {
                 SgnAS7hxkecxyOhJ5qQ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23344));
                 W44SrphJ5ytMqKHcl7S(historyComboBox);
                 result = false;
             }
-            else if (qrGx9whcmdrMvs5IwlS(wAbRgjhkhSyv2MbGr1S(valueTextBox)) < 1)
+            else if (TextToInt(wAbRgjhkhSyv2MbGr1S(VwyAWv9kX)) < 1)
             {
                 SgnAS7hxkecxyOhJ5qQ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23366));
-                W44SrphJ5ytMqKHcl7S(valueTextBox);
+                W44SrphJ5ytMqKHcl7S(VwyAWv9kX);
                 result = false;
             }
             else
@@ -134,7 +134,7 @@ namespace ZENRERIX
         /// first, then the history text, the value and the option. Returns the path it wrote to.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string SaveParameters(string name)
+        private string WrWa8YJgl(string name)
         {
             string filePath = default;
             string[] parts = default;
@@ -148,8 +148,8 @@ namespace ZENRERIX
             filePath = (string)DDKBVph0sIjjTyKXwQY(parts);
             x9br4rhMTkZ04NTNqnL(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23408), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23418), 支持参数文件版本号.ToString(), filePath);
             x9br4rhMTkZ04NTNqnL(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23432), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23440), wAbRgjhkhSyv2MbGr1S(historyComboBox), filePath);
-            x9br4rhMTkZ04NTNqnL(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23452), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23460), wAbRgjhkhSyv2MbGr1S(valueTextBox), filePath);
-            x9br4rhMTkZ04NTNqnL(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23468), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23476), wAbRgjhkhSyv2MbGr1S(optionComboBox), filePath);
+            x9br4rhMTkZ04NTNqnL(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23452), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23460), wAbRgjhkhSyv2MbGr1S(VwyAWv9kX), filePath);
+            x9br4rhMTkZ04NTNqnL(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23468), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23476), wAbRgjhkhSyv2MbGr1S(lx), filePath);
             return filePath;
         }
 
@@ -174,16 +174,16 @@ namespace ZENRERIX
 
             // The parameter file box text is replaced only when the condition on the current text
             // and the name holds. The file name box is always updated.
-            if (md(wAbRgjhkhSyv2MbGr1S(parameterFileComboBox), name))
+            if (TextNotEquals(wAbRgjhkhSyv2MbGr1S(HqqZlcDMN), name))
             {
-                YiFsRvh1wMuf4wsQfhC(parameterFileComboBox, name);
+                YiFsRvh1wMuf4wsQfhC(HqqZlcDMN, name);
             }
-            YiFsRvh1wMuf4wsQfhC(fileNameTextBox, name);
+            YiFsRvh1wMuf4wsQfhC(eaqOgYOOC, name);
             YiFsRvh1wMuf4wsQfhC(historyComboBox, V877DahwDqwaxuGS468(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23508), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23516), "", filePath));
             // The stored option text is mapped back to an item position in the option list, so
             // LoadOptions must have filled that list first.
-            QaaclUh4RvMB9JuFsnZ(optionComboBox, gbH0achnkCcSqgX40ae(me(optionComboBox), V877DahwDqwaxuGS468(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23528), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23536), "", filePath)));
-            YiFsRvh1wMuf4wsQfhC(valueTextBox, V877DahwDqwaxuGS468(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23548), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23556), "", filePath));
+            SetSelectedIndex(lx, IndexOfComboItem(me(lx), V877DahwDqwaxuGS468(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23528), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23536), "", filePath)));
+            YiFsRvh1wMuf4wsQfhC(VwyAWv9kX, V877DahwDqwaxuGS468(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23548), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23556), "", filePath));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -192,14 +192,14 @@ namespace ZENRERIX
             string[] files = default;
             int i = default;
 
-            gqwivshOEFhCR0eGyOR(me(parameterFileComboBox));
-            files = (string[])odTvwvhBBBo39jetFuI(settingsFolder, qN3c8Eh5Tp3mU5uogZ4(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23564), parameterFileExtension));
+            gqwivshOEFhCR0eGyOR(me(HqqZlcDMN));
+            files = (string[])odTvwvhBBBo39jetFuI(settingsFolder, Concat2(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23564), parameterFileExtension));
             i = 0;
             // Each file found is reduced before it is listed. The list is cleared first, so
             // calling this again adds no duplicates.
             while (i < files.Length)
             {
-                CusR2nhuPFiwIX9fMmW(me(parameterFileComboBox), LahmpNhsHYkLAbaLxlj(files[i]));
+                AddComboItem(me(HqqZlcDMN), FileNameWithoutExtension(files[i]));
                 i++;
             }
         }
@@ -211,21 +211,21 @@ namespace ZENRERIX
 
             // Returns without writing when the check on the current text against the existing
             // items holds.
-            if (n8dY8Oh3nNaFFbV9RgN(me(historyComboBox), wAbRgjhkhSyv2MbGr1S(historyComboBox)))
+            if (ComboItemsContain(me(historyComboBox), wAbRgjhkhSyv2MbGr1S(historyComboBox)))
             {
                 return;
             }
             // The array is sized to the current item count so the copy into it fits exactly.
             entries = new string[historyComboBox.Items.Count];
-            wHbQvMh2ijV3oTZhoCQ(me(historyComboBox), entries, 0);
-            x9br4rhMTkZ04NTNqnL(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23612), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23620), lRTrnRhrDBW6tiTHsRD(kNcRDphefwxoYSYX7Y4(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23632), entries), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23638), wAbRgjhkhSyv2MbGr1S(historyComboBox)), settingsFile);
+            CopyComboItems(me(historyComboBox), entries, 0);
+            x9br4rhMTkZ04NTNqnL(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23612), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23620), lRTrnRhrDBW6tiTHsRD(JoinText(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23632), entries), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23638), wAbRgjhkhSyv2MbGr1S(historyComboBox)), settingsFile);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadOptions()
         {
-            gqwivshOEFhCR0eGyOR(me(optionComboBox));
-            BYpOBIhdFxmke8rap7O(me(optionComboBox), jJIhdWhGmVWw1ASnSsi(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23572)));
+            gqwivshOEFhCR0eGyOR(me(lx));
+            BYpOBIhdFxmke8rap7O(me(lx), GetAttributeFileNames(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23572)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -239,7 +239,7 @@ namespace ZENRERIX
             separators[0] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23606);
             // Empty pieces are dropped, so an empty or missing history gives an empty list rather
             // than a blank item.
-            entries = (string[])Sm2cFnhbNxEwbS16OCG(history, separators, System.StringSplitOptions.RemoveEmptyEntries);
+            entries = (string[])SplitText(history, separators, System.StringSplitOptions.RemoveEmptyEntries);
             gqwivshOEFhCR0eGyOR(me(historyComboBox));
             BYpOBIhdFxmke8rap7O(me(historyComboBox), entries);
         }

@@ -74,7 +74,7 @@ namespace ZENRERIX
             workPlaneHandler.SetCurrentTransformationPlane(new TransformationPlane(((ModelObject)零件).GetCoordinateSystem()));
             零件 = model.SelectModelObject(((Tekla.Structures.Model.Object)零件).Identifier) as Part;
             PointList PointList = new PointList();
-            Solid solid = ((ModelObject)零件).GetSolid();
+            Solid solid = 零件.GetSolid();
             FaceEnumerator faceEnumerator = solid.GetFaceEnumerator();
             while (faceEnumerator.MoveNext())
             {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Windows.Forms;
 using Tekla.Structures.Drawing;
@@ -29,7 +30,7 @@ namespace ZENRERIX
             // The sign of 取极点X decides the direction the outline runs. The two branches swap which
             // index starts each segment, so every segment is taken along the outline from its
             // start index to its end index.
-            if (取极点X(new ArrayList(点集.ToArray())) != -1)
+            if (平面图形.取多边形路径方向(new ArrayList(点集.ToArray())) != -1)
             {
                 if (p1 >= p3)
                 {
@@ -128,14 +129,14 @@ namespace ZENRERIX
                     T3D.Point 点 = (T3D.Point)DrawY左集[j - 1];
                     // Heights are compared through be rather than with ==, so two Y values count
                     // as the same height exactly when be returns zero.
-                    if (be(点.Y - item.Y) == 0d)
+                    if (Math.Round(点.Y - item.Y) == 0d)
                     {
                         // On the left side a point with the same height but smaller X is handed to
                         // bf at the matching index. A point that is not further left leaves the
                         // entry as it is.
-                        if (be(点.X - item.X) > 0d)
+                        if (Math.Round(点.X - item.X) > 0d)
                         {
-                            bf(DrawY左集, j - 1, new T3D.Point(item));
+                            Form_j5.SetPointAt(DrawY左集, j - 1, new T3D.Point(item));
                             break;
                         }
                     }
@@ -155,12 +156,12 @@ namespace ZENRERIX
                 for (j = 1; j <= 数量; j++)
                 {
                     T3D.Point 点 = (T3D.Point)DrawY右集[j - 1];
-                    if (be(点.Y - item.Y) == 0d)
+                    if (Math.Round(点.Y - item.Y) == 0d)
                     {
                         // This mirrors the left side: for the same height, the larger X is kept.
-                        if (be(点.X - item.X) < 0d)
+                        if (Math.Round(点.X - item.X) < 0d)
                         {
-                            bf(DrawY右集, j - 1, new T3D.Point(item));
+                            Form_j5.SetPointAt(DrawY右集, j - 1, new T3D.Point(item));
                             break;
                         }
                     }
@@ -182,11 +183,11 @@ namespace ZENRERIX
                     T3D.Point 点 = (T3D.Point)PointX下集[j - 1];
                     // The bottom and top sides group by X rather than Y, so each position keeps
                     // one extreme height.
-                    if (be(点.X - item.X) == 0d)
+                    if (Math.Round(点.X - item.X) == 0d)
                     {
-                        if (be(点.Y - item.Y) < 0d)
+                        if (Math.Round(点.Y - item.Y) < 0d)
                         {
-                            bf(PointX下集, j - 1, new T3D.Point(item));
+                            Form_j5.SetPointAt(PointX下集, j - 1, new T3D.Point(item));
                             break;
                         }
                     }
@@ -206,11 +207,11 @@ namespace ZENRERIX
                 for (j = 1; j <= 数量; j++)
                 {
                     T3D.Point 点 = (T3D.Point)PointX上集[j - 1];
-                    if (be(点.X - item.X) == 0d)
+                    if (Math.Round(点.X - item.X) == 0d)
                     {
-                        if (be(点.Y - item.Y) > 0d)
+                        if (Math.Round(点.Y - item.Y) > 0d)
                         {
-                            bf(PointX上集, j - 1, new T3D.Point(item));
+                            Form_j5.SetPointAt(PointX上集, j - 1, new T3D.Point(item));
                             break;
                         }
                     }

@@ -33,91 +33,91 @@ namespace ZENRERIX
                 // Comparisons go through be on the difference, so a tie on the main axis is
                 // whatever be returns as zero, not exact equality; only then does the second axis
                 // decide.
-                if (be(p.X - p左上.X) < 0)
+                if (Math.Round(p.X - p左上.X) < 0)
                 {
                     // Only a strict improvement replaces a candidate, so among equal points the
                     // earliest one found is kept.
                     p左上 = p;
                     i左上 = 序号;
                 }
-                else if (be(p.X - p左上.X) == 0 && be(p.Y - p左上.Y) > 0)
+                else if (Math.Round(p.X - p左上.X) == 0 && Math.Round(p.Y - p左上.Y) > 0)
                 {
                     p左上 = p;
                     i左上 = 序号;
                 }
 
-                if (be(p.X - p左下.X) < 0)
+                if (Math.Round(p.X - p左下.X) < 0)
                 {
                     p左下 = p;
                     i左下 = 序号;
                 }
-                else if (be(p.X - p左下.X) == 0 && be(p.Y - p左下.Y) < 0)
+                else if (Math.Round(p.X - p左下.X) == 0 && Math.Round(p.Y - p左下.Y) < 0)
                 {
                     p左下 = p;
                     i左下 = 序号;
                 }
 
-                if (be(p.X - p右上.X) > 0)
+                if (Math.Round(p.X - p右上.X) > 0)
                 {
                     p右上 = p;
                     i右上 = 序号;
                 }
-                else if (be(p.X - p右上.X) == 0 && be(p.Y - p右上.Y) > 0)
+                else if (Math.Round(p.X - p右上.X) == 0 && Math.Round(p.Y - p右上.Y) > 0)
                 {
                     p右上 = p;
                     i右上 = 序号;
                 }
 
-                if (be(p.X - p右下.X) > 0)
+                if (Math.Round(p.X - p右下.X) > 0)
                 {
                     p右下 = p;
                     i右下 = 序号;
                 }
-                else if (be(p.X - p右下.X) == 0 && be(p.Y - p右下.Y) < 0)
+                else if (Math.Round(p.X - p右下.X) == 0 && Math.Round(p.Y - p右下.Y) < 0)
                 {
                     p右下 = p;
                     i右下 = 序号;
                 }
 
-                if (be(p.Y - p上左.Y) > 0)
+                if (Math.Round(p.Y - p上左.Y) > 0)
                 {
                     p上左 = p;
                     i上左 = 序号;
                 }
-                else if (be(p.Y - p上左.Y) == 0 && be(p.X - p上左.X) < 0)
+                else if (Math.Round(p.Y - p上左.Y) == 0 && Math.Round(p.X - p上左.X) < 0)
                 {
                     p上左 = p;
                     i上左 = 序号;
                 }
 
-                if (be(p.Y - p上右.Y) > 0)
+                if (Math.Round(p.Y - p上右.Y) > 0)
                 {
                     p上右 = p;
                     i上右 = 序号;
                 }
-                else if (be(p.Y - p上右.Y) == 0 && be(p.X - p上右.X) > 0)
+                else if (Math.Round(p.Y - p上右.Y) == 0 && Math.Round(p.X - p上右.X) > 0)
                 {
                     p上右 = p;
                     i上右 = 序号;
                 }
 
-                if (be(p.Y - p下左.Y) < 0)
+                if (Math.Round(p.Y - p下左.Y) < 0)
                 {
                     p下左 = p;
                     i下左 = 序号;
                 }
-                else if (be(p.Y - p下左.Y) == 0 && be(p.X - p下左.X) < 0)
+                else if (Math.Round(p.Y - p下左.Y) == 0 && Math.Round(p.X - p下左.X) < 0)
                 {
                     p下左 = p;
                     i下左 = 序号;
                 }
 
-                if (be(p.Y - p下右.Y) < 0)
+                if (Math.Round(p.Y - p下右.Y) < 0)
                 {
                     p下右 = p;
                     i下右 = 序号;
                 }
-                else if (be(p.Y - p下右.Y) == 0 && be(p.X - p下右.X) > 0)
+                else if (Math.Round(p.Y - p下右.Y) == 0 && Math.Round(p.X - p下右.X) > 0)
                 {
                     p下右 = p;
                     i下右 = 序号;
@@ -142,7 +142,7 @@ namespace ZENRERIX
         void 主事件(object sender, EventArgs e)
         {
             // Nothing is processed when this check fails.
-            if (!lMZFeCUfc())
+            if (!ValidateInput())
                 return;
             // The value is read once and reused for every plate in the loop.
             string n = WrWa8YJgl(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(2978));
@@ -160,13 +160,13 @@ namespace ZENRERIX
                 ss[2] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3000);
                 ss[3] = jhljd.Count.ToString();
                 ss[4] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3006);
-                JaobILaPO2jYTPA8jbx(string.Concat(ss));
-                mWLJKja8sOTga2Rdx0n(idf, n);
+                Tekla.Structures.Model.Operations.Operation.DisplayPrompt(string.Concat(ss));
+                Form_j5.创建图纸(idf, n);
             }
 
-            JaobILaPO2jYTPA8jbx(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3016));
-            ar();
-            RoPVkQuDt();
+            Tekla.Structures.Model.Operations.Operation.DisplayPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3016));
+            SaveHistory();
+            LoadHistory();
         }
 
         void 保存输入(object sender, EventArgs e)
@@ -177,44 +177,44 @@ namespace ZENRERIX
             if (b)
             {
                 WrWa8YJgl(eaqOgYOOC.Text);
-                pfUvYRnK2();
+                LoadAttributeFileList();
             }
             else
             {
-                fktmmGF7SAAWULMDeEK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3030));
-                rNQrW3FsWCXXe7DBOMH(eaqOgYOOC);
+                MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3030));
+                eaqOgYOOC.Select();
             }
         }
         void 选项改变(object sender, EventArgs e)
         {
-            tQxHOZJrb(HqqZlcDMN.Text);
+            LoadAttributes(cmbAttributeFile.Text);
         }
         void 应用配置(object sender, EventArgs e)
         {
             string[] ss = new string[5];
-            ss[0] = TxkWbNObV;
+            ss[0] = attributeFolder;
             ss[1] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3050);
-            ss[2] = HqqZlcDMN.Text;
+            ss[2] = cmbAttributeFile.Text;
             ss[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3056);
-            ss[4] = PUWudNgZs;
-            WBhasHaHDWAgoaMlEc4(string.Concat(ss));
+            ss[4] = attributeExtension;
+            System.IO.File.Delete(string.Concat(ss));
 
-            pfUvYRnK2();
+            LoadAttributeFileList();
         }
         void 显示提示(object sender, EventArgs e)
         {
-            INI文件 ini = new INI文件(iIl720at9RB3MqA9ucP());
+            INI文件 ini = new INI文件(Properties.Resources.j5);
             Control c = sender as Control;
             // Hints only come from controls; other senders are ignored.
             if (c == null)
                 return;
 
             string n;
-            n = IqWaCTF0idchdRBb9cQ(KA0jLEaiKsCyv5ElGmI(c), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3062), bg(ini, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3068), KA0jLEaiKsCyv5ElGmI(c)));
+            n = string.Concat(c.Name, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3062), ini.读(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3068), c.Name));
 
             // The hint is fitted to the current status bar width before it is shown, so a narrower
             // bar gets a shorter text.
-            n = bi(DivB751JI, n, bh(DivB751JI).Width);
+            n = 文本操作.自动换行(DivB751JI, n, DivB751JI.Size.Width);
 
             DivB751JI.Items[0].Text = n;
         }

@@ -8,9 +8,9 @@ namespace ZENRERIX
 		{
 			支持参数文件版本号 = 20210823;
 			// Folder name must be set first; its trailing backslash joins later paths.
-			iW911bXMP = @"CJ锦图工具\";
-			PUWudNgZs = iW911bXMP + @"CJ锦图工具.ini";
-			cYPkToMoc = YqFLUsp5FE5gsshpwEt() + @"\attributes\" + iW911bXMP;
+			pluginName = @"CJ锦图工具\";
+			attributeExtension = pluginName + @"CJ锦图工具.ini";
+			defaultAttributeFolder = GetStartupPath() + @"\attributes\" + pluginName;
 		}
 	}
 }

@@ -25,10 +25,10 @@ namespace ZENRERIX {
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox txtAmount;
         private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.TextBox txtSaveName;
+        private System.Windows.Forms.TextBox eaqOgYOOC;
         private System.Windows.Forms.Button btnSaveAs;
         private System.Windows.Forms.ComboBox cmbAttributeFile;
-        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.StatusStrip DivB751JI;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.Button btnLoad;
 
@@ -51,7 +51,7 @@ namespace ZENRERIX {
                 LoadAttributeFileList();
                 LoadAttributes("");
                 LoadHistory();
-                ApplyWindowSettings(this);
+                Form_j5.ShowControl(this);
             } else {
                 MessageBox.Show("");
             }
@@ -95,7 +95,7 @@ namespace ZENRERIX {
         /// Builds the settings file path from the folder, the given name and attributeExtension;
         /// each WriteIniValue call writes one value to that file.
         /// </summary>
-        private string SaveAttributes(string name) {
+        private string WrWa8YJgl(string name) {
             string[] pathParts = new string[5];
             pathParts[0] = attributeFolder;
             pathParts[1] = "";
@@ -105,10 +105,10 @@ namespace ZENRERIX {
             string filePath = string.Concat(pathParts);
             // The version number is written first so that it is stored next to the values it
             // describes.
-            WriteIniValue("", "", 支持参数文件版本号.ToString(), filePath);
-            WriteIniValue("", "", cmbHistory.Text, filePath);
-            WriteIniValue("", "", txtAmount.Text, filePath);
-            WriteIniValue("", "", cmbOption.Text, filePath);
+            INI文件.写配置项("", "", 支持参数文件版本号.ToString(), filePath);
+            INI文件.写配置项("", "", cmbHistory.Text, filePath);
+            INI文件.写配置项("", "", txtAmount.Text, filePath);
+            INI文件.写配置项("", "", cmbOption.Text, filePath);
             return filePath;
         }
 
@@ -128,12 +128,12 @@ namespace ZENRERIX {
             if (cmbAttributeFile.Text != name) {
                 cmbAttributeFile.Text = name;
             }
-            txtSaveName.Text = name;
-            cmbHistory.Text = ReadIniValue("", "", "", filePath);
+            eaqOgYOOC.Text = name;
+            cmbHistory.Text = INI文件.读配置项("", "", "", filePath);
             // If the stored text is not among the loaded options, IndexOf returns -1 and the combo
             // box is left with nothing selected.
-            cmbOption.SelectedIndex = cmbOption.Items.IndexOf(ReadIniValue("", "", "", filePath));
-            txtAmount.Text = ReadIniValue("", "", "", filePath);
+            cmbOption.SelectedIndex = cmbOption.Items.IndexOf(INI文件.读配置项("", "", "", filePath));
+            txtAmount.Text = INI文件.读配置项("", "", "", filePath);
         }
 
         private void LoadAttributeFileList() {
@@ -149,11 +149,11 @@ namespace ZENRERIX {
 
         private void LoadOptions() {
             cmbOption.Items.Clear();
-            cmbOption.Items.AddRange(GetOptionItems(""));
+            cmbOption.Items.AddRange(TS模型.取属性文件名称列表(""));
         }
 
         private void LoadHistory() {
-            string history = ReadIniValue("", "", "", historyFile);
+            string history = INI文件.读配置项("", "", "", historyFile);
             // Empty entries are dropped, so a missing or empty history gives an empty list.
             string[] items = history.Split(new string[] { "" }, StringSplitOptions.RemoveEmptyEntries);
             cmbHistory.Items.Clear();
@@ -170,7 +170,7 @@ namespace ZENRERIX {
             cmbHistory.Items.CopyTo(items, 0);
             // The new value goes after the existing items, so the newest entry comes last and the
             // file keeps the full list each time.
-            WriteIniValue("", "", string.Join("", items) + "" + cmbHistory.Text, historyFile);
+            INI文件.写配置项("", "", string.Join("", items) + "" + cmbHistory.Text, historyFile);
         }
     }
 }
