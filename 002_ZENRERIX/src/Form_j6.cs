@@ -263,6 +263,7 @@ namespace ZENRERIX
             this.参数文件ComboBox.Name = "参数文件ComboBox";
             this.参数文件ComboBox.Size = new System.Drawing.Size(98, 20);
             this.参数文件ComboBox.TabIndex = 45;
+            this.参数文件ComboBox.SelectedIndexChanged += new System.EventHandler(this.切换参数文件);
             this.参数文件ComboBox.MouseEnter += new System.EventHandler(this.InPutPara);
             // 
             // statusStrip1

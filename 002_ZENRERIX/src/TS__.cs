@@ -625,7 +625,7 @@ namespace ZENRERIX
         /// <param name="下边">为真时取最低点并标注在下侧，为假时取最高点并标注在上侧</param>
         /// <param name="相对点">相对点</param>
         /// <returns></returns>
-        public static TSD.StraightDimensionSet 创建水平尺寸(TSD.ViewBase 视图, TSD.PointList 尺寸点集, double 距离, Boolean 下边 = true, P.Point 相对点 = null)
+        public static TSD.StraightDimensionSet 创建水平尺寸(TSD.ViewBase 视图, TSD.PointList 尺寸点集, double 距离, System.Boolean 下边 = true, P.Point 相对点 = null)
         {
             TSD.PointList 点集 = new TSD.PointList();
             TSD.StraightDimensionSet 尺寸集;
@@ -677,7 +677,7 @@ namespace ZENRERIX
         /// <param name="右边">显示在点集右侧，为假时显示在左侧</param>
         /// <param name="相对点">尺寸集坐标系X方向将移动到相对点X位置</param>
         /// <returns></returns>
-        public static TSD.StraightDimensionSet 创建垂直尺寸(TSD.ViewBase 视图, TSD.PointList 尺寸点集, double 距离, Boolean 右边 = true, P.Point 相对点 = null)
+        public static TSD.StraightDimensionSet 创建垂直尺寸(TSD.ViewBase 视图, TSD.PointList 尺寸点集, double 距离, System.Boolean 右边 = true, P.Point 相对点 = null)
         {
             TSD.PointList 点集 = new TSD.PointList();
             TSD.StraightDimensionSet 尺寸集;
