@@ -195,6 +195,8 @@ namespace Tekla.Structures.Drawing
             set => InnerList[index] = value;
         }
         public int Add(Point point) => InnerList.Add(point);
+        /// <summary>True when a point equal to this one (within Point's tolerance) is in the list.</summary>
+        public bool Contains(Point point) => InnerList.Contains(point);
         public void Insert(int index, Point point) => InnerList.Insert(index, point);
         public void AddRange(PointList points) => InnerList.AddRange(points.InnerList);
         public PointList GetRange(int index, int count)

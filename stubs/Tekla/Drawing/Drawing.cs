@@ -25,18 +25,10 @@ namespace Tekla.Structures.Drawing
         /// <summary>Name of the last attribute file loaded; "" before any.</summary>
         public string LoadedFile { get; private set; } = "";
 
-        /// <summary>True when a file of that name (any extension) is found in the model's attributes folder or a property folder.</summary>
+        /// <summary>True when a file of that name (any extension) lies in a standard property folder.</summary>
         public bool LoadAttributes(string name)
         {
-            var folders = new List<string>();
-            var model = new TSM.Model();
-            if (model.GetConnectionStatus())
-            {
-                folders.Add(model.GetInfo().ModelPath);
-                folders.Add(Path.Combine(model.GetInfo().ModelPath, "attributes"));
-            }
-            folders.AddRange(Dialog.UIControls.EnvironmentFiles.GetStandardPropertyFileDirectories());
-            foreach (string folder in folders)
+            foreach (string folder in Dialog.UIControls.EnvironmentFiles.GetStandardPropertyFileDirectories())
             {
                 if (string.IsNullOrEmpty(name) || !Directory.Exists(folder)) continue;
                 foreach (string file in Directory.GetFiles(folder))

@@ -6,7 +6,7 @@
 //  - The store keeps a copy of each object in global coordinates; objects report and take
 //    coordinates in the current work plane (WorkPlaneHandler), as in Tekla.
 //  - Tests: Model.Reset() empties the store and puts back the start state (global work plane,
-//    empty selection, empty Picker queue, no prompts).
+//    empty selection, empty Picker queue, no prompts, no drawings).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -40,6 +40,7 @@ namespace Tekla.Structures.Model
             UI.ModelObjectSelector.Selection.Clear();
             UI.Picker.Answers.Clear();
             Operations.Operation.Prompts.Clear();
+            Drawing.DrawingStore.Clear();
         }
 
         internal static int NewId() => ++lastId;
