@@ -116,7 +116,7 @@ namespace ZENRERIX
         private void LGDp6t7t0(object sender, EventArgs e)
         {
             List<Identifier> 板集 = new List<Identifier>();
-            Boolean 有选模型 = false;
+            bool 有选模型 = false;
             // Nothing is processed or reported unless this check succeeds. On failure the handler
             // exits with no message.
             有选模型 = ValidateInput();
