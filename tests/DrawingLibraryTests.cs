@@ -12,10 +12,13 @@ namespace ZENRERIX.Tests
     /// <summary>Builds stand-in models of purlins (beams along global X) with bolt groups, for the drawing tests.</summary>
     internal static class DrawingTestModel
     {
-        /// <summary>A fresh, open, empty model in a temporary folder.</summary>
+        private static string last;
+
+        /// <summary>A fresh, open, empty model in a temporary folder (the previous one is removed).</summary>
         public static string Open()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "zenrerix-fa-" + Guid.NewGuid().ToString("N"));
+            if (last != null && Directory.Exists(last)) Directory.Delete(last, true);
+            string dir = last = Path.Combine(Path.GetTempPath(), "zenrerix-fa-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", dir);
             TSM.Model.Reset();
