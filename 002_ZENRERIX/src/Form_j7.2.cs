@@ -112,7 +112,7 @@ namespace ZENRERIX
             PointList pointList = new PointList();
             foreach (BoltGroup item in 零件.GetBolts())
             {
-                foreach (Tekla.Structures.Geometry3d.Point item2 in item.GetCoordinates())
+                foreach (Tekla.Structures.Geometry3d.Point item2 in item.BoltPositions)
                 {
                     // A point shared by several bolt groups is added once, so the list holds
                     // distinct positions.

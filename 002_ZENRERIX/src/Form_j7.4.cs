@@ -118,12 +118,12 @@ namespace ZENRERIX
         private void 批量处理_Click(object sender, EventArgs e)
         {
             // The whole batch is skipped when this check fails.
-            if (!lMZFeCUfc())
+            if (!ValidateInput())
             {
                 return;
             }
             // The value is read once before the loop, so every part gets the same value.
-            string 值 = WrWa8YJgl("");
+            string 值 = SaveSettings("");
             List<Tekla.Structures.Identifier> list = 取选中的板构件();
             int num = 0;
             foreach (Tekla.Structures.Identifier 标识 in list)
@@ -142,8 +142,8 @@ namespace ZENRERIX
             // The progress text is cleared once the loop ends. It is also cleared when the list is
             // empty.
             fC9opuSorCnw3r6yhcp("");
-            du();
-            RoPVkQuDt();
+            SaveHistory();
+            LoadHistory();
         }
 
         private void 确定文本_Click(object sender, EventArgs e)
@@ -152,8 +152,8 @@ namespace ZENRERIX
             bool flag = (string)this.eaqOgYOOC.Text != "";
             if (flag)
             {
-                WrWa8YJgl((string)this.eaqOgYOOC.Text);
-                pfUvYRnK2();
+                SaveSettings((string)this.eaqOgYOOC.Text);
+                LoadSettingsNames();
             }
             else
             {
@@ -165,21 +165,36 @@ namespace ZENRERIX
 
         private void 选择项_Changed(object sender, EventArgs e)
         {
-            this.tQxHOZJrb((string)this.HqqZlcDMN.Text);
+            this.LoadSettings((string)this.HqqZlcDMN.Text);
         }
 
         private void 组合执行_Click(object sender, EventArgs e)
         {
-            // The current drop-down text is joined between two stored values, with nothing placed
-            // between the pieces.
+            // The current drop-down text is joined between two stored values, with the pieces
+            // SaveSettings puts between them, so the set saved under that name is deleted.
             string[] arrStr = new string[5];
-            arrStr[0] = TxkWbNObV;
-            arrStr[1] = "";
+            arrStr[0] = settingsDirectory;
+            arrStr[1] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6232);
             arrStr[2] = (string)this.HqqZlcDMN.Text;
-            arrStr[3] = "";
-            arrStr[4] = PUWudNgZs;
+            arrStr[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6238);
+            arrStr[4] = settingsExtension;
             RcLFAkSZYJu0POq6PUN(string.Concat(arrStr));
-            pfUvYRnK2();
+            LoadSettingsNames();
+        }
+
+        // The hint of the control by its Name, from the help INI (Resources.j7) in the status strip, as
+        // Form_j4's hint handler (same template) does; wired to TextChanged by the designer.
+        private void dv(object sender, EventArgs e)
+        {
+            INI文件 配置文件 = new INI文件((string)ej());
+            Control control = sender as Control;
+            if (control == null)
+            {
+                return;
+            }
+            string 提示 = (string)r8Ujv99myZrX1hAwdAw(oBsl09SVcxRLlkOhYv1(control), "：", aY9SEKSBKu4dT4RW2AC(配置文件, "帮助", oBsl09SVcxRLlkOhYv1(control)));
+            提示 = (string)GdVqKLSNXfNWAovGnYl(this.DivB751JI, 提示, It8h6FShyKlLWqu19wy(this.DivB751JI).Width);
+            SetToolStripItemText(GetToolStripItem(GetToolStripItems(this.DivB751JI), 0), 提示);
         }
     }
 }

@@ -66,7 +66,7 @@ namespace ZENRERIX
             this.bOqnGuc5l.TabIndex = 42;
             this.bOqnGuc5l.Text = "GO";
             this.bOqnGuc5l.UseVisualStyleBackColor = true;
-            this.bOqnGuc5l.Click += new System.EventHandler(this.LGDp6t7t0);
+            this.bOqnGuc5l.Click += new System.EventHandler(this.批量处理_Click);
             this.bOqnGuc5l.TextChanged += new System.EventHandler(this.dv);
             // 
             // pMCMCIhUj
@@ -161,7 +161,7 @@ namespace ZENRERIX
             this.SSWwoZkHH.TabIndex = 48;
             this.SSWwoZkHH.Text = "求截面";
             this.SSWwoZkHH.UseVisualStyleBackColor = true;
-            this.SSWwoZkHH.Click += new System.EventHandler(this.xLe8fnEYI);
+            this.SSWwoZkHH.Click += new System.EventHandler(this.组合执行_Click);
             this.SSWwoZkHH.TextChanged += new System.EventHandler(this.dv);
             // 
             // HqqZlcDMN
@@ -172,7 +172,7 @@ namespace ZENRERIX
             this.HqqZlcDMN.Name = "HqqZlcDMN";
             this.HqqZlcDMN.Size = new System.Drawing.Size(98, 20);
             this.HqqZlcDMN.TabIndex = 45;
-            this.HqqZlcDMN.SelectedIndexChanged += new System.EventHandler(this.y9KgNBBm5);
+            this.HqqZlcDMN.SelectedIndexChanged += new System.EventHandler(this.选择项_Changed);
             this.HqqZlcDMN.TextChanged += new System.EventHandler(this.dv);
             // 
             // DivB751JI
@@ -199,7 +199,7 @@ namespace ZENRERIX
             this.dt.TabIndex = 46;
             this.dt.Text = "检验";
             this.dt.UseVisualStyleBackColor = true;
-            this.dt.Click += new System.EventHandler(this.wCh49bxpY);
+            this.dt.Click += new System.EventHandler(this.确定文本_Click);
             this.dt.TextChanged += new System.EventHandler(this.dv);
             // 
             // Form_j7

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using Tekla.Structures.Solid;
 using Tekla.Structures.Geometry3d;
 using T3D = Tekla.Structures.Geometry3d;
-using DrawingPoint = Tekla.Structures.Drawing.Point;
 using DrawingText = Tekla.Structures.Drawing.Text;
 using DrawingMark = Tekla.Structures.Drawing.Mark;
 using DrawingPart = Tekla.Structures.Drawing.Part;
@@ -37,13 +36,13 @@ namespace ZENRERIX
 			// This value is assigned once, when the type is first used. Nothing in this file
 			// changes it afterwards.
 			支持参数文件版本号 = 20210823;
-			iW911bXMP = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(7428);
-			// This is built from iW911bXMP, so it must stay after the line above. Otherwise it
+			settingsName = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(7428);
+			// This is built from settingsName, so it must stay after the line above. Otherwise it
 			// would concatenate a still-null field, which String.Concat treats as empty.
-			PUWudNgZs = iW911bXMP + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(7436);
-			// The order is the result of ZJikqNSzEkGJ90PesIw, then the looked-up text, then
-			// iW911bXMP. It also needs iW911bXMP to be assigned first.
-			cYPkToMoc = ZJikqNSzEkGJ90PesIw() + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(7444) + iW911bXMP;
+			settingsExtension = settingsName + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(7436);
+			// The order is the result of GetStartupPath, then the looked-up text, then
+			// settingsName. It also needs settingsName to be assigned first.
+			defaultDirectory = GetStartupPath() + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(7444) + settingsName;
 		}
 
 		/// <summary>
@@ -338,7 +337,7 @@ namespace ZENRERIX
 			return ((ModelPart)h).GetSolid();
 		}
 
-		internal static object Nxriq1EwLPlB5uESism(object h)
+		internal static object ToViewCoordinateSystem(object h)
 		{
 			return TS坐标系.取局部前视图坐标系((Tekla.Structures.Geometry3d.CoordinateSystem)h);
 		}
@@ -399,7 +398,7 @@ namespace ZENRERIX
 			((PointList)h).AddRange((PointList)m);
 		}
 
-		internal static object OvblluE2KLcCGoXJDcC(object h, object m)
+		internal static object FindDrawingObject(object h, object m)
 		{
 			return TS图纸.模型对象到图纸模型对象((Tekla.Structures.Drawing.View)h, (Tekla.Structures.Model.ModelObject)m);
 		}
@@ -409,7 +408,7 @@ namespace ZENRERIX
 			return TS图纸.new_零件标记属性((DrawingPart)h, (string[])m, 框类型);
 		}
 
-		internal static void xoyKZEEly4bR7qrR4I1(object h, object m, object n)
+		internal static void CreateMark(object h, object m, object n)
 		{
 			TS图纸.创建标记((Tekla.Structures.Drawing.ModelObject)h, (Tekla.Structures.Geometry3d.Point)m, (Tekla.Structures.Drawing.Mark.MarkAttributes)n);
 		}
