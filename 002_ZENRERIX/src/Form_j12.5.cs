@@ -244,7 +244,7 @@ namespace ZENRERIX
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void EIxmUwtfK(object h, EventArgs m)
 		{
-			this.CLURO7dtqi.Text = this.rgrRmIiZR2.Text;
+			this.CLURO7dtqi.Visible = this.rgrRmIiZR2.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]

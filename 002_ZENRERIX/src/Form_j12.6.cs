@@ -184,7 +184,7 @@ namespace ZENRERIX
             this.btnLoad.TabIndex = 64;
             this.btnLoad.Text = "btnLoad";
             this.btnLoad.UseVisualStyleBackColor = true;
-            this.btnLoad.Click += this.btnLoad_Click;
+            this.btnLoad.Click += this.iW911bXMP;
             this.btnLoad.MouseEnter += this.Control_MouseEnter;
             // 
             // cbSettings
@@ -195,8 +195,8 @@ namespace ZENRERIX
             this.cbSettings.Name = "cbSettings";
             this.cbSettings.Size = new Size(155, 20);
             this.cbSettings.TabIndex = 61;
-            this.cbSettings.DropDown += this.cbSettings_DropDown;
-            this.cbSettings.SelectedIndexChanged += this.cbSettings_SelectedIndexChanged;
+            this.cbSettings.DropDown += this.cYPkToMoc;
+            this.cbSettings.SelectedIndexChanged += this.TxkWbNObV;
             this.cbSettings.MouseEnter += this.Control_MouseEnter;
             // 
             // btnSaveAs
@@ -207,7 +207,7 @@ namespace ZENRERIX
             this.btnSaveAs.TabIndex = 62;
             this.btnSaveAs.Text = "btnSaveAs";
             this.btnSaveAs.UseVisualStyleBackColor = true;
-            this.btnSaveAs.Click += this.btnSaveAs_Click;
+            this.btnSaveAs.Click += this.PUWudNgZs;
             this.btnSaveAs.MouseEnter += this.Control_MouseEnter;
             // 
             // tabControl
@@ -242,7 +242,7 @@ namespace ZENRERIX
             this.btnListRight.TabIndex = 13;
             this.btnListRight.Text = "btnListRight";
             this.btnListRight.UseVisualStyleBackColor = true;
-            this.btnListRight.Click += this.btnListRight_Click;
+            this.btnListRight.Click += this.fj;
             this.btnListRight.MouseEnter += this.Control_MouseEnter;
             // 
             // btnListMiddle
@@ -253,7 +253,7 @@ namespace ZENRERIX
             this.btnListMiddle.TabIndex = 12;
             this.btnListMiddle.Text = "btnListMiddle";
             this.btnListMiddle.UseVisualStyleBackColor = true;
-            this.btnListMiddle.Click += this.btnListMiddle_Click;
+            this.btnListMiddle.Click += this.q2fNcn6AM;
             this.btnListMiddle.MouseEnter += this.Control_MouseEnter;
             // 
             // btnListLeft
@@ -264,7 +264,7 @@ namespace ZENRERIX
             this.btnListLeft.TabIndex = 10;
             this.btnListLeft.Text = "btnListLeft";
             this.btnListLeft.UseVisualStyleBackColor = true;
-            this.btnListLeft.Click += this.btnListLeft_Click;
+            this.btnListLeft.Click += this.fi;
             this.btnListLeft.MouseEnter += this.Control_MouseEnter;
             // 
             // dgvList
@@ -347,7 +347,7 @@ namespace ZENRERIX
             this.btnExtraBottom.TabIndex = 48;
             this.btnExtraBottom.Text = "btnExtraBottom";
             this.btnExtraBottom.UseVisualStyleBackColor = true;
-            this.btnExtraBottom.Click += this.btnExtraBottom_Click;
+            this.btnExtraBottom.Click += this.fk;
             this.btnExtraBottom.MouseEnter += this.Control_MouseEnter;
             // 
             // btnExtraTop
@@ -358,7 +358,7 @@ namespace ZENRERIX
             this.btnExtraTop.TabIndex = 47;
             this.btnExtraTop.Text = "btnExtraTop";
             this.btnExtraTop.UseVisualStyleBackColor = true;
-            this.btnExtraTop.Click += this.btnExtraTop_Click;
+            this.btnExtraTop.Click += this.XT6QRnioJ;
             this.btnExtraTop.MouseEnter += this.Control_MouseEnter;
             // 
             // btnExtraLarge
@@ -369,7 +369,7 @@ namespace ZENRERIX
             this.btnExtraLarge.TabIndex = 46;
             this.btnExtraLarge.Text = "btnExtraLarge";
             this.btnExtraLarge.UseVisualStyleBackColor = true;
-            this.btnExtraLarge.Click += this.btnExtraLarge_Click;
+            this.btnExtraLarge.Click += this.yoZTDkQ9A;
             this.btnExtraLarge.MouseEnter += this.Control_MouseEnter;
             // 
             // btnLowerLeft
@@ -380,7 +380,7 @@ namespace ZENRERIX
             this.btnLowerLeft.TabIndex = 36;
             this.btnLowerLeft.Text = "btnLowerLeft";
             this.btnLowerLeft.UseVisualStyleBackColor = true;
-            this.btnLowerLeft.Click += this.btnLowerLeft_Click;
+            this.btnLowerLeft.Click += this.fl;
             this.btnLowerLeft.MouseEnter += this.Control_MouseEnter;
             // 
             // gbOptions
@@ -417,7 +417,7 @@ namespace ZENRERIX
             this.rbOption5.TabIndex = 44;
             this.rbOption5.Text = "rbOption5";
             this.rbOption5.UseVisualStyleBackColor = true;
-            this.rbOption5.CheckedChanged += this.rbOption5_CheckedChanged;
+            this.rbOption5.CheckedChanged += this.EIxmUwtfK;
             this.rbOption5.MouseEnter += this.Control_MouseEnter;
             // 
             // rbOption4
@@ -463,7 +463,7 @@ namespace ZENRERIX
             this.btnLowerRight.TabIndex = 19;
             this.btnLowerRight.Text = "btnLowerRight";
             this.btnLowerRight.UseVisualStyleBackColor = true;
-            this.btnLowerRight.Click += this.btnLowerRight_Click;
+            this.btnLowerRight.Click += this.Run_Click;
             this.btnLowerRight.MouseEnter += this.Control_MouseEnter;
             // 
             // gbParameters
@@ -511,7 +511,7 @@ namespace ZENRERIX
             this.btnParamB.TabIndex = 45;
             this.btnParamB.Text = "btnParamB";
             this.btnParamB.UseVisualStyleBackColor = true;
-            this.btnParamB.Click += this.btnParamB_Click;
+            this.btnParamB.Click += this.pMCMCIhUj;
             this.btnParamB.MouseEnter += this.Control_MouseEnter;
             // 
             // btnParamA
@@ -522,7 +522,7 @@ namespace ZENRERIX
             this.btnParamA.TabIndex = 44;
             this.btnParamA.Text = "btnParamA";
             this.btnParamA.UseVisualStyleBackColor = true;
-            this.btnParamA.Click += this.btnParamA_Click;
+            this.btnParamA.Click += this.bOqnGuc5l;
             this.btnParamA.MouseEnter += this.Control_MouseEnter;
             // 
             // cbOption3
@@ -669,8 +669,8 @@ namespace ZENRERIX
             this.cbFilter.Name = "cbFilter";
             this.cbFilter.Size = new Size(231, 20);
             this.cbFilter.TabIndex = 34;
-            this.cbFilter.DropDown += this.cbFilter_DropDown;
-            this.cbFilter.SelectionChangeCommitted += this.cbFilter_SelectionChangeCommitted;
+            this.cbFilter.DropDown += this.pNMqmynCT;
+            this.cbFilter.SelectionChangeCommitted += this.J6p7XSrJ5;
             this.cbFilter.MouseEnter += this.Control_MouseEnter;
             // 
             // materialCatalog

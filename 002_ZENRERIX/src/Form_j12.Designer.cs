@@ -8,7 +8,7 @@ namespace ZENRERIX
 			Form_j12.InitializeRuntime();
 			Form_j12.OcFttJitT = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(14162);
 			Form_j12.eaqOgYOOC = (string)Form_j12.Concat2(Form_j12.OcFttJitT, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(14172));
-			Form_j12.SSWwoZkHH = (string)Form_j12.Concat3(Form_j12.lLAq44DgRvr24dZVsWZ(), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(14180), Form_j12.OcFttJitT);
+			Form_j12.SSWwoZkHH = (string)Form_j12.Concat3(Form_j12.GetStartupPath(), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(14180), Form_j12.OcFttJitT);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -98,7 +98,7 @@ namespace ZENRERIX
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static int GetLineCount(object h)
 		{
-			return ((global::System.Collections.Generic.List<global::ULine>)h).Count;
+			return ((global::System.Collections.Generic.List<global::ZENRERIX.ULine>)h).Count;
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -323,9 +323,8 @@ namespace ZENRERIX
         //初始化下拉框
         private void WrWa8YJgl()
         {
-            // Entries are separated by "---"; an empty string still gives one empty entry, since
-            // Split returns one element.
-            string[] caption = SSWwoZkHH.Split(new string[] { "---" }, StringSplitOptions.None);
+            // The default settings files in the program's folder, each copied into the model folder.
+            string[] caption = (string[])rLBYaWgV47Ir8nXlYNW(SSWwoZkHH, fm("*", eaqOgYOOC));
             for (int i = 0; i < caption.Length; i++)
             {
                 string a = caption[i];

@@ -99,12 +99,6 @@ namespace ZENRERIX {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetControls(object target) {
-            // The collection comes back as object, so callers must cast it before adding controls.
-            return ((System.Windows.Forms.Control)(target)).Controls;
-        }
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetMaximizeBox(object target, bool value) {
             ((System.Windows.Forms.Form)(target)).MaximizeBox = value;
         }
@@ -123,11 +117,6 @@ namespace ZENRERIX {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetMinimumSize(object target, System.Drawing.Size value) {
             ((System.Windows.Forms.Control)(target)).MinimumSize = value;
-        }
-        
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object target, object value) {
-            ((System.Windows.Forms.Control)(target)).Name = ((string)(value));
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
