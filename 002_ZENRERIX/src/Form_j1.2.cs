@@ -60,13 +60,13 @@ namespace ZENRERIX
                 // Files whose Layout value is below the supported version are left out of the
                 // grid. Convert.ToInt32 throws on a missing or non-numeric Layout, so one such
                 // file stops the whole listing.
-                if (Convert.ToInt32(ReadIniValue("TS", "Layout", "", m)) < 支持参数文件版本号)
+                if (Convert.ToInt32(ReadIniValue("参数", "版本号", "", m)) < 支持参数文件版本号)
                 {
                     continue;
                 }
                 int n = DivB751JI.Rows.Add();
                 DivB751JI.Rows[n].Cells[0].Value = Path.GetFileNameWithoutExtension(m);
-                DivB751JI.Rows[n].Cells[1].Value = ReadIniValue("TS", "pro2mess", "", m);
+                DivB751JI.Rows[n].Cells[1].Value = ReadIniValue("参数", "说明", "", m);
             }
         }
 
@@ -105,7 +105,7 @@ namespace ZENRERIX
                 {
                     continue;
                 }
-                if (h != ReadIniValue("TS", "Layout", "", n))
+                if (h != ReadIniValue("参数", "说明", "", n))
                 {
                     continue;
                 }
@@ -138,7 +138,7 @@ namespace ZENRERIX
                 // This test is the inverse of the filter in LoadAttributeFileList, so a file is
                 // either listed there or deleted here, never both. The same Convert.ToInt32 throw
                 // applies to a missing Layout value.
-                if (Convert.ToInt32(ReadIniValue("TS", "Layout", "", n)) >= 支持参数文件版本号)
+                if (Convert.ToInt32(ReadIniValue("参数", "版本号", "", n)) >= 支持参数文件版本号)
                 {
                     continue;
                 }
@@ -202,14 +202,14 @@ namespace ZENRERIX
         {
             if (DivB751JI.CurrentRow != null && DivB751JI.CurrentRow.Cells[0] != null)
             {
-                WrWa8YJgl(Convert.ToString(DivB751JI.CurrentRow.Cells[0].Value));
+                读取参数(Convert.ToString(DivB751JI.CurrentRow.Cells[0].Value));
             }
         }
 
         private void PickPartsButton_Click(object sender, EventArgs e)
         {
             // Picking continues only if jh is checked or tQxHOZJrb returns true.
-            if (!jh.Checked && !tQxHOZJrb())
+            if (!jh.Checked && !检查输入())
             {
                 return;
             }
@@ -248,10 +248,10 @@ namespace ZENRERIX
             string @if = "";
             if (!jh.Checked)
             {
-                lMZFeCUfc("mon", @do);
+                保存参数("mon", @do);
                 LoadAttributeFileList();
                 @if = string.Concat(jr, "X17Muを", LXSRURRBf3);
-                kx(@if, o, @as, by);
+                CreateJ1(@if, o, @as, by);
             }
             else
             {
@@ -265,7 +265,7 @@ namespace ZENRERIX
                     on[3] = "V1V2";
                     on[4] = LXSRURRBf3;
                     @if = string.Concat(on);
-                    kx(@if, o, @as, by);
+                    CreateJ1(@if, o, @as, by);
                 }
             }
         }

@@ -33,13 +33,13 @@ namespace ZENRERIX
                 jr = 模型目录 + @"\零件\" + fZOzScc1E;
                 NbsRHtSj8V = jr + @"\" + fZOzScc1E + ".ini";
                 Directory.CreateDirectory(jr);
-                Directory.CreateDirectory(Q6SRREPEZU);
-                pfUvYRnK2();
-                sQLbyx36g();
-                RoPVkQuDt("standard");
+                Directory.CreateDirectory(templateDirectory);
+                CopyMissingTemplateFiles();
+                LoadAttributeFileList();
+                SelectRowByName("standard");
                 读取参数("standard");
                 // ReadValue defaults to "", so a missing key leaves the box unchecked.
-                jh.Checked = IniFile.ReadValue("设置", "记住设置", "", NbsRHtSj8V) == "True";
+                jh.Checked = INI文件.读配置项("设置", "记住设置", "", NbsRHtSj8V) == "True";
                 jq.Items.AddRange("Q235B,Q345B".Split(','));
             }
             else
@@ -61,42 +61,42 @@ namespace ZENRERIX
                 return false;
             }
 
-            string 文件 = LGDp6t7t0(文件名);
+            string 文件 = GetAttributeFilePath(文件名);
             // The version number is written so each file records which format it was saved in.
-            IniFile.WriteValue("参数", "版本号", 支持参数文件版本号.ToString(), 文件);
-            IniFile.WriteValue("参数", "说明", 说明, 文件);
-            IniFile.WriteValue("参数", "启用", myeG5RyV6.Checked.ToString(), 文件);
-            IniFile.WriteValue("参数", "参数1", fTT65UlW7.Text, 文件);
-            IniFile.WriteValue("参数", "参数2", gZwK22DSe.Text, 文件);
-            IniFile.WriteValue("参数", "参数3", qnwj0flQ9.Text, 文件);
-            IniFile.WriteValue("参数", "参数4", jo.Text, 文件);
-            IniFile.WriteValue("参数", "参数5", q2mScDYoX.Text, 文件);
-            IniFile.WriteValue("参数", "参数6", jm.Text, 文件);
-            IniFile.WriteValue("参数", "参数7", vdP58muDc.Text, 文件);
-            IniFile.WriteValue("参数", "参数8", Chq3R3yuE.Text, 文件);
-            IniFile.WriteValue("参数", "参数9", jq.Text, 文件);
+            INI文件.写配置项("参数", "版本号", 支持参数文件版本号.ToString(), 文件);
+            INI文件.写配置项("参数", "说明", 说明, 文件);
+            INI文件.写配置项("参数", "启用", myeG5RyV6.Checked.ToString(), 文件);
+            INI文件.写配置项("参数", "参数1", fTT65UlW7.Text, 文件);
+            INI文件.写配置项("参数", "参数2", gZwK22DSe.Text, 文件);
+            INI文件.写配置项("参数", "参数3", qnwj0flQ9.Text, 文件);
+            INI文件.写配置项("参数", "参数4", jo.Text, 文件);
+            INI文件.写配置项("参数", "参数5", q2mScDYoX.Text, 文件);
+            INI文件.写配置项("参数", "参数6", jm.Text, 文件);
+            INI文件.写配置项("参数", "参数7", vdP58muDc.Text, 文件);
+            INI文件.写配置项("参数", "参数8", Chq3R3yuE.Text, 文件);
+            INI文件.写配置项("参数", "参数9", jq.Text, 文件);
             return true;
         }
 
         private bool 读取参数(string 文件名)
         {
-            string 文件 = LGDp6t7t0(文件名);
+            string 文件 = GetAttributeFilePath(文件名);
             // With no file, every control keeps its current value and false is returned.
             if (!File.Exists(文件))
             {
                 return false;
             }
 
-            myeG5RyV6.Checked = IniFile.ReadValue("参数", "启用", "", 文件) == "True";
-            fTT65UlW7.Text = IniFile.ReadValue("参数", "参数1", "", 文件);
-            gZwK22DSe.Text = IniFile.ReadValue("参数", "参数2", "", 文件);
-            qnwj0flQ9.Text = IniFile.ReadValue("参数", "参数3", "", 文件);
-            jo.Text = IniFile.ReadValue("参数", "参数4", "", 文件);
-            q2mScDYoX.Text = IniFile.ReadValue("参数", "参数5", "", 文件);
-            jm.Text = IniFile.ReadValue("参数", "参数6", "", 文件);
-            vdP58muDc.Text = IniFile.ReadValue("参数", "参数7", "", 文件);
-            Chq3R3yuE.Text = IniFile.ReadValue("参数", "参数8", "", 文件);
-            jq.Text = IniFile.ReadValue("参数", "参数9", "", 文件);
+            myeG5RyV6.Checked = INI文件.读配置项("参数", "启用", "", 文件) == "True";
+            fTT65UlW7.Text = INI文件.读配置项("参数", "参数1", "", 文件);
+            gZwK22DSe.Text = INI文件.读配置项("参数", "参数2", "", 文件);
+            qnwj0flQ9.Text = INI文件.读配置项("参数", "参数3", "", 文件);
+            jo.Text = INI文件.读配置项("参数", "参数4", "", 文件);
+            q2mScDYoX.Text = INI文件.读配置项("参数", "参数5", "", 文件);
+            jm.Text = INI文件.读配置项("参数", "参数6", "", 文件);
+            vdP58muDc.Text = INI文件.读配置项("参数", "参数7", "", 文件);
+            Chq3R3yuE.Text = INI文件.读配置项("参数", "参数8", "", 文件);
+            jq.Text = INI文件.读配置项("参数", "参数9", "", 文件);
             return true;
         }
 

@@ -26,7 +26,7 @@ namespace ZENRERIX
 
             // A missing or non-numeric version entry is compared as whatever the integer
             // conversion returns, and any value below the supported version is refused.
-            if (文本操作.到整数((string)INI文件.读配置项("信息", "版本号", "", 参数文件路径)) < 支持参数文件版本号)
+            if (文本操作.到整数((string)INI文件.读配置项("参数", "版本号", "", 参数文件路径)) < 支持参数文件版本号)
             {
                 Operation.DisplayPrompt("参数文件版本号不受支持");
                 return false;
