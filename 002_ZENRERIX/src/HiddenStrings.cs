@@ -12,3 +12,12 @@ namespace HDq2fcVn6AMiW91bXM
         internal static void 初始化() { }
     }
 }
+
+// Stand-in for the obfuscator's runtime initialiser, which did not ship either: there is nothing to set up.
+namespace tTeaqg1YOOCSSWoZkH
+{
+    internal static class EJpVwyNWv9kXOcFtJi
+    {
+        internal static void snlmypGzkj1qS() { }
+    }
+}

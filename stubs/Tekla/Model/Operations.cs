@@ -1,6 +1,6 @@
 // Stand-in for Tekla.Structures.Model.Operations.Operation (not Tekla's code). DisplayPrompt keeps
 // the prompts in Operation.Prompts (tests read them). CopyObject inserts a copy of the stored
-// object moved by the vector (the object only, not what hangs on it); MoveObject moves it; Split
+// object moved by the vector (a part with its bolts and cuts: Form_j3.cs); MoveObject moves it; Split
 // cuts a beam at the point (projected on its axis) into two beams. Vectors and points are in the
 // current work plane.
 using System.Collections.Generic;
@@ -29,6 +29,7 @@ namespace Tekla.Structures.Model.Operations
             copy.Identifier = new Identifier(Model.NewId());
             Model.Store[copy.Identifier.ID] = copy;
             copy.OnInserted();
+            CopyFittings(stored, copy, Translation(copyVector));
             return Model.Fetch(copy.Identifier.ID);
         }
 
