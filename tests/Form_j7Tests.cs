@@ -117,7 +117,8 @@ namespace ZENRERIX.Tests
 
                 Assert.Equal(new[] { "12", "22", "" }, Operation.Prompts);
                 Assert.Null(new DrawingHandler().GetActiveDrawing());
-                Assert.Equal(0, plate.GetCoordinateSystem().Origin.X, 9);
+                // The work plane is global again.
+                Assert.Equal(2000, second.GetCoordinateSystem().Origin.X, 9);
             }
             finally { form.Close(); }
         }
