@@ -26,6 +26,14 @@ namespace ZENRERIX.Tests
             return model;
         }
 
+        /// <summary>Empties the stand-in model, closes it and removes the temporary folder.</summary>
+        public static void Close(string model)
+        {
+            TSM.Model.Reset();
+            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", null);
+            Directory.Delete(Path.GetDirectoryName(model), true);
+        }
+
         /// <summary>A PL20 plate w by h from (x0, 0), with one bolt row at half height (bolt X positions relative to x0).</summary>
         public static TSM.ContourPlate Plate(double x0, double w, double h, string cls, string name, params double[] bolts)
         {
@@ -87,7 +95,7 @@ namespace ZENRERIX.Tests
 
         private Form_j5 Open() => form = new Form_j5();
 
-        public void Dispose() { form?.Dispose(); TSM.Model.Reset(); }
+        public void Dispose() { form?.Dispose(); PlateModel.Close(model); }
 
         private T Control<T>(string name) => TestKit.Get<T>(form, name);
 

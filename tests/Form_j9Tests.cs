@@ -23,7 +23,7 @@ namespace ZENRERIX.Tests
         private string SettingsFile(string name) => Folder + name + "CJ锦图工具/CJ锦图工具.ini";
         private Form_j9 form;
 
-        public void Dispose() { form?.Dispose(); TSM.Model.Reset(); }
+        public void Dispose() { form?.Dispose(); PlateModel.Close(model); }
 
         private T Control<T>(string name) => TestKit.Get<T>(form, name);
 
