@@ -7,7 +7,7 @@ namespace ZENRERIX
     {
         internal static void InitializeRuntime()
         {
-            HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.初始化();
+            tTeaqg1YOOCSSWoZkH.EJpVwyNWv9kXOcFtJi.snlmypGzkj1qS();
         }
         
         internal static bool ReturnTrue()
