@@ -61,12 +61,10 @@ namespace ZENRERIX
 		private void FillComboBoxItems()
 		{
 			this.llXRGoRS0g.Items.Clear();
-			// The separator is built from two parts, and Strings.Split matches it exactly, so
-			// entries are split only on the full combined text.
+			// The pattern is built from two parts; the saved settings files in SSWwoZkHH that
+			// match it become the items.
 			string separator = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28150) + Form_j10.OcFttJitT;
-			// A limit of -1 keeps every piece; an empty SSWwoZkHH still gives one empty element,
-			// which adds one item.
-			string[] array = Strings.Split(this.SSWwoZkHH, separator, -1, CompareMethod.Binary);
+			string[] array = System.IO.Directory.GetFiles(this.SSWwoZkHH, separator);
 			foreach (string text in array)
 			{
 				this.llXRGoRS0g.Items.Add(d0Ep2jI8oEFMmNov5Gy(text));

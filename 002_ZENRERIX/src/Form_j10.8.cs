@@ -648,13 +648,5 @@ namespace ZENRERIX
         {
             ((ISupportInitialize)component).BeginInit();
         }
-
-        /// <summary>
-        /// Must be matched by ResumeLayout, or layout for the control stays held back.
-        /// </summary>
-        internal static void SuspendControlLayout(object control)
-        {
-            ((Control)control).SuspendLayout();
-        }
     }
 }

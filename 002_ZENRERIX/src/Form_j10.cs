@@ -112,6 +112,7 @@ namespace ZENRERIX
         public Form_j10()
         {
             InitializeComponent();
+            InitializeForm();
             Model model = new Model();
             // The connection status is kept in a public field so other code on this form can check
             // it after construction.

@@ -67,6 +67,15 @@ namespace ZENRERIX
             复制默认配置();
         }
 
+        /// <summary>
+        /// Shows the window, as the twin call at the end of Form_j7's constructor does
+        /// (abFO6Y9jqDdmvqZE8iD, Form_j7.6.cs).
+        /// </summary>
+        internal static void OVfBqOxyEEH8hOBlkrC(object h)
+        {
+            ((Control)h).Show();
+        }
+
         private void 复制默认配置()
         {
             string[] 文件列表 = Directory.GetFiles(默认配置目录, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(15622));

@@ -1,0 +1,264 @@
+// Rest of Form_j10 (the model-building window): what joins the obfuscated layer (Form_j10.2, .3, .4, .6 and the
+// static constructor in Form_j10.8) to the fields and wrappers that exist under readable names, and the builder
+// RoPVkQuDt, whose body was lost.
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Tekla.Structures.Dialog;
+using Tekla.Structures.Dialog.UIControls;
+using Tekla.Structures.Geometry3d;
+using Tekla.Structures.Model;
+
+namespace ZENRERIX
+{
+    public partial class Form_j10 : ApplicationFormBase
+    {
+        // The obfuscated layer's names for the fields above, in INI key order (Form_j10.cs SaveSettings ↔
+        // Form_j10.2.cs), for the catalogs by the text box each handler pair serves, and for the paths.
+        private static string VwyAWv9kX { get { return modelFolderName; } set { modelFolderName = value; } }
+        private static string OcFttJitT { get { return fileExtension; } set { fileExtension = value; } }
+        private static string eaqOgYOOC { get { return sourceFolder; } set { sourceFolder = value; } }
+        private string SSWwoZkHH { get { return targetFolder; } }
+        private System.ComponentModel.IContainer HqqZlcDMN { get { return components; } }
+        private TextBox fTT65UlW7 { get { return textBox11; } }
+        private TextBox mv { get { return textBox10; } }
+        private TextBox gLKcWQdn3 { get { return textBox9; } }
+        private TextBox mu { get { return textBox8; } }
+        private TextBox q2mScDYoX { get { return textBox7; } }
+        private TextBox ms { get { return textBox6; } }
+        private TextBox vdP58muDc { get { return textBox5; } }
+        private TextBox y3SRTJRKxd { get { return textBox27; } }
+        private TextBox nR7RMP7OWi { get { return textBox26; } }
+        private TextBox VQERqsdQ8I { get { return textBox25; } }
+        private TextBox VOlRW7tv3Y { get { return textBox24; } }
+        private TextBox NuyRu0jlOa { get { return textBox23; } }
+        private TextBox pGsRNISHBF { get { return textBox22; } }
+        private TextBox ZYCR8BuQGC { get { return textBox21; } }
+        private TextBox MkRRVB8jws { get { return textBox18; } }
+        private TextBox my { get { return textBox17; } }
+        private TextBox mx { get { return textBox16; } }
+        private TextBox Q6SRREPEZU { get { return textBox15; } }
+        private TextBox fZOzScc1E { get { return textBox14; } }
+        private TextBox s8tIpu0Ik { get { return textBox13; } }
+        private TextBox kRFDtTc9B { get { return textBox12; } }
+        private TextBox CLURO7dtqi { get { return textBox30; } }
+        private TextBox odNRAhSTvn { get { return textBox29; } }
+        private TextBox rgrRmIiZR2 { get { return textBox28; } }
+        private CheckBox glGR6sV6ZS { get { return checkBox1; } }
+        private TextBox mp { get { return textBox33; } }
+        private TextBox tjqR4BS5mo { get { return textBox2; } }
+        private TextBox YX2smx3BT { get { return textBox20; } }
+        private TextBox Chq3R3yuE { get { return textBox1; } }
+        private TextBox mq { get { return textBox4; } }
+        private TextBox A3JRpD46Et { get { return textBox3; } }
+        private TextBox ne { get { return textBox19; } }
+        private TextBox JUoR5G6ueX { get { return textBox32; } }
+        private TextBox XpIR2FmJyZ { get { return textBox31; } }
+        private ImageListComboBox y42RYi3ERA { get { return imageListComboBox1; } }
+        private ComboBox llXRGoRS0g { get { return comboBox1; } }
+        private StatusStrip yLwRjTocPG { get { return statusStrip1; } }
+        private ProfileCatalog qfyR0qtJY4 { get { return profileCatalog1; } }
+        private MaterialCatalog mV0RfmoWRj { get { return materialCatalog1; } }
+        private ProfileCatalog nJIRrJQgxO { get { return profileCatalog2; } }
+        private MaterialCatalog PqwRSnp2OB { get { return materialCatalog2; } }
+        private ProfileCatalog fvKRcHSGYr { get { return profileCatalog3; } }
+        private MaterialCatalog BVURhWyyNZ { get { return materialCatalog3; } }
+
+        // The obfuscated layer's names for the wrappers of Form_j10.8.cs / Form_j10.9.cs.
+        private static object bQv7AxIdElVglgkiZds(object control) { return GetControlText(control); }
+        private static void Kmk60nIeebdPTC0fnBy(object control, object text) { SetControlText(control, text); }
+        private static bool evKvNAIliAFTq8Tqs6s(object left, object right) { return TextEquals(left, right); }
+        private static DialogResult GpQoRPI1GyfhjlkSLl7(object text) { return ShowMessage(text); }
+        private static void no(object control) { SelectControl(control); }
+        private static bool np(object text) { return IsPositiveInteger(text); }
+        private static double MsPZMnI6NZShAPiuC4K(object text) { return ToNumber(text); }
+        private static object nq(object text) { return ToDoubleArray(text); }
+        private static void ny(object catalog, object profile) { SetSelectedProfile(catalog, profile); }
+        private static object Z293QKkP0D8YDoN8TBo(object catalog) { return GetSelectedProfile(catalog); }
+        private static void HfDit9k8CR3CN8LmpmH(object catalog, object material) { SetSelectedMaterial(catalog, material); }
+        private static object nz(object catalog) { return GetSelectedMaterial(catalog); }
+        private static int fCkgMokinp49NXZ7RDt(object comboBox) { return GetImageComboIndex(comboBox); }
+        private static object oa(object control) { return GetControlName(control); }
+        private static object ds6yV17RV2CgWQTN1Cb(object control, object text, float width) { return WrapText(control, text, width); }
+        private static System.Drawing.Size mY5CS77UOl1NEt5SSb7(object control) { return GetControlSize(control); }
+        private static object B1mnWu7FUNfZ210GPbT(object toolStrip) { return GetToolStripItems(toolStrip); }
+        private static object lLW9Bi7aKGOgwumrdSc(object items, int index) { return GetToolStripItem(items, index); }
+        private static void DYoUMb7p34SR7633QGf(object item, object text) { SetToolStripItemText(item, text); }
+        private static string rBsHIEI2eNR9dl07ZuE(object section, object key, object defaultValue, object file) { return (string)ReadIniValue(section, key, defaultValue, file); }
+        private static object d0Ep2jI8oEFMmNov5Gy(object path) { return GetFileNameWithoutExtension(path); }
+        private static object QwU469IGcwuOLi2DmPW(object values) { return ConcatArray(values); }
+        private static object oo() { return GetStartupPath(); }
+        private static void yDjQE3kt6gQymfyCDRU(object path) { DeleteFile(path); }
+        private string sQLbyx36g(string name) { return GetSuffixedName(name); }
+        private void lMZFeCUfc(string name) { SaveSettings(name); }
+        private static void WritePrivateProfileString(string section, string key, string value, string file) { WriteIniValue(section, key, value, file); }
+        private void pfUvYRnK2() { FillComboBoxItems(); }
+
+        /// <summary>
+        /// The builder behind OK. Only the wrappers it called survive (Form_j10.8.cs, GetListCount to CommitChanges,
+        /// in their order); this follows them and the fields the checks in Form_j10.3.cs guard. The picked parts are
+        /// purlins in pick order, tied row by row: three part groups (prefix and start number for part and assembly,
+        /// profile, material, class) for the straight tie rods of every bay (group 1), the zigzag diagonal of the last
+        /// bay (group 2, a poly-beam) and the struts sleeving the last bay's rods (group 3); the bolt group makes the
+        /// rod holes along each purlin, slotted by the check box with textBox33 as the slot length. The rows lie
+        /// every textBox2 along the first purlin, or at the running sums of the textBox20 list when textBox2 is 0;
+        /// rods sit textBox3 below the purlin top and stand out textBox1 and textBox4 at their ends, the diagonal
+        /// sits textBox19 below the top. Everything is worked out in the first purlin's coordinate system.
+        /// </summary>
+        private void RoPVkQuDt()
+        {
+            Model model = new Model();
+            ArrayList parts = TS模型.选择多个对象(1, null);
+            for (int i = 1; i <= GetListCount(parts); i++)
+            {
+                if (!(GetListItem(parts, i - 1) is Beam))
+                {
+                    RemoveListItemAt(parts, i - 1);
+                    i--;
+                }
+            }
+            if (GetListCount(parts) < 2)
+            {
+                return;
+            }
+            object handler = GetWorkPlaneHandler(model);
+            object oldPlane = GetCurrentPlane(handler);
+            SetCurrentPlane(handler, new TransformationPlane((CoordinateSystem)GetCoordinateSystem(parts[0])));
+            foreach (object part in parts)
+            {
+                SelectObject(part);
+            }
+            Beam first = (Beam)parts[0];
+            double length = Absolute(first.EndPoint.X - first.StartPoint.X);
+            List<double> rows = new List<double>();
+            double spacing = ToNumber(textBox2.Text);
+            if (spacing > 0)
+            {
+                for (double x = spacing; x < length; x += spacing)
+                {
+                    rows.Add(x);
+                }
+            }
+            else
+            {
+                double x = 0;
+                foreach (double step in (double[])ToDoubleArray(textBox20.Text))
+                {
+                    x += step;
+                    if (x < length)
+                    {
+                        rows.Add(x);
+                    }
+                }
+            }
+            if (GetDoubleListCount(rows) > 0)
+            {
+                double rodDepth = ToNumber(textBox3.Text);
+                foreach (object part in parts)
+                {
+                    InsertObject(创建孔(part, rows, rodDepth, length));
+                }
+                for (int i = 0; i + 1 < parts.Count; i++)
+                {
+                    foreach (double x in rows)
+                    {
+                        Point a = 取拉条点(parts[i], x, rodDepth);
+                        Point b = 取拉条点(parts[i + 1], x, rodDepth);
+                        Beam rod = 创建梁(a, b, textBox11, textBox10, textBox9, textBox8, textBox7, textBox6, textBox5);
+                        SetOffsetDx(GetBeamStartOffset(rod), -ToNumber(textBox1.Text));
+                        SetOffsetDx(GetBeamEndOffset(rod), ToNumber(textBox4.Text));
+                        InsertObject(rod);
+                        if (i + 2 == parts.Count)
+                        {
+                            InsertObject(创建梁(a, b, textBox27, textBox26, textBox25, textBox24, textBox23, textBox22, textBox21));
+                        }
+                    }
+                }
+                // The diagonal runs from the last bay's start to its end, crossing the bay at every row.
+                PolyBeam diagonal = new PolyBeam();
+                设置零件(diagonal, textBox18, textBox17, textBox16, textBox15, textBox14, textBox13, textBox12);
+                ClearList(GetContourPoints(GetPolyBeamContour(diagonal)));
+                List<double> stations = new List<double>(rows);
+                stations.Insert(0, 0.0);
+                stations.Add(length);
+                for (int k = 0; k < stations.Count; k++)
+                {
+                    object purlin = parts[parts.Count - 1 - k % 2];
+                    AddContourPoint(GetPolyBeamContour(diagonal), new ContourPoint(取拉条点(purlin, stations[k], ToNumber(textBox19.Text)), null));
+                }
+                InsertObject(diagonal);
+            }
+            SetCurrentPlane(handler, oldPlane);
+            CommitChanges(model);
+        }
+
+        /// <summary>
+        /// The point of a purlin's axis at x along the first purlin, moved along the purlin's own y axis to
+        /// depth below its top (half the profile's first number, its height, above the axis).
+        /// </summary>
+        private static Point 取拉条点(object part, double x, double depth)
+        {
+            Beam beam = (Beam)part;
+            double t = (x - beam.StartPoint.X) / (beam.EndPoint.X - beam.StartPoint.X);
+            Point point = new Point(beam.StartPoint.X + (beam.EndPoint.X - beam.StartPoint.X) * t, beam.StartPoint.Y + (beam.EndPoint.Y - beam.StartPoint.Y) * t, beam.StartPoint.Z + (beam.EndPoint.Z - beam.StartPoint.Z) * t);
+            double[] sizes = (double[])ExtractNumber(GetProfileString(GetPartProfile(beam)));
+            Vector up = new Vector((Vector)GetAxisY(GetCoordinateSystem(beam)));
+            up.Normalize((sizes.Length > 0 ? sizes[0] / 2 : 0) - depth);
+            return new Point(point.X + up.X, point.Y + up.Y, point.Z + up.Z);
+        }
+
+        private void 设置零件(Part part, TextBox partPrefix, TextBox partStart, TextBox assemblyPrefix, TextBox assemblyStart, TextBox profile, TextBox material, TextBox partClass)
+        {
+            SetPartNumber(part, new NumberingSeries(partPrefix.Text, ToInteger(partStart.Text)));
+            SetAssemblyNumber(part, new NumberingSeries(assemblyPrefix.Text, ToInteger(assemblyStart.Text)));
+            SetProfileString(GetPartProfile(part), profile.Text);
+            SetMaterialString(GetPartMaterial(part), material.Text);
+            SetPartClass(part, partClass.Text);
+            SetPositionDepth(GetPartPosition(part), Position.DepthEnum.MIDDLE);
+        }
+
+        private Beam 创建梁(Point start, Point end, TextBox partPrefix, TextBox partStart, TextBox assemblyPrefix, TextBox assemblyStart, TextBox profile, TextBox material, TextBox partClass)
+        {
+            Beam beam = new Beam();
+            设置零件(beam, partPrefix, partStart, assemblyPrefix, assemblyStart, profile, material, partClass);
+            SetBeamStartPoint(beam, start);
+            SetBeamEndPoint(beam, end);
+            return beam;
+        }
+
+        /// <summary>
+        /// The rod holes of one purlin: a bolt array without bolts along the purlin at the rod points, the first
+        /// hole at the first row, one spacing per following row.
+        /// </summary>
+        private BoltArray 创建孔(object part, List<double> rows, double depth, double length)
+        {
+            BoltArray holes = new BoltArray();
+            SetBolt(holes, false);
+            SetBoltStandard(holes, textBox30.Text);
+            SetBoltSize(holes, ToNumber(textBox29.Text));
+            SetBoltTolerance(holes, ToNumber(textBox28.Text));
+            SetHole1(holes, checkBox1.Checked);
+            if (checkBox1.Checked)
+            {
+                SetHoleType(holes, BoltGroup.BoltHoleTypeEnum.HOLE_TYPE_SLOTTED);
+                SetSlottedHoleX(holes, ToNumber(textBox33.Text));
+                SetSlottedHoleY(holes, 0);
+            }
+            SetBoltFirstPosition(holes, 取拉条点(part, 0, depth));
+            SetBoltSecondPosition(holes, 取拉条点(part, length, depth));
+            SetOffsetDx(GetBoltStartOffset(holes), rows[0]);
+            AddBoltDistY(holes, 0);
+            if (rows.Count == 1)
+            {
+                AddBoltDistX(holes, 0);
+            }
+            for (int k = 1; k < rows.Count; k++)
+            {
+                AddBoltDistX(holes, rows[k] - rows[k - 1]);
+            }
+            SetPartToBeBolted(holes, part);
+            SetPartToBoltTo(holes, part);
+            return holes;
+        }
+    }
+}
