@@ -12,7 +12,7 @@ namespace Tekla.Structures.Model.Operations
     {
         public static readonly List<string> Prompts = new List<string>();
 
-        public static void DisplayPrompt(string message) { Prompts.Add(message); }
+        public static bool DisplayPrompt(string message) { Prompts.Add(message); return true; }
 
         private static Matrix Translation(Vector v)
         {
