@@ -1,50 +1,26 @@
-// Stand-in for Tekla.Structures.Dialog (not Tekla's code), what Form_j10 calls:
-//  - ApplicationFormBase / FormBase: a plain WinForms Form. InitializeForm binds nothing: the stand-in has
-//    no plug-in attributes to load into the controls.
-//  - StructuresExtender: keeps each control's attribute name, type name and bound property.
-//  - UIControls.ProfileCatalog, MaterialCatalog: a "..." select button. A click raises SelectClicked (the
-//    window hands over its current text), then SelectionDone with SelectedProfile / SelectedMaterial as it
-//    then stands: there is no catalog browser, so the user keeps the current choice.
-//  - UIControls.ImageListComboBox: a drop-down list with one item per image of its ImageList, drawn as the
-//    image; a change of SelectedIndex raises ImageListComboBoxSelectedIndexChanged.
+// Stand-in for Tekla.Structures.Dialog.UIControls (not Tekla's code), what Form_j10 adds to the stand-in
+// (form base, extender, MaterialCatalog: Form_j1.cs beside this file; ProfileCatalog's selection: Form_j12.cs):
+//  - ProfileCatalog: a "..." select button. A click raises SelectClicked (the window hands over its current
+//    text in SelectedProfile), then SelectionDone with SelectedProfile as it then stands: the stand-in has no
+//    profile catalog to browse, so the user keeps the current choice.
+//  - ImageListComboBox: a drop-down list with one item per image of its ImageList, drawn as the image; a
+//    change of SelectedIndex raises ImageListComboBoxSelectedIndexChanged.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Tekla.Structures.Dialog
-{
-    public partial class FormBase : Form
-    {
-        public void InitializeForm() { }
-    }
-
-    public partial class ApplicationFormBase : FormBase { }
-
-    public partial class StructuresExtender : System.ComponentModel.Component
-    {
-        private readonly System.Collections.Generic.Dictionary<Control, string[]> bindings = new System.Collections.Generic.Dictionary<Control, string[]>();
-
-        private string[] Binding(Control control) =>
-            bindings.TryGetValue(control, out string[] b) ? b : bindings[control] = new string[3];
-
-        public void SetAttributeName(Control control, string value) { Binding(control)[0] = value; }
-        public void SetAttributeTypeName(Control control, string value) { Binding(control)[1] = value; }
-        public void SetBindPropertyName(Control control, string value) { Binding(control)[2] = value; }
-    }
-}
-
 namespace Tekla.Structures.Dialog.UIControls
 {
-    public abstract partial class CatalogBase : UserControl
+    public partial class ProfileCatalog
     {
-        private readonly Button select = new Button { Text = "...", Size = new Size(25, 21), Location = new Point(0, 0) };
+        private readonly Button select = new Button { Text = "...", Dock = DockStyle.Fill };
 
         public event EventHandler SelectClicked;
         public event EventHandler SelectionDone;
 
-        protected CatalogBase()
+        public ProfileCatalog()
         {
-            Size = select.Size;
+            Size = new Size(25, 21);
             Controls.Add(select);
             select.Click += (s, e) =>
             {
@@ -52,16 +28,6 @@ namespace Tekla.Structures.Dialog.UIControls
                 SelectionDone?.Invoke(this, EventArgs.Empty);
             };
         }
-    }
-
-    public partial class ProfileCatalog : CatalogBase
-    {
-        public string SelectedProfile { get; set; } = "";
-    }
-
-    public partial class MaterialCatalog : CatalogBase
-    {
-        public string SelectedMaterial { get; set; } = "";
     }
 
     public partial class ImageListComboBox : ComboBox
@@ -87,9 +53,9 @@ namespace Tekla.Structures.Dialog.UIControls
             {
                 imageList = value;
                 Items.Clear();
-                if (value != null)
-                    for (int i = 0; i < value.Images.Count; i++) Items.Add(i);
-                if (value != null) ItemHeight = Math.Max(ItemHeight, value.ImageSize.Height);
+                if (value == null) return;
+                for (int i = 0; i < value.Images.Count; i++) Items.Add(i);
+                ItemHeight = Math.Max(ItemHeight, value.ImageSize.Height);
             }
         }
 
