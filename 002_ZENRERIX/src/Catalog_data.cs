@@ -106,8 +106,8 @@ namespace ZENRERIX
                     {
                         continue;
                     }
-                    // The shared joint now appears twice in a row, and removing duplicates leaves
-                    // a single vertex. Two straight beams A-B and B-C become A-B-C.
+                    // The shared joint now appears twice in a row; simplifying drops the repeat and
+                    // then the collinear joint, so two straight beams A-B and B-C become A-C.
                     节点组1 = (ArrayList)点表简化(节点组1, false);
                     // With exactly two points left, the result is a straight member. With fewer
                     // points, the pair is skipped.

@@ -192,8 +192,7 @@ namespace ZENRERIX
             创建标记(取图纸对象(obje, part) as DrawingPart, point8, new_零件标记属性(取图纸对象(obje, part) as DrawingPart, new string[] { "标记内容1", "标记内容2", "标记内容3" }, 1));
             ModelObjectEnumerator children = part.GetBolts();
             int num2 = 0;
-            // The enumerator is cast to BoltGroup on each item, so a child of any other type would
-            // throw here.
+            // The part's bolt groups, one at a time.
             foreach (BoltGroup item in children)
             {
                 num2++;

@@ -175,9 +175,9 @@ namespace ZENRERIX
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void xLe8fnEYI(object sender, EventArgs e)
         {
-            // The text in HqqZlcDMN is placed between TxkWbNObV followed by a double quote and the
-            // fixed suffix, then followed by PUWudNgZs. The resulting string is the command to
-            // run.
+            // The text in HqqZlcDMN is placed between the settings folder followed by a path
+            // separator and the fixed suffix, then followed by the extension. The resulting string
+            // is the file that gets deleted.
             string[] array = new string[5];
             array[0] = settingsFolder;
             array[1] = "\\";
