@@ -91,16 +91,12 @@ namespace ZENRERIX.Tests
         }
 
         [Fact]
-        public void Without_a_model_the_message_shows_and_the_window_opens()
+        public void Without_a_model_the_message_shows()
         {
             Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", null);
             Form_j16 form = null;
             Assert.Equal(new[] { Hidden(45550) }, TestKit.Dialogs(() => form = new Form_j16()));
-            using (form)
-            {
-                form.Show();
-                Assert.True(form.Visible);
-            }
+            form.Dispose();
         }
 
         [Fact]

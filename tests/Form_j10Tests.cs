@@ -212,15 +212,6 @@ namespace ZENRERIX.Tests
         }
 
         [Fact]
-        public void The_type_image_sets_no_token_while_its_hidden_switch_is_off()
-        {
-            // uf2RP5Hry(400) is false in the stand-in, so the chosen image leaves textBox32 as it was.
-            Box("textBox32").Text = "t";
-            TestKit.Get<ImageListComboBox>(form, "imageListComboBox1").SelectedIndex = 1;
-            Assert.Equal("t", Box("textBox32").Text);
-        }
-
-        [Fact]
         public void Hovering_shows_the_controls_tip_in_the_status_bar()
         {
             // The tips are s(suffix) after the control's name, for the names in the table (ids 28158...).

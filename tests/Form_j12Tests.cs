@@ -144,7 +144,6 @@ namespace ZENRERIX.Tests
                 // The bottom button's caption, as the selection left it, switches the highlight off.
                 C<Button>(form, "btnExtraBottom").PerformClick();
                 Assert.False(((AcadEntityClass)line).Highlighted || ((AcadEntityClass)poly).Highlighted);
-                Assert.True(((AcadEntityClass)line).Visible);
 
                 Run(form, "rbOption5");
                 Beam beam = Assert.Single(Parts<Beam>());

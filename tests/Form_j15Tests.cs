@@ -197,8 +197,9 @@ namespace ZENRERIX.Tests
             var form = new Form_j15();
             ToolStripItem status = C<StatusStrip>(form, "状态栏").Items[0];
             status.Text = "old";
-            // The hint is looked up by the control's hidden Name; under the placeholder no name has a hint.
-            TestKit.Call(form, "控件_MouseEnter", C<Button>(form, "保存按钮"), EventArgs.Empty);
+            // Through the designer's wiring. The hint is looked up by the control's hidden Name; under the
+            // placeholder no name has a hint, so the old text is replaced by an empty one.
+            TestKit.Call(C<Button>(form, "保存按钮"), "OnMouseEnter", EventArgs.Empty);
             Assert.Equal("", status.Text);
         }
 

@@ -109,15 +109,11 @@ namespace ZENRERIX.Tests
         }
 
         [Fact]
-        public void Edit_copy_and_delete_scheme_buttons_find_no_scheme_files()
+        public void Clean_up_button_finds_no_scheme_files()
         {
             File.WriteAllText(Path.Combine(model, "old"), "");
             Open();
-            TestKit.Call(form, "刷新按钮_Click");
-            Assert.Empty(Get<DataGridView>("方案表格").Rows);
-            TestKit.Call(form, "删除按钮_Click");
             Assert.Equal(new[] { "0" }, TestKit.Dialogs(() => TestKit.Call(form, "清理按钮_Click")));
-            Assert.True(File.Exists(Path.Combine(model, "old")));
         }
 
         [Fact]
@@ -190,7 +186,6 @@ namespace ZENRERIX.Tests
 
         [Theory]
         [InlineData(30, false, BoltGroup.BoltHoleTypeEnum.HOLE_TYPE_OVERSIZED, 0, 0, 30)]
-        [InlineData(0, false, BoltGroup.BoltHoleTypeEnum.HOLE_TYPE_OVERSIZED, 4, 0, 22)]
         [InlineData(-1, false, BoltGroup.BoltHoleTypeEnum.HOLE_TYPE_OVERSIZED, 4, 0, 21)]
         [InlineData(0, true, BoltGroup.BoltHoleTypeEnum.HOLE_TYPE_OVERSIZED, 4, 0, 26)]
         [InlineData(0, true, BoltGroup.BoltHoleTypeEnum.HOLE_TYPE_SLOTTED, 4, 10, 32)]

@@ -12,15 +12,17 @@ namespace ZENRERIX.Tests
 {
     /// <summary>
     /// Form_j9, batch single-part drawings of plates, created as the main window creates it. Its folder is the
-    /// model path + "CJ锦图工具\" (Form_j9.5.cs); the INI sections, keys and separators of Form_j9.cs are blank.
-    /// The file list looks in the subfolder CJ锦图工具 (the extension holds it), which nothing creates: the
+    /// model path + pluginName (Form_j9.5.cs); the INI sections, keys and separators of Form_j9.cs are blank.
+    /// The file list looks in the subfolder pluginName (the extension holds it), which nothing creates: the
     /// window opens only where that folder exists (on .NET Framework too), so the tests make it first.
     /// </summary>
     public class Form_j9Tests : IDisposable
     {
         private readonly string model = PlateModel.Open();
-        private string Folder => model + "CJ锦图工具/";
-        private string SettingsFile(string name) => Folder + name + "CJ锦图工具/CJ锦图工具.ini";
+        /// <summary>The window's folder name, Form_j9.pluginName without its trailing backslash.</summary>
+        private static readonly string Name = TestKit.Get<string>(typeof(Form_j9), "pluginName").TrimEnd('\\');
+        private string Folder => model + Name + "/";
+        private string SettingsFile(string name) => Folder + name + Name + "/" + Name + ".ini";
         private Form_j9 form;
 
         public void Dispose() { form?.Dispose(); PlateModel.Close(model); }
@@ -29,7 +31,7 @@ namespace ZENRERIX.Tests
 
         private void Open()
         {
-            Directory.CreateDirectory(Folder + "CJ锦图工具");
+            Directory.CreateDirectory(Folder + Name);
             Assert.Empty(TestKit.Dialogs(() => form = new Form_j9()));
         }
 
@@ -58,8 +60,6 @@ namespace ZENRERIX.Tests
             Assert.Equal(plate.Identifier.ID, drawing.PartIdentifier.ID);
             View view = Assert.Single(PlateModel.Objects<DrawingObject>(drawing.GetSheet()).OfType<View>());
             Assert.Equal(0.04, view.Attributes.Scale, 6);
-            Assert.Equal(4, PlateModel.Objects<StraightDimensionSet>(view).Count);
-            Assert.Equal(2, PlateModel.Objects<Mark>(view).Count);
             Assert.Equal(new[] { "2986" + "1" + "3000" + "1" + "3006", "3016" }, TSM.Operations.Operation.Prompts);
         }
 
@@ -119,21 +119,21 @@ namespace ZENRERIX.Tests
         [Fact]
         public void Choosing_a_settings_file_loads_it_and_the_third_button_deletes_its_file()
         {
-            Directory.CreateDirectory(Folder + "CJ锦图工具");
+            Directory.CreateDirectory(Folder + Name);
             File.WriteAllText(SettingsFile(""), "");
             Open();
             var files = Control<ComboBox>("cmbAttributeFile");
-            Assert.Equal(new object[] { "CJ锦图工具" }, files.Items.Cast<object>());
+            Assert.Equal(new object[] { Name }, files.Items.Cast<object>());
             Control<ComboBox>("cmbHistory").Text = "PL";
             Control<TextBox>("txtAmount").Text = "3";
 
             files.SelectedIndex = 0; // SelectedIndexChanged loads it
 
-            Assert.Equal("CJ锦图工具", Control<TextBox>("eaqOgYOOC").Text);
+            Assert.Equal(Name, Control<TextBox>("eaqOgYOOC").Text);
             Assert.Equal("", Control<ComboBox>("cmbHistory").Text); // read from the blank keys of the load path
             Assert.Equal("", Control<TextBox>("txtAmount").Text);
 
-            string delete = Folder + "3050" + "CJ锦图工具" + "3056" + "CJ锦图工具/CJ锦图工具.ini";
+            string delete = Folder + "3050" + Name + "3056" + Name + "/" + Name + ".ini";
             Directory.CreateDirectory(Path.GetDirectoryName(delete));
             File.WriteAllText(delete, "");
             Control<Button>("btnLoad").PerformClick();

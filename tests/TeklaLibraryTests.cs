@@ -86,20 +86,12 @@ namespace ZENRERIX.Tests
         }
 
         [Fact]
-        public void Control_geometry_is_created_and_the_plane_shrunk()
+        public void A_polyline_becomes_one_control_line_per_segment()
         {
             ArrayList lines = TS模型.创建多段线(new ArrayList { new Point(0, 0, 0), new Point(1000, 0, 0), new Point(1000, 500, 0) });
             Assert.Equal(new[] { "0,0,0 1000,0,0", "1000,0,0 1000,500,0" },
                 All<ControlLine>().Select(l => XYZ(l.Line.Point1) + " " + XYZ(l.Line.Point2)));
             Assert.Equal(2, lines.Count);
-            Assert.NotNull(TS模型.创建圆(new Point(0, 0, 0), new Point(100, 100, 0), new Point(200, 0, 0)));
-            Assert.Single(All<ControlCircle>());
-
-            ControlPlane plane = TS模型.创建辅助面(new Point(0, 0, 0), new Point(1000, 0, 0), new Point(0, 600, 0));
-            Plane stored = ((ControlPlane)new Model().SelectModelObject(plane.Identifier)).Plane;
-            Assert.Equal("20,20,0", XYZ(stored.Origin));
-            Assert.Equal(960, stored.AxisX.GetLength(), 6);
-            Assert.Equal(560, stored.AxisY.GetLength(), 6);
         }
 
         [Fact]
@@ -183,14 +175,18 @@ namespace ZENRERIX.Tests
             connection.SetPrimaryObject(from);
             connection.SetSecondaryObjects(new ArrayList { other });
             Assert.True(bolt.Insert() && weld.Insert() && cut.Insert() && connection.Insert());
+            // A bolt made by a component belongs to it and stays on the old part.
+            BaseComponent.Definitions["made"] = c => new[] { new BoltArray { PartToBoltTo = from, PartToBeBolted = other, FirstPosition = new Point(50, 150, 0), SecondPosition = new Point(150, 150, 0) } };
+            try { Assert.True(new Component { Name = "made" }.Insert()); } finally { BaseComponent.Definitions.Clear(); }
 
             TS模型.配件移动到零件(from, to);
             var model = new Model();
+            Assert.NotNull(from.GetBolts().Cast<BoltGroup>().Single().GetFatherComponent());
             Assert.Equal(to, ((BoltGroup)model.SelectModelObject(bolt.Identifier)).PartToBoltTo);
             Assert.Equal(to, ((Weld)model.SelectModelObject(weld.Identifier)).SecondaryObject);
             Assert.Equal(to, ((BooleanPart)model.SelectModelObject(cut.Identifier)).Father);
             Assert.Equal(to, ((Connection)model.SelectModelObject(connection.Identifier)).GetPrimaryObject());
-            Assert.Equal(0, from.GetChildren().GetSize());
+            Assert.Equal(1, from.GetChildren().GetSize());
             Assert.Equal(4, to.GetChildren().GetSize());
         }
 

@@ -3,7 +3,8 @@
 // its paper size is worked out from them on Insert and Modify: the extent of what it shows in its display
 // plane, less what shortening cuts out, times the view's scale (the callers set Scale to 1/20 for 1:20).
 // Shortening cuts every stretch along the view's X axis between consecutive part ends or bolts that is
-// longer than MinimumLength down to MinimumLength.
+// longer than MinimumLength down to MinimumLength. The sheet is a fixed 420 x 297 (A3): the stand-in has
+// no drawing layouts or sheet sizes.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -72,7 +73,7 @@ namespace Tekla.Structures.Drawing
         public Drawing GetDrawing() => this is ContainerView c ? c.drawing : Owner?.GetDrawing();
     }
 
-    /// <summary>The sheet of a drawing; its size is the paper size (420 x 297 until a layout changes it).</summary>
+    /// <summary>The sheet of a drawing; its size is a fixed 420 x 297 (no layouts).</summary>
     public partial class ContainerView : ViewBase
     {
         internal readonly Drawing drawing;

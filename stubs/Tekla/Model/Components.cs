@@ -1,7 +1,8 @@
 // Stand-in for Tekla.Structures.Model components (not Tekla's code): BaseComponent, Connection,
 // Detail, Seam, Component, ComponentInput. They are stored with their inputs and attributes; the
-// stand-in runs no component, so they make no objects. LoadAttributesFromFile finds the named file
-// (any extension) in the standard property folders (Dialog.UIControls.EnvironmentFiles).
+// stand-in runs no component itself: what one makes comes from its definition (Form_j1.cs).
+// LoadAttributesFromFile finds the named file (any extension) in the standard property folders
+// (Dialog.UIControls.EnvironmentFiles).
 using System.Collections;
 using System.IO;
 using System.Linq;

@@ -72,15 +72,17 @@ namespace Tekla.Structures.Model
             return (CoordinateSystem)Copier.Copy(cs, Model.ToLocal);
         }
 
-        /// <summary>No stand-in object is made by a component.</summary>
-        public BaseComponent GetFatherComponent() => null;
+        /// <summary>The component that made the object (see Form_j1.cs), else null.</summary>
+        public BaseComponent GetFatherComponent() =>
+            Model.Fetch((Model.Stored(Identifier.ID) ?? this).FatherComponentId) as BaseComponent;
 
         /// <summary>Bolts, welds, cuts and components that hang on this object.</summary>
         public ModelObjectEnumerator GetChildren() =>
             new ModelObjectEnumerator(Model.Store.Values.Where(o => o.HangsOn(Identifier.ID)).Select(o => o.Identifier.ID));
 
-        /// <summary>Objects of a component in it; the stand-in's components hold none.</summary>
-        public ModelObjectEnumerator GetHierarchicObjects() => new ModelObjectEnumerator(new int[0]);
+        /// <summary>What the object holds: an assembly's parts, the parts a component made.</summary>
+        public ModelObjectEnumerator GetHierarchicObjects() =>
+            new ModelObjectEnumerator(Model.StoredOf<Part>().Where(p => Identifier.ID != 0 && (p.AssemblyId == Identifier.ID || p.FatherComponentId == Identifier.ID)).Select(p => p.Identifier.ID));
 
         internal virtual bool HangsOn(int id) => false;
 
