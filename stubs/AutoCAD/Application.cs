@@ -87,16 +87,14 @@ namespace AutoCAD
     public partial class AcadUtilityClass : AcadUtility
     {
         private readonly AcadDocumentClass document;
-        /// <summary>The command line: every prompt written to it.</summary>
-        public readonly List<string> CommandLine = new List<string>();
 
         public AcadUtilityClass(AcadDocumentClass document) { this.document = document; }
 
-        public void Prompt(string Message) { CommandLine.Add(Message); }
+        /// <summary>Writes to the command line, which the stand-in does not keep.</summary>
+        public void Prompt(string Message) { }
 
         public object GetPoint([Optional] object Point, [Optional] object Prompt)
         {
-            if (Prompt is string text) CommandLine.Add(text);
             if (document.PointQueue.Count == 0) throw new COMException("User input is a keyword", unchecked((int)0x80020009));
             return (double[])document.PointQueue.Dequeue().Clone();
         }
@@ -143,7 +141,6 @@ namespace AutoCAD
 
     public partial interface AcadSelectionSets
     {
-        int Count { get; }
         AcadSelectionSet Item(object Index);
         AcadSelectionSet Add(string Name);
     }
@@ -154,8 +151,6 @@ namespace AutoCAD
         internal readonly List<AcadSelectionSetClass> Sets = new List<AcadSelectionSetClass>();
 
         public AcadSelectionSetsClass(AcadDocumentClass document) { this.document = document; }
-
-        public int Count => Sets.Count;
 
         public AcadSelectionSet Item(object Index)
         {
@@ -180,7 +175,6 @@ namespace AutoCAD
 
     public partial interface AcadSelectionSet
     {
-        string Name { get; }
         int Count { get; }
         AcadEntity Item(object Index);
         void SelectOnScreen([Optional] object FilterType, [Optional] object FilterData);
@@ -250,7 +244,6 @@ namespace AutoCAD
 
     public partial interface AcadUCSs
     {
-        int Count { get; }
         AcadUCS Item(object Index);
         AcadUCS Add(object Origin, object XAxisPoint, object YAxisPoint, string Name);
     }
@@ -258,8 +251,6 @@ namespace AutoCAD
     public partial class AcadUCSsClass : AcadUCSs
     {
         internal readonly List<AcadUCSClass> List = new List<AcadUCSClass>();
-
-        public int Count => List.Count;
 
         public AcadUCS Item(object Index)
         {
@@ -286,7 +277,6 @@ namespace AutoCAD
 
     public partial interface AcadUCS
     {
-        string Name { get; }
         object Origin { get; }
         object XVector { get; }
         object YVector { get; }

@@ -194,26 +194,6 @@ namespace AutoCAD
         bool Closed { get; }
     }
 
-    /// <summary>A 2D (old-style) polyline: vertices in its OCS as the callers read them, at Elevation along Normal.</summary>
-    public partial class AcadPolylineClass : AcadEntityClass, AcadPolyline
-    {
-        private readonly double[] coordinates, normal;
-
-        public AcadPolylineClass(double[] Coordinates, double Elevation = 0, object Normal = null, bool Closed = false)
-        {
-            coordinates = (double[])Coordinates.Clone();
-            normal = Normal == null ? new double[] { 0, 0, 1 } : Direction(Normal);
-            this.Elevation = Elevation;
-            this.Closed = Closed;
-        }
-
-        public override string DxfName => "POLYLINE";
-        public object Coordinates => coordinates.Clone();
-        public double Elevation { get; }
-        public object Normal => normal.Clone();
-        public bool Closed { get; }
-    }
-
     public partial interface Acad3DPolyline : AcadEntity
     {
         object Coordinates { get; }
@@ -253,12 +233,5 @@ namespace AutoCAD
     public partial interface AcadMText : AcadEntity
     {
         string TextString { get; set; }
-    }
-
-    public partial class AcadMTextClass : AcadEntityClass, AcadMText
-    {
-        public AcadMTextClass(string TextString) { this.TextString = TextString; }
-        public override string DxfName => "MTEXT";
-        public string TextString { get; set; }
     }
 }

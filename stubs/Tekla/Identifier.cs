@@ -9,7 +9,6 @@ namespace Tekla.Structures
         public Identifier() { }
         public Identifier(int id) { ID = id; }
 
-        public bool IsValid() => ID > 0;
         public override bool Equals(object obj) => obj is Identifier i && i.ID == ID;
         public override int GetHashCode() => ID;
         public override string ToString() => ID.ToString();

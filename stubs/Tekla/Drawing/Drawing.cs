@@ -22,9 +22,6 @@ namespace Tekla.Structures.Drawing
     /// <summary>Attributes loaded by name from the attribute files of the model folder or the standard property folders.</summary>
     public abstract partial class AttributesBase
     {
-        /// <summary>Name of the last attribute file loaded; "" before any.</summary>
-        public string LoadedFile { get; private set; } = "";
-
         /// <summary>True when a file of that name (any extension) lies in a standard property folder.</summary>
         public bool LoadAttributes(string name)
         {
@@ -32,7 +29,7 @@ namespace Tekla.Structures.Drawing
             {
                 if (string.IsNullOrEmpty(name) || !Directory.Exists(folder)) continue;
                 foreach (string file in Directory.GetFiles(folder))
-                    if (Path.GetFileNameWithoutExtension(file) == name) { LoadedFile = name; return true; }
+                    if (Path.GetFileNameWithoutExtension(file) == name) return true;
             }
             return false;
         }

@@ -20,8 +20,6 @@ namespace Tekla.Structures.Drawing
     {
         internal ViewBase Owner;
 
-        public ViewBase GetView() => Owner;
-
         /// <summary>Objects placed through a view are inserted by their constructor's caller.</summary>
         public override bool Insert() => Owner != null && Owner.Add(this);
         public override bool Modify() => Owner != null && Owner.objects.Contains(this);

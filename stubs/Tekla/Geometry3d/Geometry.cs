@@ -13,9 +13,6 @@ namespace Tekla.Structures.Geometry3d
         public Point(double x, double y, double z = 0) { X = x; Y = y; Z = z; }
         public Point(Point p) { X = p.X; Y = p.Y; Z = p.Z; }
 
-        public void Translate(double x, double y, double z) { X += x; Y += y; Z += z; }
-        public void Zero() { X = Y = Z = 0; }
-
         public static Point operator +(Point a, Point b) => new Point(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
         public static Point operator -(Point a, Point b) => new Point(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         public static Point operator *(Point a, double k) => new Point(a.X * k, a.Y * k, a.Z * k);
@@ -52,12 +49,6 @@ namespace Tekla.Structures.Geometry3d
         }
         public double Dot(Vector v) => Dot(this, v);
         public Vector Cross(Vector v) => Cross(this, v);
-        public double GetAngleBetween(Vector v)
-        {
-            double l = GetLength() * v.GetLength();
-            if (l < 1e-12) return 0;
-            return Math.Acos(Math.Max(-1, Math.Min(1, Dot(this, v) / l)));
-        }
         public static double Dot(Vector a, Vector b) => a.X * b.X + a.Y * b.Y + a.Z * b.Z;
         public static Vector Cross(Vector a, Vector b) =>
             new Vector(a.Y * b.Z - a.Z * b.Y, a.Z * b.X - a.X * b.Z, a.X * b.Y - a.Y * b.X);
@@ -156,7 +147,6 @@ namespace Tekla.Structures.Geometry3d
         public LineSegment() { Point1 = new Point(); Point2 = new Point(); }
         public LineSegment(Point p1, Point p2) { Point1 = p1; Point2 = p2; }
         public double Length() => Distance.PointToPoint(Point1, Point2);
-        public Vector GetDirectionVector() { var v = new Vector(Point2 - Point1); v.Normalize(); return v; }
         public Point StartPoint { get => Point1; set => Point1 = value; }
         public Point EndPoint { get => Point2; set => Point2 = value; }
     }
@@ -171,27 +161,12 @@ namespace Tekla.Structures.Geometry3d
         public Line(LineSegment s) : this(s.Point1, s.Point2) { }
     }
 
-    public partial class GeometricPlane
-    {
-        public Point Origin;
-        public Vector Normal;
-        public GeometricPlane() { Origin = new Point(); Normal = new Vector(0, 0, 1); }
-        public GeometricPlane(Point origin, Vector normal) { Origin = new Point(origin); Normal = new Vector(normal); }
-        public GeometricPlane(Point origin, Vector x, Vector y) : this(origin, Vector.Cross(x, y)) { }
-        public GeometricPlane(CoordinateSystem cs) : this(cs.Origin, cs.AxisX, cs.AxisY) { }
-        public Vector GetNormal() { var n = new Vector(Normal); n.Normalize(); return n; }
-    }
-
     public partial class AABB
     {
         public Point MinPoint;
         public Point MaxPoint;
         public AABB() { MinPoint = new Point(); MaxPoint = new Point(); }
         public AABB(Point min, Point max) { MinPoint = new Point(min); MaxPoint = new Point(max); }
-        public AABB(AABB b) : this(b.MinPoint, b.MaxPoint) { }
-        public Point GetCenterPoint() => new Point((MinPoint.X + MaxPoint.X) / 2, (MinPoint.Y + MaxPoint.Y) / 2, (MinPoint.Z + MaxPoint.Z) / 2);
-        public bool IsInside(Point p) =>
-            p.X >= MinPoint.X && p.X <= MaxPoint.X && p.Y >= MinPoint.Y && p.Y <= MaxPoint.Y && p.Z >= MinPoint.Z && p.Z <= MaxPoint.Z;
         public bool Collide(AABB o) =>
             MinPoint.X <= o.MaxPoint.X && MaxPoint.X >= o.MinPoint.X && MinPoint.Y <= o.MaxPoint.Y &&
             MaxPoint.Y >= o.MinPoint.Y && MinPoint.Z <= o.MaxPoint.Z && MaxPoint.Z >= o.MinPoint.Z;
@@ -208,8 +183,5 @@ namespace Tekla.Structures.Geometry3d
         {
             var d = new Vector(l.Direction); d.Normalize();
             return Vector.Cross(new Vector(p - l.Origin), d).GetLength();
-        }
-        public static double PointToPlane(Point p, GeometricPlane plane) =>
-            Math.Abs(Vector.Dot(new Vector(p - plane.Origin), plane.GetNormal()));
-    }
+        }    }
 }

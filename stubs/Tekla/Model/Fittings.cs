@@ -57,8 +57,6 @@ namespace Tekla.Structures.Model
             return false;
         }
 
-        public ArrayList GetOtherPartsToBolt() => new ArrayList(OtherParts.Cast<ModelObject>().Select(Model.Resolve).ToList());
-
         public override bool Insert()
         {
             if (Axis == null) Axis = new Vector(0, 0, 1);
@@ -152,11 +150,7 @@ namespace Tekla.Structures.Model
 
         public bool AddBoltDistX(double distance) { distX.Add(distance); return true; }
         public bool AddBoltDistY(double distance) { distY.Add(distance); return true; }
-        public double GetBoltDistX(int index) => (double)distX[index];
-        public double GetBoltDistY(int index) => (double)distY[index];
-        public int GetBoltDistXCount() => distX.Count;
         public int GetBoltDistYCount() => distY.Count;
-        public bool RemoveBoltDistX(int index) { if (index < 0 || index >= distX.Count) return false; distX.RemoveAt(index); return true; }
         public bool RemoveBoltDistY(int index) { if (index < 0 || index >= distY.Count) return false; distY.RemoveAt(index); return true; }
 
         private static List<double> Running(ArrayList distances)

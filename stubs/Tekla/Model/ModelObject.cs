@@ -115,18 +115,9 @@ namespace Tekla.Structures.Model
         /// <summary>What the object itself holds for a report property name, or null.</summary>
         internal virtual object ReportValue(string name) => null;
 
-        public bool GetUserProperty(string name, ref string value) { if (!GetUser(name, out object v)) return false; value = Convert.ToString(v, CultureInfo.InvariantCulture); return true; }
-        public bool GetUserProperty(string name, ref double value) { if (!GetUser(name, out object v)) return false; value = Convert.ToDouble(v, CultureInfo.InvariantCulture); return true; }
-        public bool GetUserProperty(string name, ref int value) { if (!GetUser(name, out object v)) return false; value = Convert.ToInt32(v, CultureInfo.InvariantCulture); return true; }
         public bool SetUserProperty(string name, string value) => SetUser(name, value);
         public bool SetUserProperty(string name, double value) => SetUser(name, value);
         public bool SetUserProperty(string name, int value) => SetUser(name, value);
-
-        private bool GetUser(string name, out object v)
-        {
-            if (Model.Stored(Identifier.ID) is ModelObject s) userProperties = new Dictionary<string, object>(s.userProperties);
-            return userProperties.TryGetValue(name, out v);
-        }
 
         // As in Tekla, a user property of an object in the model is written at once.
         private bool SetUser(string name, object value)
@@ -214,8 +205,6 @@ namespace Tekla.Structures.Model
         private int position = -1;
 
         internal ModelObjectEnumerator(IEnumerable<int> identifiers) { ids = identifiers.ToList(); }
-
-        public bool SelectInstances { get; set; } = true;
 
         public ModelObject Current => position >= 0 && position < ids.Count ? Model.Fetch(ids[position]) : null;
         object IEnumerator.Current => Current;
