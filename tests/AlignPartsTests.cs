@@ -13,17 +13,12 @@ namespace ZENRERIX.Tests
     {
         protected OpenModelTests()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "zenrerix-model");
-            Directory.CreateDirectory(folder);
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", folder);
-            Model.Reset();
+            TestKit.OpenModel(Folder);
         }
 
-        public void Dispose()
-        {
-            Model.Reset();
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", null);
-        }
+        private static string Folder => Path.Combine(Path.GetTempPath(), "zenrerix-model");
+
+        public void Dispose() => TestKit.CloseModel(Folder);
 
         protected static Beam InsertBeam(Point start, Point end, string profile)
         {

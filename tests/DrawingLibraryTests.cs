@@ -19,9 +19,7 @@ namespace ZENRERIX.Tests
         {
             if (last != null && Directory.Exists(last)) Directory.Delete(last, true);
             string dir = last = Path.Combine(Path.GetTempPath(), "zenrerix-fa-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", dir);
-            TSM.Model.Reset();
+            TestKit.OpenModel(dir);
             return dir;
         }
 

@@ -31,18 +31,14 @@ namespace ZENRERIX.Tests
 
         public Form_j10Tests()
         {
-            Directory.CreateDirectory(Path.Combine(root, "model"));
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", Path.Combine(root, "model"));
-            Model.Reset();
+            TestKit.OpenModel(Path.Combine(root, "model"));
             form = new Form_j10();
         }
 
         public void Dispose()
         {
             form.Dispose();
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", null);
-            Model.Reset();
-            Directory.Delete(root, true);
+            TestKit.CloseModel(root);
         }
 
         /// <summary>The settings folder ModelPath + s(24574) + "" (the static constructor's folder name).</summary>

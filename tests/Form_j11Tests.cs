@@ -21,18 +21,14 @@ namespace ZENRERIX.Tests
 
         public Form_j11Tests()
         {
-            Directory.CreateDirectory(model);
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", model);
-            Model.Reset();
+            TestKit.OpenModel(model);
             part = new Beam(new Point(0, 0, 0), new Point(100, 0, 0)) { Profile = new Profile("PL20*50") };
             part.Insert();
         }
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", null);
-            Model.Reset();
-            Directory.Delete(model, true);
+            TestKit.CloseModel(model);
         }
 
         /// <summary>The set folder: ModelPath + s(15610) + category s(17750); the extension is category + s(17760).</summary>

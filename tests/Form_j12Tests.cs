@@ -27,16 +27,13 @@ namespace ZENRERIX.Tests
         public Form_j12Tests()
         {
             model = Path.Combine(root, "model");
-            Directory.CreateDirectory(model);
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", model);
-            Model.Reset();
+            TestKit.OpenModel(model);
             cad = (AcadDocumentClass)new AcadApplicationClass().ActiveDocument;
         }
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", null);
-            Directory.Delete(root, true);
+            TestKit.CloseModel(root);
         }
 
         private static T C<T>(Form_j12 form, string name) => TestKit.Get<T>(form, name);

@@ -21,15 +21,12 @@ namespace ZENRERIX.Tests
         public Form_j15Tests()
         {
             model = Path.Combine(root, "model");
-            Directory.CreateDirectory(model);
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", model);
-            Model.Reset();
+            TestKit.OpenModel(model);
         }
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", null);
-            Directory.Delete(root, true);
+            TestKit.CloseModel(root);
         }
 
         private string RuleFile => model + "282364" + "40" + "23642374";

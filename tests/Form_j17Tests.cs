@@ -22,18 +22,14 @@ namespace ZENRERIX.Tests
 
         public Form_j17Tests()
         {
-            Directory.CreateDirectory(folder);
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", folder);
-            Model.Reset();
+            TestKit.OpenModel(folder);
             form = new Form_j17();
         }
 
         public void Dispose()
         {
             form.Dispose();
-            Model.Reset();
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", null);
-            Directory.Delete(folder, true);
+            TestKit.CloseModel(folder);
         }
 
         private static void Pick(params object[] answers) { foreach (object a in answers) Picker.Answers.Enqueue(a); }

@@ -24,17 +24,13 @@ namespace ZENRERIX.Tests
         public Form_j3Tests()
         {
             model = Path.Combine(root, "model");
-            Directory.CreateDirectory(model);
-            Model.Reset();
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", model);
+            TestKit.OpenModel(model);
         }
 
         public void Dispose()
         {
             form?.Dispose();
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", null);
-            Model.Reset();
-            Directory.Delete(root, true);
+            TestKit.CloseModel(root);
         }
 
         private T Get<T>(string name) => TestKit.Get<T>(form, name);

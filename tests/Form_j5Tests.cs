@@ -19,20 +19,13 @@ namespace ZENRERIX.Tests
         {
             string root = Path.Combine(Path.GetTempPath(), "zenrerix-fb-" + Guid.NewGuid().ToString("N"));
             string model = Path.Combine(root, "model");
-            Directory.CreateDirectory(model);
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", model);
+            TestKit.OpenModel(model);
             Environment.CurrentDirectory = TestKit.ProgramFolder;
-            TSM.Model.Reset();
             return model;
         }
 
         /// <summary>Empties the stand-in model, closes it and removes the temporary folder.</summary>
-        public static void Close(string model)
-        {
-            TSM.Model.Reset();
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", null);
-            Directory.Delete(Path.GetDirectoryName(model), true);
-        }
+        public static void Close(string model) => TestKit.CloseModel(Path.GetDirectoryName(model));
 
         /// <summary>A PL20 plate w by h from (x0, 0), with one bolt row at half height (bolt X positions relative to x0).</summary>
         public static TSM.ContourPlate Plate(double x0, double w, double h, string cls, string name, params double[] bolts)

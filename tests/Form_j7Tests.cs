@@ -22,16 +22,12 @@ namespace ZENRERIX.Tests
         public Form_j7Tests()
         {
             // The window's files sit beside the model folder (the hidden path pieces have no separators), so all in root.
-            Directory.CreateDirectory(Path.Combine(root, "model"));
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", Path.Combine(root, "model"));
-            Model.Reset();
+            TestKit.OpenModel(Path.Combine(root, "model"));
         }
 
         public void Dispose()
         {
-            Model.Reset();
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", null);
-            Directory.Delete(root, true);
+            TestKit.CloseModel(root);
         }
 
         private static string Hidden(int id) => HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(id);

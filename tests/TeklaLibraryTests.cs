@@ -17,16 +17,12 @@ namespace ZENRERIX.Tests
 
         public TeklaLibraryTests()
         {
-            Directory.CreateDirectory(folder);
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", folder);
-            Model.Reset();
+            TestKit.OpenModel(folder);
         }
 
         public void Dispose()
         {
-            Model.Reset();
-            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", null);
-            Directory.Delete(folder, true);
+            TestKit.CloseModel(folder);
         }
 
         private static T[] All<T>() where T : ModelObject =>

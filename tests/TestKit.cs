@@ -61,6 +61,22 @@ namespace ZENRERIX.Tests
             return texts;
         }
 
+        /// <summary>Opens an empty stand-in model in <paramref name="folder"/> (created): TEKLA_STANDIN_MODEL names it.</summary>
+        public static void OpenModel(string folder)
+        {
+            Directory.CreateDirectory(folder);
+            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", folder);
+            Tekla.Structures.Model.Model.Reset();
+        }
+
+        /// <summary>Empties and closes the stand-in model and deletes the test's folder.</summary>
+        public static void CloseModel(string folderToDelete)
+        {
+            Tekla.Structures.Model.Model.Reset();
+            Environment.SetEnvironmentVariable("TEKLA_STANDIN_MODEL", null);
+            if (Directory.Exists(folderToDelete)) Directory.Delete(folderToDelete, true);
+        }
+
         /// <summary>Reads a field or property by name.</summary>
         public static T Get<T>(object target, string name)
         {
