@@ -185,9 +185,11 @@ namespace ZENRERIX.Tests
         [Fact]
         public void Catalog_pickers_take_the_text_and_give_back_the_choice()
         {
+            form.Show();
             foreach (var pair in new[] { ("profileCatalog1", "textBox7"), ("profileCatalog2", "textBox14"), ("profileCatalog3", "textBox23") })
             {
                 var catalog = TestKit.Get<ProfileCatalog>(form, pair.Item1);
+                Assert.False(catalog.Size.IsEmpty, pair.Item1 + " cannot be seen");
                 Box(pair.Item2).Text = "H200*100*5.5*8";
                 TestKit.Call(form, pair.Item1 + "_SelectClicked");
                 Assert.Equal("H200*100*5.5*8", catalog.SelectedProfile);
@@ -198,6 +200,7 @@ namespace ZENRERIX.Tests
             foreach (var pair in new[] { ("materialCatalog1", "textBox6"), ("materialCatalog2", "textBox13"), ("materialCatalog3", "textBox22") })
             {
                 var catalog = TestKit.Get<MaterialCatalog>(form, pair.Item1);
+                Assert.False(catalog.Size.IsEmpty, pair.Item1 + " cannot be seen");
                 Box(pair.Item2).Text = "Q235B";
                 TestKit.Call(form, pair.Item1 + "_SelectClicked");
                 Assert.Equal("Q235B", catalog.SelectedMaterial);

@@ -145,5 +145,15 @@ namespace ZENRERIX.Tests
                 Assert.Equal(new[] { Directory.GetCurrentDirectory() }, TestKit.Dialogs(() => TestKit.Call(form, "显示运行目录")));
             });
         }
+
+        [Fact]
+        public void Every_tool_strip_button_stands_on_the_strip_at_the_designed_width()
+        {
+            WithMainWindow(null, form =>
+            {
+                foreach (ToolStripItem item in TestKit.Get<ToolStrip>(form, "ToolStrip1").Items)
+                    Assert.True(item.Placement == ToolStripItemPlacement.Main, item.Text + " is in the overflow");
+            });
+        }
     }
 }

@@ -65,7 +65,7 @@ namespace ZENRERIX
             this.listView节点.Location = new System.Drawing.Point(5, 28);
             this.listView节点.Name = "listView节点";
             this.listView节点.ShowItemToolTips = true;
-            this.listView节点.Size = new System.Drawing.Size(395, 350);
+            this.listView节点.Size = new System.Drawing.Size(495, 350);
             this.listView节点.TabIndex = 0;
             this.listView节点.UseCompatibleStateImageBehavior = false;
             this.listView节点.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.节点列表_ItemSelectionChanged);
@@ -153,7 +153,7 @@ namespace ZENRERIX
             this.groupBox1.Controls.Add(this.textBox前缀编号);
             this.groupBox1.Location = new System.Drawing.Point(5, 378);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(410, 140);
+            this.groupBox1.Size = new System.Drawing.Size(510, 140);
             this.groupBox1.TabIndex = 2;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "备注";
@@ -163,7 +163,7 @@ namespace ZENRERIX
             this.eaqOgYOOC.Name = "eaqOgYOOC";
             this.eaqOgYOOC.ReadOnly = true;
             this.eaqOgYOOC.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.eaqOgYOOC.Size = new System.Drawing.Size(385, 85);
+            this.eaqOgYOOC.Size = new System.Drawing.Size(485, 85);
             this.eaqOgYOOC.TabIndex = 0;
             // label2
             this.label2.AutoSize = true;
@@ -178,7 +178,7 @@ namespace ZENRERIX
             // Form_节点列表
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(420, 525);
+            this.ClientSize = new System.Drawing.Size(520, 525);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.listView节点);
             this.Controls.Add(this.ToolStrip1);

@@ -3,9 +3,10 @@
 //  - InitializeForm: the host's dialog set-up (localisation, attribute binding); the stand-in has no
 //    translations and binds no attributes, so it leaves the form as its designer made it.
 //  - StructuresExtender: the designer's attribute bindings; the stand-in keeps them per control.
-//  - MaterialCatalog: a "..." button; a click raises SelectClicked (the form passes its current text in
-//    SelectedMaterial), shows the catalog's materials (Catalogs.CatalogHandler.Materials) in a modal list
-//    and, on OK with a material chosen, sets SelectedMaterial and raises SelectionDone.
+//  - MaterialCatalog: a "..." button (25 x 23 when auto-sized: Mono draws no caption on a button under 22
+//    pixels high); a click raises SelectClicked (the form passes its current text in SelectedMaterial), shows
+//    the catalog's materials (Catalogs.CatalogHandler.Materials) in a modal list and, on OK with a material
+//    chosen, sets SelectedMaterial and raises SelectionDone.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -50,6 +51,9 @@ namespace Tekla.Structures.Dialog.UIControls
         }
 
         public string SelectedMaterial { get; set; } = "";
+
+        // Auto-sized, the control keeps the size of its button (the docked button gives no size of its own).
+        public override System.Drawing.Size GetPreferredSize(System.Drawing.Size proposedSize) => new System.Drawing.Size(25, 23);
 
         public event EventHandler SelectClicked;
         public event EventHandler SelectionDone;

@@ -1,6 +1,6 @@
 // Stand-in for Tekla.Structures.Dialog.UIControls (not Tekla's code), what Form_j10 adds to the stand-in
 // (form base, extender, MaterialCatalog: Form_j1.cs beside this file; ProfileCatalog's selection: Form_j12.cs):
-//  - ProfileCatalog: a "..." select button. A click raises SelectClicked (the window hands over its current
+//  - ProfileCatalog: a "..." select button (25 x 23 when auto-sized). A click raises SelectClicked (the window hands over its current
 //    text in SelectedProfile), then SelectionDone with SelectedProfile as it then stands: the stand-in has no
 //    profile catalog to browse, so the user keeps the current choice.
 //  - ImageListComboBox: a drop-down list with one item per image of its ImageList, drawn as the image; a
@@ -20,7 +20,7 @@ namespace Tekla.Structures.Dialog.UIControls
 
         public ProfileCatalog()
         {
-            Size = new Size(25, 21);
+            Size = new Size(25, 23);
             Controls.Add(select);
             select.Click += (s, e) =>
             {
@@ -28,6 +28,9 @@ namespace Tekla.Structures.Dialog.UIControls
                 SelectionDone?.Invoke(this, EventArgs.Empty);
             };
         }
+
+        // Auto-sized, the control keeps the size of its button (the docked button gives no size of its own).
+        public override Size GetPreferredSize(Size proposedSize) => new Size(25, 23);
     }
 
     public partial class ImageListComboBox : ComboBox
