@@ -140,6 +140,12 @@ namespace ZENRERIX
                         else
                         {
                             beam0 = new Beam();
+                            beam0.Profile.ProfileString = p0.Profile.ProfileString;
+                            beam0.Name = p0.Name;
+                            beam0.Class = p0.Class;
+                            beam0.Material = p0.Material;
+                            beam0.Finish = p0.Finish;
+                            beam0.Position = p0.Position;
                             beam0.StartPoint = 节点组1[0] as Point;
                             beam0.EndPoint = 节点组1[1] as Point;
                             beam0.Insert();
@@ -191,10 +197,11 @@ namespace ZENRERIX
                     new Model().CommitChanges();
                     // Removing p0 first shifts every later entry down by one, so p1, which sat at
                     // j - 1, is now at j - 2. The decrement of i cancels the loop's increment, so
-                    // the part that followed p0 is taken as the next first part.
+                    // the merged part, inserted at that position, is taken as the next first part.
                     零件集合.RemoveAt(i - 1); //删除原构件
                     i--;
                     零件集合.RemoveAt(j - 2);
+                    零件集合.Insert(i, 节点组1.Count == 2 ? (Part)beam0 : beam1);
                     // p0 no longer exists as it was, so the inner scan stops after one merge per
                     // first part.
                     break;
