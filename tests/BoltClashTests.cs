@@ -39,12 +39,17 @@ namespace ZENRERIX.Tests
                 Beam clear = InsertBeam(new Point(0, 1000, 0), new Point(1000, 1000, 0), "H200*100");
                 Bolts(clear, 100);
                 Bolts(clear, 400);
-                new ModelObjectSelector().Select(new ArrayList { clashing, clear });
+                Beam enclosing = InsertBeam(new Point(0, 2000, 0), new Point(1000, 2000, 0), "H200*100");
+                BoltArray inner = Bolts(enclosing, 100), outer = Bolts(enclosing, 80);
+                outer.AddBoltDistX(50);
+                Assert.True(outer.Modify());
+                new ModelObjectSelector().Select(new ArrayList { clashing, clear, enclosing });
                 TestKit.Call(form, "qd_Click");
-                // Only b's box corner inside a's box makes a pair: x 140..210 meets 90..160; 590..660 meets neither.
-                Assert.Equal(1, grid.Rows.Count);
+                // Boxes that overlap make a pair: x 140..210 meets 90..160, and 70..190 holds 90..160; 590..660 meets neither.
+                Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(new[] { clashing.Identifier.ToString(), a.Identifier.ToString(), b.Identifier.ToString() }, Row(grid.Rows[0]));
-                Assert.Equal(Hidden(71) + "1" + Hidden(81), Operation.Prompts.Last());
+                Assert.Equal(new[] { enclosing.Identifier.ToString(), inner.Identifier.ToString(), outer.Identifier.ToString() }, Row(grid.Rows[1]));
+                Assert.Equal(Hidden(71) + "2" + Hidden(81), Operation.Prompts.Last());
 
                 // A rerun on the part without clashes clears the grid.
                 new ModelObjectSelector().Select(new ArrayList { clear });

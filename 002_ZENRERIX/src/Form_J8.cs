@@ -99,10 +99,10 @@ namespace ZENRERIX
                     // The solid of the later group is rebuilt on every inner pass, so a group is
                     // fetched once per earlier group paired with it.
                     Solid boltSolidNow = boltGroups[m - 1].GetSolid();
-                    //后一个螺栓组包围盒的最大点或最小点落在前一个螺栓组的包围盒内即视为碰撞
-                    bool bMax = boltSolidNow.MaximumPoint.X <= boltSolid.MaximumPoint.X && boltSolidNow.MaximumPoint.X >= boltSolid.MinimumPoint.X
-                        && boltSolidNow.MaximumPoint.Y <= boltSolid.MaximumPoint.Y && boltSolidNow.MaximumPoint.Y >= boltSolid.MinimumPoint.Y
-                        && boltSolidNow.MaximumPoint.Z <= boltSolid.MaximumPoint.Z && boltSolidNow.MaximumPoint.Z >= boltSolid.MinimumPoint.Z;
+                    //两个螺栓组的包围盒在三个方向上都有重叠即视为碰撞
+                    bool bMax = boltSolidNow.MinimumPoint.X <= boltSolid.MaximumPoint.X && boltSolidNow.MaximumPoint.X >= boltSolid.MinimumPoint.X
+                        && boltSolidNow.MinimumPoint.Y <= boltSolid.MaximumPoint.Y && boltSolidNow.MaximumPoint.Y >= boltSolid.MinimumPoint.Y
+                        && boltSolidNow.MinimumPoint.Z <= boltSolid.MaximumPoint.Z && boltSolidNow.MaximumPoint.Z >= boltSolid.MinimumPoint.Z;
                     bool bMin = boltSolidNow.MinimumPoint.X <= boltSolid.MaximumPoint.X && boltSolidNow.MinimumPoint.X >= boltSolid.MinimumPoint.X
                         && boltSolidNow.MinimumPoint.Y <= boltSolid.MaximumPoint.Y && boltSolidNow.MinimumPoint.Y >= boltSolid.MinimumPoint.Y
                         && boltSolidNow.MinimumPoint.Z <= boltSolid.MaximumPoint.Z && boltSolidNow.MinimumPoint.Z >= boltSolid.MinimumPoint.Z;
