@@ -212,6 +212,16 @@ namespace ZENRERIX.Tests
         }
 
         [Fact]
+        public void The_rule_button_opens_the_designation_rule_editor_over_the_window()
+        {
+            Form_j12 form = Window();
+            TestKit.Call(form, "pMCMCIhUj");
+            Form editor = Assert.Single(form.OwnedForms);
+            Assert.True(editor is Form_j15 && editor.Visible);
+            editor.Close();
+        }
+
+        [Fact]
         public void Opening_copies_the_default_sets_into_the_model_without_overwriting()
         {
             string defaults = TestKit.Get<string>(typeof(Form_j12), "SSWwoZkHH");

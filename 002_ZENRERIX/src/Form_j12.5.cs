@@ -190,6 +190,7 @@ namespace ZENRERIX
 		{
 			Form_j15 form_j=new Form_j15();
 			form_j.Owner = this;
+			form_j.Show();
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
