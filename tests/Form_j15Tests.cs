@@ -186,6 +186,8 @@ namespace ZENRERIX.Tests
             Assert.Empty(TestKit.Dialogs(() => TestKit.Call(form, "参数表_CellEndEdit", grid, new DataGridViewCellEventArgs(0, 1))));
             Assert.Equal(new[] { "1494" }, TestKit.Dialogs(() => TestKit.Call(form, "参数表_CellEndEdit", grid, new DataGridViewCellEventArgs(0, 2))));
             Assert.Equal(new[] { "W", "H", "" }, Column(grid, 0));
+            // The blanked name then stops the check like a missing one.
+            Assert.Equal(new[] { "258" }, TestKit.Dialogs(() => TestKit.Call(form, "检查按钮_Click")));
         }
 
         [Fact]

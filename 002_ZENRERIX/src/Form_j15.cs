@@ -182,7 +182,7 @@ namespace ZENRERIX
             // name cell.
             for (int i = 1; i <= 参数表.Rows.Count; i++)
             {
-                if (参数表.Rows[i - 1].Cells[0].Value == null)
+                if (参数表.Rows[i - 1].Cells[0].Value == null || 参数表.Rows[i - 1].Cells[0].Value.ToString() == "")
                 {
                     MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(258));
                     选项卡.SelectedIndex = 0;
