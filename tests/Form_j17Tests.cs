@@ -170,7 +170,7 @@ namespace ZENRERIX.Tests
             Assert.Equal(new[] { "54704" }, Prompted("事件11"));
 
             ControlCircle[] circles = All<ControlCircle>();
-            Assert.Equal(new[] { "100,0,0 r100", "0,0,10 r300", "0,0,20 r200", "0,0,30 r500", "100,100,40 r100" }, circles.Select(Circle));
+            Assert.Equal(new[] { "100,0,0 r100", "0,0,10 r300", "0,0,20 r400", "0,0,30 r500", "100,100,40 r100" }, circles.Select(Circle));
             foreach (ControlLine side in new[] { a, b, c }) Assert.Equal(100, ToLine(circles[4].Point1, side), 3);
         }
 

@@ -190,8 +190,8 @@ namespace ZENRERIX
             Point p1 = null; Point p2 = null; Point p3 = null; CoordinateSystem c = null; double r = 0; bool jx = false;
             p1 = ((ArrayList)points)[0] as Point;
             p2 = ((ArrayList)points)[1] as Point;
-            // The two picked points bound a diameter, so the radius is half their distance.
-            r = Distance.PointToPoint(p1, p2) / 2d;
+            // The first point is the centre and the second lies on the arc, so the radius is their distance.
+            r = Distance.PointToPoint(p1, p2);
             c = (CoordinateSystem)CreateCoordinateSystem(p1, p2, plane);
             if (c == null)
                 return false;
