@@ -148,6 +148,25 @@ namespace ZENRERIX.Tests
         }
 
         [Fact]
+        public void Front_view_shortening_stops_at_the_last_length_above_zero_when_the_views_never_fit()
+        {
+            Form_j4 form = Open(out _);
+            try
+            {
+                TSM.Beam purlin = DrawingTestModel.Purlin(12000, 0, 0, new double[] { 50, 150 }, new double[] { 6000 }, new double[] { 11850, 11950 });
+                purlin.Profile.ProfileString = "C200*100"; // at 1:1 its section alone takes the width limit
+                Assert.True(purlin.Modify());
+                Select(Marked(purlin, "L"));
+                Set(form, "长檩条", "1", "0", "100");
+
+                TestKit.Call(form, "button创建_Click");
+
+                Assert.Equal(50, Views(Assert.Single(Drawings()))[0].Attributes.Shortening.MinimumLength);
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
         public void Parameter_files_are_saved_loaded_by_choosing_them_and_deleted()
         {
             Form_j4 form = Open(out string model);

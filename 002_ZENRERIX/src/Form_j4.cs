@@ -660,9 +660,9 @@ namespace ZENRERIX
             {
                 // With no fixed shortening, the front view's minimum shortening length drops by 50
                 // per pass until front plus section width plus a 10 gap fits the width limit; each
-                // pass needs Modify so Width is recomputed, and the loop only ends once the views
-                // fit.
-                while (前视图.Width + 剖面视图.Width + 10d > 宽度限制)
+                // pass needs Modify so Width is recomputed, and the loop ends once the views fit
+                // or the minimum length can drop no further while staying above zero.
+                while (前视图.Width + 剖面视图.Width + 10d > 宽度限制 && 前视图.Attributes.Shortening.MinimumLength > 50d)
                 {
                     前视图.Attributes.Shortening.MinimumLength = 前视图.Attributes.Shortening.MinimumLength - 50d;
                     前视图.Modify();
