@@ -131,6 +131,9 @@ namespace ZENRERIX.Tests
             TSM.ContourPlate drawnName = PlateModel.Plate(4000, 400, 300, "懌", "N2");
             TSM.ContourPlate e = PlateModel.Plate(5000, 400, 300, "懌", "N3");
             Assert.True(new SinglePartDrawing(drawn.Identifier).Insert());
+            TSM.ContourPlate deleted = PlateModel.Plate(6000, 400, 300, "懌", "N5");
+            Assert.True(new SinglePartDrawing(deleted.Identifier).Insert());
+            deleted.Delete(); // its drawing stays behind
             PlateModel.Select(a, sameName, otherClass, drawnName, e);
 
             var ids = (List<Tekla.Structures.Identifier>)TestKit.Call(typeof(Form_j5), "取选中的板零件");

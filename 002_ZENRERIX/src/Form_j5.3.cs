@@ -43,9 +43,11 @@ namespace ZENRERIX
                 if (drawings.Current is SinglePartDrawing)
                 {
                     var model = new Model();
-                    // Assumes the drawing's identifier selects a Part; a null result would throw
-                    // on the next line.
+                    // Selects the drawing's part; drawings whose part cannot be selected are
+                    // skipped.
                     Part prt = model.SelectModelObject((drawings.Current as SinglePartDrawing).PartIdentifier) as Part;
+                    if (prt == null)
+                        continue;
                     string cc = "";
                     prt.GetReportProperty("CLASS", ref cc);
                     if (cc == "懌")
