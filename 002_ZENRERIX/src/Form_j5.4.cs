@@ -166,6 +166,10 @@ namespace ZENRERIX
                             排序面1.Insert(i - 1, new Point(点));
                             break;
                         }
+                        else if (i == 数量 && Math.Round(排序面1[i - 1].X - 点.X) < 0)
+                        {
+                            排序面1.Add(new Point(点));
+                        }
                     }
                     else if (i == 数量)
                     {
@@ -193,6 +197,10 @@ namespace ZENRERIX
                             排序面2.Insert(i - 1, new Point(点));
                             break;
                         }
+                        else if (i == 数量 && Math.Round(排序面2[i - 1].X - 点.X) > 0)
+                        {
+                            排序面2.Add(new Point(点));
+                        }
                     }
                     else if (i == 数量)
                     {
@@ -218,6 +226,10 @@ namespace ZENRERIX
                             排序面3.Insert(i - 1, new Point(点));
                             break;
                         }
+                        else if (i == 数量 && Math.Round(排序面3[i - 1].Y - 点.Y) > 0)
+                        {
+                            排序面3.Add(new Point(点));
+                        }
                     }
                     else if (i == 数量)
                     {
@@ -240,6 +252,10 @@ namespace ZENRERIX
                         {
                             排序面4.Insert(i - 1, new Point(点));
                             break;
+                        }
+                        else if (i == 数量 && Math.Round(排序面4[i - 1].Y - 点.Y) < 0)
+                        {
+                            排序面4.Add(new Point(点));
                         }
                     }
                     else if (i == 数量)
