@@ -129,6 +129,9 @@ namespace ZENRERIX.Tests
             ContourPlate b = Plate(4000, 500, 400, "板", "B");
             BoltArray bolts = Bolts(b, 4100, 100, 2);
             Assert.True(new AssemblyDrawing(drawn.GetAssembly().Identifier).Insert());
+            ContourPlate deleted = Plate(5000, 500, 400, "板", "D");
+            Assert.True(new AssemblyDrawing(deleted.GetAssembly().Identifier).Insert());
+            deleted.Delete(); // its assembly goes with it, its drawing stays behind
             new ModelObjectSelector().Select(new ArrayList { a, a.GetAssembly(), sameMark, beam, beam.GetAssembly(), drawn, bolts, b.GetAssembly() });
 
             Assert.Equal(new[] { a.GetAssembly().Identifier.ID, b.GetAssembly().Identifier.ID },

@@ -46,6 +46,10 @@ namespace ZENRERIX
                 {
                     Model model3 = new Model();
                     临时构件 = model3.SelectModelObject(((AssemblyDrawing)drawings.Current).AssemblyIdentifier) as Assembly;
+                    if (临时构件 == null)
+                    {
+                        continue;
+                    }
                     临时构件用途 = "";
                     // The main part's code is read into a value that this first pass never uses.
                     临时构件.GetMainPart().GetReportProperty("POSITION_CODE1", ref 临时构件用途);
