@@ -157,6 +157,7 @@ namespace ZENRERIX
                             // can match.
                             break;
                         }
+                        break;
                     }
                     else if (i == 数量)
                     {
@@ -181,6 +182,7 @@ namespace ZENRERIX
                             右边点[i - 1] = new Point(点);
                             break;
                         }
+                        break;
                     }
                     else if (i == 数量)
                     {
@@ -205,6 +207,7 @@ namespace ZENRERIX
                             上边点[i - 1] = new Point(点);
                             break;
                         }
+                        break;
                     }
                     else if (i == 数量)
                     {
@@ -229,6 +232,7 @@ namespace ZENRERIX
                             下边点[i - 1] = new Point(点);
                             break;
                         }
+                        break;
                     }
                     else if (i == 数量)
                     {
