@@ -93,7 +93,8 @@ namespace ZENRERIX.Tests
             Assert.Equal(new[] { "请输入有效的零件用量" }, TestKit.Dialogs(() => result = (bool)TestKit.Call(form, "ValidateInput")));
             Assert.False(result);
             Control<TextBox>("txtAmount").Text = "x";
-            Assert.Throws<FormatException>(() => TestKit.Call(form, "ValidateInput"));
+            Assert.Equal(new[] { "请输入有效的零件用量" }, TestKit.Dialogs(() => result = (bool)TestKit.Call(form, "ValidateInput")));
+            Assert.False(result);
             Control<TextBox>("txtAmount").Text = "2";
             Assert.True((bool)TestKit.Call(form, "ValidateInput"));
         }

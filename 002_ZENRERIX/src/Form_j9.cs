@@ -79,10 +79,10 @@ namespace ZENRERIX {
                 cmbHistory.Focus();
                 return false;
             }
-            // Convert.ToInt32 throws FormatException on empty or non-numeric text and
-            // OverflowException on values beyond Int32, so these inputs end in an exception rather
-            // than this message.
-            valid = Convert.ToInt32(txtAmount.Text) >= 1;
+            // int.TryParse fails on empty or non-numeric text and on values beyond Int32, so these
+            // inputs lead to this message.
+            int amount;
+            valid = int.TryParse(txtAmount.Text, out amount) && amount >= 1;
             if (!valid) {
                 MessageBox.Show("请输入有效的零件用量");
                 txtAmount.Focus();
