@@ -73,6 +73,9 @@ namespace ZENRERIX.Tests
             TSM.ContourPlate drawnCode = Plate(4000, "板/BOX", "C2");
             TSM.ContourPlate e = Plate(5000, "板/BOX", "C3");
             Assert.True(new SinglePartDrawing(drawn.Identifier).Insert());
+            TSM.ContourPlate deleted = Plate(6000, "板/BOX", "C5");
+            Assert.True(new SinglePartDrawing(deleted.Identifier).Insert());
+            deleted.Delete(); // its drawing stays behind
             PlateModel.Select(a, sameCode, notPlate, drawnCode, e);
 
             var ids = (List<Tekla.Structures.Identifier>)TestKit.Call(typeof(Form_j9), "取选中的板零件");

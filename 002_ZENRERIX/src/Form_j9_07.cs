@@ -38,6 +38,10 @@ namespace ZENRERIX
                     // Plate-type parts from existing single-part drawings count as drawn, keyed by
                     // inventory code rather than part identity.
                     Tekla.Structures.Model.Part part = new Model().SelectModelObject((drawings.Current as SinglePartDrawing).PartIdentifier) as Tekla.Structures.Model.Part;
+                    if (part == null)
+                    {
+                        continue;
+                    }
                     string partType = "";
                     // If the property is absent the string stays empty and the part is ignored.
                     part.GetReportProperty("零件类型", ref partType);
