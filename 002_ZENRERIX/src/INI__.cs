@@ -487,9 +487,9 @@ namespace ZENRERIX
 				content = string.Concat(array);
 				num++;
 			}
-			// The file was read with Encoding.Default but is written back as UTF-8 without a BOM,
-			// so any non-ASCII text changes its byte form on disk.
-			File.WriteAllText(路径, content);
+			// The file is written back with Encoding.Default, the same encoding it was read with,
+			// so non-ASCII text keeps its byte form on disk.
+			File.WriteAllText(路径, content, System.Text.Encoding.Default);
 			return true;
 		}
 
