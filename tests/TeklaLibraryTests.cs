@@ -259,8 +259,10 @@ namespace ZENRERIX.Tests
             Beam[] battens = All<Beam>().Where(b => b.Profile.ProfileString == "PL10*200").ToArray();
             Assert.Equal(new double[] { 50, 200, 350, 500, 650, 800, 950 }, battens.Select(b => Math.Round(b.StartPoint.X)).OrderBy(x => x));
             Assert.All(battens, b => Assert.Equal("B1Q345B", b.PartNumber.Prefix + b.PartNumber.StartNumber + b.Material.MaterialString));
-            // Both angles and the battens shop-welded to them; the centre batten gets no weld of its own.
-            Assert.Equal(8, TS模型.取构件所有零件(upper.GetAssembly()).Count);
+            // Both angles and the seven battens shop-welded to them.
+            Assert.Equal(9, TS模型.取构件所有零件(upper.GetAssembly()).Count);
+            // Each batten runs from 20 past one angle to 20 past the other, in angle 1's system.
+            Assert.All(battens, b => Assert.Equal(new double[] { 370, -70 }, new[] { b.StartPoint.Z, b.EndPoint.Z }));
             Assert.Equal("修改完成", Tekla.Structures.Model.Operations.Operation.Prompts.Last());
             Assert.Equal("0,0,0", XYZ(new Model().GetWorkPlaneHandler().GetCurrentTransformationPlane().TransformationMatrixToGlobal.Transform(new Point())));
         }

@@ -169,7 +169,7 @@ namespace ZENRERIX
                     角钢1实体.MinimumPoint.Y / 2 + 角钢2实体.MaximumPoint.Y / 2, 角钢1实体.MaximumPoint.Z + 加劲板加宽尺寸);
                 钢板.EndPoint = new Point(中心位置,
                     角钢1实体.MinimumPoint.Y / 2 + 角钢2实体.MaximumPoint.Y / 2, 角钢2实体.MinimumPoint.Z - 加劲板加宽尺寸);
-                钢板.Insert();
+                插入加劲板(钢板, 角钢焊接, 中心位置);
 
                 // In the staggered layout, vertical plates take even multiples of spacing from the
                 // centre and flat plates take odd multiples, so the two kinds alternate. With 7
@@ -199,11 +199,11 @@ namespace ZENRERIX
             else if (布置方式 == "左右")
             {
                 钢板.Position.Rotation = Position.RotationEnum.FRONT;
-                钢板.StartPoint = new Point(中心位置, 角钢1实体.MaximumPoint.Y + 加劲板加宽尺寸,
+                钢板.StartPoint = new Point(中心位置, Math.Max(角钢1实体.MaximumPoint.Y, 角钢2实体.MaximumPoint.Y) + 加劲板加宽尺寸,
                     角钢1实体.MinimumPoint.Z / 2 + 角钢2实体.MaximumPoint.Z / 2);
-                钢板.EndPoint = new Point(中心位置, 角钢1实体.MinimumPoint.Y - 加劲板加宽尺寸,
+                钢板.EndPoint = new Point(中心位置, Math.Min(角钢1实体.MinimumPoint.Y, 角钢2实体.MinimumPoint.Y) - 加劲板加宽尺寸,
                     角钢1实体.MinimumPoint.Z / 2 + 角钢2实体.MaximumPoint.Z / 2);
-                钢板.Insert();
+                插入加劲板(钢板, 角钢焊接, 中心位置);
 
                 for (var i = 1; i <= (加劲板数量 - 1) / 2; i++)
                 {
@@ -217,8 +217,8 @@ namespace ZENRERIX
                 钢板.StartPoint = new Point(中心位置,
                     角钢1实体.MinimumPoint.Y / 2 + 角钢2实体.MaximumPoint.Y / 2, 角钢1实体.MaximumPoint.Z + 加劲板加宽尺寸);
                 钢板.EndPoint = new Point(中心位置,
-                    角钢1实体.MinimumPoint.Y / 2 + 角钢2实体.MaximumPoint.Y / 2, 角钢1实体.MinimumPoint.Z - 加劲板加宽尺寸);
-                钢板.Insert();
+                    角钢1实体.MinimumPoint.Y / 2 + 角钢2实体.MaximumPoint.Y / 2, 角钢2实体.MinimumPoint.Z - 加劲板加宽尺寸);
+                插入加劲板(钢板, 角钢焊接, 中心位置);
 
                 for (var i = 1; i <= (加劲板数量 - 1) / 2; i++)
                 {
