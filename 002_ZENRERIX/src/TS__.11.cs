@@ -56,8 +56,8 @@ namespace ZENRERIX
 			contourPoint = (ContourPoint)arrayList[arrayList.Count - 2];
 			contourPoint2 = (ContourPoint)arrayList[arrayList.Count - 1];
 			contourPoint3 = (ContourPoint)arrayList[0];
-			// This branch tests the chamfer of the point before, not of the point being judged.
-			if (contourPoint.Chamfer.Type != Chamfer.ChamferTypeEnum.CHAMFER_NONE)
+			// A chamfered point being judged is kept even when collinear.
+			if (contourPoint2.Chamfer.Type != Chamfer.ChamferTypeEnum.CHAMFER_NONE)
 			{
 				arrayList2.Add(contourPoint2);
 			}
@@ -76,7 +76,7 @@ namespace ZENRERIX
 			contourPoint = (ContourPoint)arrayList[arrayList.Count - 1];
 			contourPoint2 = (ContourPoint)arrayList[0];
 			contourPoint3 = (ContourPoint)arrayList[1];
-			if (contourPoint.Chamfer.Type != Chamfer.ChamferTypeEnum.CHAMFER_NONE)
+			if (contourPoint2.Chamfer.Type != Chamfer.ChamferTypeEnum.CHAMFER_NONE)
 			{
 				arrayList2.Insert(0, contourPoint2);
 			}
