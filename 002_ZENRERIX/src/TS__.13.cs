@@ -63,7 +63,7 @@ namespace ZENRERIX
                 // When both ends fall in the same position, the end nearer to that position's
                 // contour point decides the direction, since the index comparison cannot.
                 double distance1 = Distance.PointToPoint((Point)contourPoint[Math.Abs(pos_start) - 1], (Point)splittingLine[0]);
-                double distance2 = Distance.PointToPoint((Point)contourPoint[Math.Abs(pos_start) - 1], (Point)splittingLine[1]);
+                double distance2 = Distance.PointToPoint((Point)contourPoint[Math.Abs(pos_start) - 1], (Point)splittingLine[splittingLine.Count - 1]);
                 if (distance1 > distance2)
                     is_forward = !is_forward;
             }
