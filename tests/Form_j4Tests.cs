@@ -108,13 +108,17 @@ namespace ZENRERIX.Tests
                 TSM.Beam freshToo = DrawingTestModel.Purlin(3000, 2000, 300);
                 DrawingTestModel.Weld(fresh, freshToo);
                 Assert.True(new AssemblyDrawing(drawn.GetAssembly().Identifier) { Name = "old" }.Insert());
+                TSM.Beam deleted = DrawingTestModel.Purlin(3000, 3000, 0);
+                int deletedId = deleted.GetAssembly().Identifier.ID;
+                Assert.True(new AssemblyDrawing(deleted.GetAssembly().Identifier) { Name = "gone" }.Insert());
+                deleted.Delete(); // its drawing stays behind
                 // Two parts of one assembly, one with the mark of the existing drawing, one already drawn.
                 Select(fresh, freshToo, sameMark, drawn);
                 Set(form, "新图", "10", "0", "0");
 
                 TestKit.Call(form, "button创建_Click");
 
-                Assert.Equal(new[] { "old:" + drawn.GetAssembly().Identifier.ID, "新图:" + fresh.GetAssembly().Identifier.ID },
+                Assert.Equal(new[] { "old:" + drawn.GetAssembly().Identifier.ID, "gone:" + deletedId, "新图:" + fresh.GetAssembly().Identifier.ID },
                     Drawings().Select(d => d.Name + ":" + d.AssemblyIdentifier.ID));
             }
             finally { form.Close(); }

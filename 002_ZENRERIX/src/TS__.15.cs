@@ -237,6 +237,7 @@ namespace ZENRERIX
 					var mark = "";
 					var assembly = new Tekla.Structures.Model.Model().SelectModelObject(((AssemblyDrawing)drawingEnumerator.Current).AssemblyIdentifier) as Tekla.Structures.Model.Assembly;
 
+					if (assembly == null) continue;
 					assembly.GetReportProperty("Coor_ID", ref mark);
 					Coor_list.Add(mark);
 				}
