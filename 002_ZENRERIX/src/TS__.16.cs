@@ -211,7 +211,7 @@ namespace ZENRERIX
         public static ArrayList 取被焊零件(Part 零件)
         {
             ArrayList n = new ArrayList();
-            Weld m;
+            BaseWeld m;
 
             if (零件 == null)
             {
@@ -223,7 +223,7 @@ namespace ZENRERIX
             {
                 // Each weld contributes whichever of its two ends is not this part; a part welded
                 // at several welds appears once per weld, so duplicates are possible.
-                m = Welds.Current as Weld;
+                m = Welds.Current as BaseWeld;
 
                 if (!m.MainObject.Identifier.Equals(零件.Identifier))
                 {
