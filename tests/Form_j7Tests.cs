@@ -99,10 +99,10 @@ namespace ZENRERIX.Tests
                 Assert.Equal(1000 * 0.05, views[0].Width, 6);
                 Assert.Equal(600 * 0.05, views[0].Height, 6);
 
-                // Plate-local coordinates: the bolts join the bottom and right chains (the sides are equal), the
-                // top and left get overall dimensions.
+                // Plate-local coordinates: the bolts join the bottom and right chains (the sides are equal), one
+                // point a column or row, the top and left get overall dimensions.
                 List<StraightDimensionSet> dims = All<StraightDimensionSet>(views[0].GetAllObjects());
-                Assert.Equal(new[] { "0/0 1000/0 100/100 200/100 300/100 100/500 200/500", "1000/600 0/600", "1000/0 1000/600 300/100 200/500", "0/600 0/0" },
+                Assert.Equal(new[] { "0/0 1000/0 100/100 200/100 300/100", "1000/600 0/600", "1000/0 1000/600 300/100 200/500", "0/600 0/0" },
                     dims.Select(Row));
                 Assert.All(dims, d => Assert.Equal(65, d.Distance));
                 // The part mark below the plate, the two bolt marks beside its corners.

@@ -653,6 +653,7 @@ namespace ZENRERIX
                         点集[j - 1] = 当前点;
                         break;
                     }
+                    if (同列) break;
                     // A point is appended only after it has been compared against the last kept
                     // entry without sharing its column. An empty input list fails at the seed line
                     // above, before this loop.
@@ -699,6 +700,7 @@ namespace ZENRERIX
                         点集[j - 1] = 当前点;
                         break;
                     }
+                    if (同行) break;
                     if (!同行 && j == 点集.Count)
                         点集.Add(当前点);
                 }
