@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using AutoCAD;
 using Tekla.Structures.Geometry3d;
@@ -72,6 +73,11 @@ namespace ZENRERIX
                  // a point on the axis through the centre. Example: probe (0,0,0) projected to
                  // (0,0,5) with centre (2,3,5) gives (2,3,0).
                  法线点 = 法线点 + new Vector(圆心点 - 投影点);
+                 // A probe lying in the circle's plane lands on the centre, so the plane normal is used instead.
+                 if ((int)三维图形.取两点距离(法线点, 圆心点) * 1000 == 0)
+                 {
+                     法线点 = 圆心点 + new Vector(弧上点2.ToTPoint() - 弧上点1.ToTPoint()).Cross(new Vector(弧上点3.ToTPoint() - 弧上点1.ToTPoint())).GetNormal() * 1000;
+                 }
                  return new UPoint(法线点) ;
              }
          }
@@ -114,14 +120,14 @@ namespace ZENRERIX
                 {
                     // Scales the bisector direction to the radius so the middle point lies on the
                     // arc itself.
-                    临时弧弧上中点 = 临时弧半径 / 三维图形.取两点距离(临时弧的临时点2, 临时弧中点) * new Vector(临时弧的临时点2 - 临时弧中点) + 临时弧中点;
+                    临时弧弧上中点 = (临时弧.TotalAngle > Math.PI ? -临时弧半径 : 临时弧半径) / 三维图形.取两点距离(临时弧的临时点2, 临时弧中点) * new Vector(临时弧的临时点2 - 临时弧中点) + 临时弧中点;
                 }
                 else
                 {
                     double[] 临时数组 = 临时弧.Normal as double[];
                     // Normal crossed with the start radius gives a direction 90 degrees from the
                     // start point in the arc's plane.
-                    Vector 临时弧的临时向量2 = new Vector(临时数组[0], 临时数组[1], 临时数组[2]).Cross(new Vector(临时弧起点 - 临时弧中点));
+                    Vector 临时弧的临时向量2 = new Vector(CAD操作.点坐标转换(new UPoint(临时数组), AcCoordinateSystem.acWorld, AcCoordinateSystem.acUCS, true, null).ToTPoint()).Cross(new Vector(临时弧起点 - 临时弧中点));
                     // Distance from the origin to the vector's tip is its length, so this factor
                     // rescales it to the radius.
                     double 临时弧比例 = 临时弧半径 / 三维图形.取两点距离(new Point(), 临时弧的临时向量2);

@@ -123,6 +123,7 @@ namespace AutoCAD
         double Radius { get; }
         double StartAngle { get; }
         double EndAngle { get; }
+        double TotalAngle { get; }
         object Normal { get; }
         object StartPoint { get; }
         object EndPoint { get; }
@@ -147,6 +148,7 @@ namespace AutoCAD
         public double Radius { get; }
         public double StartAngle { get; }
         public double EndAngle { get; }
+        public double TotalAngle => ((EndAngle - StartAngle) % (2 * Math.PI) + 2 * Math.PI) % (2 * Math.PI);
         public object Normal => normal.Clone();
         public object StartPoint => At(StartAngle);
         public object EndPoint => At(EndAngle);

@@ -47,6 +47,7 @@ namespace Tekla.Structures.Geometry3d
             X *= length / l; Y *= length / l; Z *= length / l;
             return l;
         }
+        public Vector GetNormal() { var v = new Vector(this); v.Normalize(); return v; }
         public double Dot(Vector v) => Dot(this, v);
         public Vector Cross(Vector v) => Cross(this, v);
         public static double Dot(Vector a, Vector b) => a.X * b.X + a.Y * b.Y + a.Z * b.Z;
