@@ -58,7 +58,7 @@ namespace ZENRERIX
 				List<UPoint> points;
 				try
 				{
-					points = UPoint.FromDouble((double[])acadPolyline.Coordinates, acadPolyline.Elevation);
+					points = UPoint.FromDouble((double[])acadPolyline.Coordinates);
 				}
 				catch
 				{
