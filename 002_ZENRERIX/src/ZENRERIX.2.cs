@@ -174,11 +174,11 @@ namespace ZENRERIX
                         {
                             // Because of the else, only the main side is changed when 零件1 is the
                             // main object; the secondary side is left as it is.
-                            if (weld.MainObject == 零件1)
+                            if (object.Equals(weld.MainObject, 零件1))
                             {
                                 weld.MainObject = 零件2;
                             }
-                            else if (weld.SecondaryObject == 零件1)
+                            else if (object.Equals(weld.SecondaryObject, 零件1))
                             {
                                 weld.SecondaryObject = 零件2;
                             }
