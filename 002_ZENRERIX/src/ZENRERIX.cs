@@ -49,7 +49,7 @@ namespace ZENRERIX
                     点4 = 板.Contour.ContourPoints[3] as Point;
 
                     // 对角线相等时为矩形
-                    if (Math.Abs(Distance.PointToPoint(点1, 点3) - Distance.PointToPoint(点2, 点4)) == 0d)
+                    if (Math.Abs(Distance.PointToPoint(点1, 点3) - Distance.PointToPoint(点2, 点4)) < GeometryConstants.DISTANCE_EPSILON)
                     {
                         // 获取坐标系
                         坐标系 = 板.GetCoordinateSystem();
@@ -99,6 +99,7 @@ namespace ZENRERIX
                         梁.Finish = 板.Finish;
                         梁.Position.Depth = Position.DepthEnum.MIDDLE;
                         梁.Position.Rotation = Position.RotationEnum.FRONT;
+                        置工作平面(平面);
                         梁.Insert();
 
                         // 复制构件特性

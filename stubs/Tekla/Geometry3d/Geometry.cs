@@ -32,6 +32,12 @@ namespace Tekla.Structures.Geometry3d
         public override string ToString() => $"({X:0.000}, {Y:0.000}, {Z:0.000})";
     }
 
+    public static class GeometryConstants
+    {
+        // Two distances this close count as equal, matching Point.EPSILON_SQUARED.
+        public const double DISTANCE_EPSILON = 1e-3;
+    }
+
     public partial class Vector : Point
     {
         public Vector() { }
