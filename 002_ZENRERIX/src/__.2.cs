@@ -20,7 +20,6 @@ namespace ZENRERIX
             板.Contour.ContourPoints = 轮廓点集修改点(板.Contour.ContourPoints, 轮廓点集取边终点序号(板.Contour.ContourPoints, 边序号), 线段终点);
 
             var 有轮廓 = 板.Contour.CalculatePolygon(out 轮廓);
-            MessageBox.Show(有轮廓.ToString());
 
             // The polygon is recalculated after both moves; when it fails, the endpoints are moved
             // again with start and end swapped.
