@@ -112,6 +112,7 @@ namespace ZENRERIX.Tests
         [InlineData("textBox30", "", false)]
         [InlineData("textBox29", "0", false)]
         [InlineData("textBox33", "-1", false)]
+        [InlineData("textBox26", "-", false)]
         [InlineData("textBox2", "499", false)]
         [InlineData("textBox2", "-1", false)]
         [InlineData("textBox2", "500", true)]

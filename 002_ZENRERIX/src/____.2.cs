@@ -153,9 +153,9 @@ namespace ZENRERIX
         public static bool 是否整数(string 文本)
         {
             if (文本 == "" || 文本 == null) return false;
-            // This pattern also matches "-" alone, which makes int.Parse in the helpers below
-            // throw. Digit strings beyond the int range pass here as well.
-            if (new Regex(@"^[-]?[0-9]*$").IsMatch(文本)) return true;
+            // Only an optional minus followed by at least one digit, within the int range, passes,
+            // so int.Parse in the helpers below does not throw.
+            if (new Regex(@"^[-]?[0-9]+$").IsMatch(文本) && int.TryParse(文本, out _)) return true;
             return false;
         }
         /// <summary>
