@@ -708,7 +708,16 @@ namespace ZENRERIX
                 k1 = (线2终点.Y - 线2起点.Y) / (线2终点.X - 线2起点.X);
                 k2 = (线1终点.Z - 线1起点.Z) / (线1终点.X - 线1起点.X);
                 // This is where the two XY lines y = k(x − x0) + y0 cross. Z then follows line 1.
-                相交点.X = (k1 * 线2起点.X - 线2起点.Y - k * 线1起点.X + 线1起点.Y) / (k1 - k);
+                double k3 = (线2终点.Z - 线2起点.Z) / (线2终点.X - 线2起点.X);
+                if (Math.Abs(k3 - k2) > Math.Abs(k1 - k))
+                {
+                    // The XY slopes match (e.g. a vertical plane), so X is solved from the Z slopes.
+                    相交点.X = (k3 * 线2起点.X - 线2起点.Z - k2 * 线1起点.X + 线1起点.Z) / (k3 - k2);
+                }
+                else
+                {
+                    相交点.X = (k1 * 线2起点.X - 线2起点.Y - k * 线1起点.X + 线1起点.Y) / (k1 - k);
+                }
                 相交点.Y = k1 * (相交点.X - 线2起点.X) + 线2起点.Y;
                 相交点.Z = k2 * (相交点.X - 线1起点.X) + 线1起点.Z;
             }
@@ -905,7 +914,7 @@ namespace ZENRERIX
                 // o is the half chord length: √(radius² − distance²). For example, a radius of 5
                 // and a distance of 3 give o = 4. p scales the line direction so that vl has
                 // length o.
-                o = Math.Sqrt(m * m - n * n);
+                o = Math.Sqrt(Math.Max(0, m * m - n * n));
                 p = o / 取两点距离(线起点, 线终点);
 
                 vl = new Vector((线终点.X - 线起点.X) * p, (线终点.Y - 线起点.Y) * p, (线终点.Z - 线起点.Z) * p);
