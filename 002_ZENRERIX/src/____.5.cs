@@ -767,6 +767,10 @@ namespace ZENRERIX
                         break;
                     }
                 }
+                if (交点1 != null)
+                {
+                    break;
+                }
             }
 
             if (交点1 == null)
@@ -774,25 +778,29 @@ namespace ZENRERIX
                 return false;
             }
 
-            // The second search runs over the reversed copies and skips the closing edges.
+            // The second search runs over the reversed copies, starting with the closing edges.
             点集1.Reverse();
             点集2.Reverse();
 
-            for (int i = 1; i <= 点集1.Count - 1; ++i)
+            for (int i = 1; i <= 点集1.Count; ++i)
             {
-                Tekla.Structures.Geometry3d.Point 边1起点 = 点集1[i - 1] as Tekla.Structures.Geometry3d.Point;
-                Tekla.Structures.Geometry3d.Point 边1终点 = 点集1[i] as Tekla.Structures.Geometry3d.Point;
+                Tekla.Structures.Geometry3d.Point 边1起点 = 点集1[(i + 点集1.Count - 2) % 点集1.Count] as Tekla.Structures.Geometry3d.Point;
+                Tekla.Structures.Geometry3d.Point 边1终点 = 点集1[i - 1] as Tekla.Structures.Geometry3d.Point;
 
-                for (int j = 1; j <= 点集2.Count - 1; ++j)
+                for (int j = 1; j <= 点集2.Count; ++j)
                 {
-                    Tekla.Structures.Geometry3d.Point 边2起点 = 点集2[j - 1] as Tekla.Structures.Geometry3d.Point;
-                    Tekla.Structures.Geometry3d.Point 边2终点 = 点集2[j] as Tekla.Structures.Geometry3d.Point;
+                    Tekla.Structures.Geometry3d.Point 边2起点 = 点集2[(j + 点集2.Count - 2) % 点集2.Count] as Tekla.Structures.Geometry3d.Point;
+                    Tekla.Structures.Geometry3d.Point 边2终点 = 点集2[j - 1] as Tekla.Structures.Geometry3d.Point;
 
                     交点2 = 取线段交点(边1起点, 边1终点, 边2起点, 边2终点);
                     if (交点2 != null)
                     {
                         break;
                     }
+                }
+                if (交点2 != null)
+                {
+                    break;
                 }
             }
 
@@ -861,14 +869,14 @@ namespace ZENRERIX
             }
 
             合并多边形点集.AddRange(new ArrayList(拆分点集1.GetRange(0, 位置1)));
-            if (点集1.Count - 位置1 > 0)
+            if (拆分点集3.Count - 位置4 > 0)
             {
-                合并多边形点集.AddRange(new ArrayList(点集1.GetRange(位置4 - 1, 点集1.Count - 位置1)));
+                合并多边形点集.AddRange(new ArrayList(拆分点集3.GetRange(位置4 - 1, 拆分点集3.Count - 位置4)));
             }
-            合并多边形点集.AddRange(new ArrayList(点集1.GetRange(0, 位置3)));
-            if (多边形点集1.Count - 位置2 > 0)
+            合并多边形点集.AddRange(new ArrayList(拆分点集3.GetRange(0, 位置3)));
+            if (拆分点集1.Count - 位置2 > 0)
             {
-                合并多边形点集.AddRange(new ArrayList(多边形点集1.GetRange(位置2 - 1, 多边形点集1.Count - 位置2)));
+                合并多边形点集.AddRange(new ArrayList(拆分点集1.GetRange(位置2 - 1, 拆分点集1.Count - 位置2)));
             }
             return true;
         }
@@ -1172,10 +1180,11 @@ namespace ZENRERIX
             double y3 = 线2起点.Y;
             double y4 = 线2终点.Y;
 
-            // The lines are treated as parallel when both ends of line 2 are the same whole number
-            // of units from line 1, since the distances are truncated to int. In that case null is
-            // returned.
-            if ((int)取点到线距离(线1起点, 线1终点, 线2起点) == (int)取点到线距离(线1起点, 线1终点, 线2终点))
+            // The lines are treated as parallel when both ends of line 2 are on the same side of
+            // line 1 and the same whole number of units from it, since the distances are truncated
+            // to int. In that case null is returned.
+            if ((int)取点到线距离(线1起点, 线1终点, 线2起点) == (int)取点到线距离(线1起点, 线1终点, 线2终点)
+                && 取点在线的位置(线1起点, 线1终点, 线2起点) == 取点在线的位置(线1起点, 线1终点, 线2终点))
             {
                 return null;
             }
@@ -1278,9 +1287,9 @@ namespace ZENRERIX
             if (延长起点)
             {
                 p.X = 偏移X + 线起点.X;
-                // For positive lengths, a candidate inside the segment's X range is flipped
-                // outward. For negative lengths, a candidate outside that range is flipped inward.
-                if (延长长度 >= 0 ? (p.X - 线起点.X) * (线终点.X - p.X) > 0 : (p.X - 线起点.X) * (线终点.X - p.X) < 0)
+                // For positive lengths, a candidate toward the other end is flipped outward. For
+                // negative lengths, a candidate away from the other end is flipped inward.
+                if (延长长度 >= 0 ? (p.X - 线起点.X) * (线终点.X - 线起点.X) > 0 : (p.X - 线起点.X) * (线终点.X - 线起点.X) < 0)
                 {
                     p.X = -1 * 偏移X + 线起点.X;
                 }
@@ -1288,7 +1297,7 @@ namespace ZENRERIX
             else
             {
                 p.X = 偏移X + 线终点.X;
-                if (延长长度 >= 0 ? (p.X - 线起点.X) * (线终点.X - p.X) > 0 : (p.X - 线起点.X) * (线终点.X - p.X) < 0)
+                if (延长长度 >= 0 ? (p.X - 线终点.X) * (线起点.X - 线终点.X) > 0 : (p.X - 线终点.X) * (线起点.X - 线终点.X) < 0)
                 {
                     p.X = -1 * 偏移X + 线终点.X;
                 }
