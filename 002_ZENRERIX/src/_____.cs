@@ -175,7 +175,7 @@ namespace ZENRERIX
                     }
                 }
                 Point end = arrayList[index - 1] as Point;
-                if (!(maxCircum / Distance.PointToPoint(start, end) < 0.05))
+                if (!三维图形.判断三点是否共线(start, second, end))
                 {
                     return 创建坐标系(start, second, end);
                 }
