@@ -185,7 +185,7 @@ namespace ZENRERIX
             }
             else if (旋转轴 == 3)
             {
-                vector = new Vector(坐标系.AxisX.Cross(坐标系.AxisY));
+                vector = new Vector(0, 0, 1000);
             }
             else
             {
