@@ -139,6 +139,7 @@ namespace ZENRERIX
                             Form_j5.SetPointAt(DrawY左集, j - 1, new T3D.Point(item));
                             break;
                         }
+                        break;
                     }
                     else if (j == 数量)
                     {
@@ -164,6 +165,7 @@ namespace ZENRERIX
                             Form_j5.SetPointAt(DrawY右集, j - 1, new T3D.Point(item));
                             break;
                         }
+                        break;
                     }
                     else if (j == 数量)
                     {
@@ -190,6 +192,7 @@ namespace ZENRERIX
                             Form_j5.SetPointAt(PointX下集, j - 1, new T3D.Point(item));
                             break;
                         }
+                        break;
                     }
                     else if (j == 数量)
                     {
@@ -214,6 +217,7 @@ namespace ZENRERIX
                             Form_j5.SetPointAt(PointX上集, j - 1, new T3D.Point(item));
                             break;
                         }
+                        break;
                     }
                     else if (j == 数量)
                     {
