@@ -127,10 +127,9 @@ namespace ZENRERIX
 
 		private bool CreateByTwoPointsAndCount()
 		{
-			// Convert.ToInt32 throws on text that is not a whole number or is out of Int32 range;
-			// an empty box yields a FormatException, not zero. The count < 1 check runs only after
-			// parsing succeeds.
-			int count = Convert.ToInt32(this.toolStripTextBox4.Text);
+			// Text that is not a whole number in Int32 range reads as zero, so it meets the count < 1
+			// message.
+			int count = 文本操作.到整数(this.toolStripTextBox4.Text);
 			if (count < 1)
 			{
 				MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(52836));
@@ -153,7 +152,7 @@ namespace ZENRERIX
 
 		private bool CreateByControlCircle()
 		{
-			double num = Convert.ToDouble(this.toolStripTextBox5.Text);
+			double num = 文本操作.到数值(this.toolStripTextBox5.Text);
 			// Zero and negative radii are rejected before any picking, so the user is not asked
 			// for picks that would be thrown away.
 			if (num <= 0d)
