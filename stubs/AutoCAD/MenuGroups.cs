@@ -1,5 +1,5 @@
 // Stand-in for the AutoCAD ActiveX type library (not Autodesk's code): the menu-group interfaces that
-// 001_AutoCAD/src/AcadMenuGroupsClass.cs implements. Nothing in the program uses menu groups.
+// AutoCAD/src/AcadMenuGroupsClass.cs implements. Nothing in the program uses menu groups.
 using System.Collections;
 using System.Runtime.InteropServices;
 
