@@ -1,5 +1,5 @@
 // The main window's designer part, lost with the first commit: written again from the controls the class declares
-// (Form_____.cs), the handlers in ______.cs and the property setters ____.8.cs wraps.
+// (Form_节点列表.cs), the handlers in Form_节点列表.Handlers.cs and the property setters Form_节点列表.Wrappers.cs wraps.
 namespace ZENRERIX
 {
     partial class Form_节点列表

@@ -3,7 +3,7 @@ using System.Diagnostics;
 namespace ZENRERIX
 {
     /// <summary>
-    /// 模块1: 运行节点（____.8.cs 的 RunCommand 调用 执行命令）
+    /// 模块1: 运行节点（Form_节点列表.Wrappers.cs 的 RunCommand 调用 执行命令）
     /// </summary>
     internal static class 模块1
     {
