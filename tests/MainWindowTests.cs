@@ -78,7 +78,7 @@ namespace ZENRERIX.Tests
                 ListViewItem first = AddItem(form, "Form_j18");
                 ListViewItem second = AddItem(form, "Form_j3");
                 first.Selected = true;
-                Assert.Equal("Form_j18" + "50526" + "两个按钮", TestKit.Get<TextBox>(form, "eaqOgYOOC").Text);
+                Assert.Equal("Form_j18" + "50526" + "两个按钮", TestKit.Get<TextBox>(form, "textBoxNote").Text);
                 second.Selected = true;
                 Assert.Single(TestKit.Get<ListView>(form, "listView节点").SelectedItems);
             });
@@ -92,7 +92,7 @@ namespace ZENRERIX.Tests
                 ListViewItem item = AddItem(form, "Form_j18", "节点窗口");
                 var at = item.Bounds;
                 TestKit.Call(form, "打开节点窗口", form, new MouseEventArgs(MouseButtons.Left, 2, at.X + at.Width / 2, at.Y + at.Height / 2, 0));
-                var tool = TestKit.Get<Form>(form, "f1");
+                var tool = TestKit.Get<Form>(form, "openToolWindow");
                 Assert.IsType<Form_j18>(tool);
                 Assert.Equal("节点窗口", tool.Text);
                 Assert.Same(form, tool.Owner);

@@ -4,7 +4,7 @@ namespace ZENRERIX
 {
     partial class Form_节点列表
     {
-        private System.Windows.Forms.TextBox eaqOgYOOC;
+        private System.Windows.Forms.TextBox textBoxNote;
         private System.Windows.Forms.ToolStripDropDownButton 显示方式;
         private System.Windows.Forms.ToolStripMenuItem 大图标;
         private System.Windows.Forms.ToolStripMenuItem 小图标;
@@ -45,7 +45,7 @@ namespace ZENRERIX
             this.按钮_检查Tekla连接 = new System.Windows.Forms.ToolStripButton();
             this.按钮_拾取CAD圆心 = new System.Windows.Forms.ToolStripButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.eaqOgYOOC = new System.Windows.Forms.TextBox();
+            this.textBoxNote = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.textBox前缀编号 = new System.Windows.Forms.TextBox();
             this.ToolStrip1.SuspendLayout();
@@ -148,7 +148,7 @@ namespace ZENRERIX
             this.按钮_拾取CAD圆心.Text = "CAD圆心";
             this.按钮_拾取CAD圆心.Click += new System.EventHandler(this.拾取CAD圆心);
             // groupBox1
-            this.groupBox1.Controls.Add(this.eaqOgYOOC);
+            this.groupBox1.Controls.Add(this.textBoxNote);
             this.groupBox1.Controls.Add(this.label2);
             this.groupBox1.Controls.Add(this.textBox前缀编号);
             this.groupBox1.Location = new System.Drawing.Point(5, 378);
@@ -157,14 +157,14 @@ namespace ZENRERIX
             this.groupBox1.TabIndex = 2;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "备注";
-            // eaqOgYOOC
-            this.eaqOgYOOC.Location = new System.Drawing.Point(10, 18);
-            this.eaqOgYOOC.Multiline = true;
-            this.eaqOgYOOC.Name = "eaqOgYOOC";
-            this.eaqOgYOOC.ReadOnly = true;
-            this.eaqOgYOOC.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.eaqOgYOOC.Size = new System.Drawing.Size(485, 85);
-            this.eaqOgYOOC.TabIndex = 0;
+            // textBoxNote
+            this.textBoxNote.Location = new System.Drawing.Point(10, 18);
+            this.textBoxNote.Multiline = true;
+            this.textBoxNote.Name = "eaqOgYOOC";
+            this.textBoxNote.ReadOnly = true;
+            this.textBoxNote.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.textBoxNote.Size = new System.Drawing.Size(485, 85);
+            this.textBoxNote.TabIndex = 0;
             // label2
             this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(10, 113);

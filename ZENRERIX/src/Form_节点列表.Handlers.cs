@@ -37,7 +37,7 @@ namespace ZENRERIX
 					listView节点.SelectedItems.Clear();
 					listView节点.Items[s].Selected = true;
 				}
-				eaqOgYOOC.Text = s + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50526) + INI文件.读配置项(s, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50536), "", 节点文件路径);
+				textBoxNote.Text = s + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50526) + INI文件.读配置项(s, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50536), "", 节点文件路径);
 			}
 		}
 		private void 打开节点窗口(object h, System.Windows.Forms.MouseEventArgs m)
@@ -63,10 +63,10 @@ namespace ZENRERIX
 				{
 					// Only one tool window is kept open at a time: the new one takes the old one's
 					// position and the old one is closed.
-					if(f1 != null)
+					if(openToolWindow != null)
 					{
-						f.Location = f1.Location;
-						f1.Close();
+						f.Location = openToolWindow.Location;
+						openToolWindow.Close();
 					}
 					f.Text = li.ToolTipText;
 					f.Visible = true;
@@ -74,7 +74,7 @@ namespace ZENRERIX
 					// Owning the tool window ties it to this form, so it stays in front of it and
 					// closes with it.
 					f.Owner = this;
-					f1 = f;
+					openToolWindow = f;
 				}
 			}
 			this.Visible = true;
@@ -86,7 +86,7 @@ namespace ZENRERIX
 			listView节点.Size = new System.Drawing.Size(this.Width - 25,this.Height -210);
 			groupBox1.Size = new System.Drawing.Size(this.Width - 10,groupBox1.Height);
 			groupBox1.Location = new System.Drawing.Point(5, listView节点.Location.Y + listView节点.Height);
-			eaqOgYOOC.Size = new System.Drawing.Size(groupBox1.Width - 25,eaqOgYOOC.Height);
+			textBoxNote.Size = new System.Drawing.Size(groupBox1.Width - 25,textBoxNote.Height);
 			// Every resize writes the width and height to the settings file, so the next start
 			// reopens at the last size.
 			INI文件.写配置项(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50588), @"节点主窗口", this.Width.ToString(), 设置文件路径);

@@ -12,7 +12,7 @@ namespace ZENRERIX
 
     public partial class Form_节点列表 : Form
     {
-        private Form f1 = null;
+        private Form openToolWindow = null;
         private IContainer components = null;
         private ListView listView节点;
         private ColumnHeader columnHeader节点名称;
