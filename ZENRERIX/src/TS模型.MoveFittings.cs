@@ -35,7 +35,7 @@ namespace ZENRERIX
                             Detail dt = mo as Detail;
                             // The detail's settings are applied against 零件2 before Modify writes
                             // it back.
-                            配件信息.提取信息并添加相同螺栓(dt, 零件2);
+                            配件信息.SetDetailPrimaryPart(dt, 零件2);
                             dt.Modify();
                         }
                         else if ((mo as object) is Connection)
@@ -45,7 +45,7 @@ namespace ZENRERIX
                             // stays as it is.
                             if (cn.GetPrimaryObject() == 零件1)
                             {
-                                配件信息.修改连接件1(cn, 零件2);
+                                配件信息.SetConnectionPrimaryPart(cn, 零件2);
                             }
                             // The part list is rebuilt in its original order with 零件1 swapped for
                             // 零件2 in place, so each input keeps its position.
@@ -202,9 +202,9 @@ namespace ZENRERIX
     internal static class 配件信息
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void 提取信息并添加相同螺栓(Detail 详图, Part 零件) { 详图.SetPrimaryObject(零件); }
+        internal static void SetDetailPrimaryPart(Detail 详图, Part 零件) { 详图.SetPrimaryObject(零件); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void 修改连接件1(Connection 连接, Part 零件) { 连接.SetPrimaryObject(零件); }
+        internal static void SetConnectionPrimaryPart(Connection 连接, Part 零件) { 连接.SetPrimaryObject(零件); }
     }
 }
