@@ -18,7 +18,7 @@ namespace ZENRERIX
             ArrayList arrayList = new ArrayList(零件集合);
             ArrayList list = new ArrayList();
             ArrayList arrayList2 = new ArrayList();
-            string text79 = "";
+            string chainProfile = "";
 
             // Seeds the chain with the first Beam or PolyBeam and removes every non-beam item
             // ahead of it. Because the loop runs only while i < Count, a one-item list never
@@ -28,7 +28,7 @@ namespace ZENRERIX
                 if (arrayList[i - 1] is Beam)
                 {
                     Beam beam = arrayList[i - 1] as Beam;
-                    beam.GetReportProperty("PROFILE", ref text79);
+                    beam.GetReportProperty("PROFILE", ref chainProfile);
                     list.Add(new ContourPoint(beam.StartPoint, new Chamfer()));
                     list.Add(new ContourPoint(beam.EndPoint, new Chamfer()));
                     arrayList2.Add(arrayList[i - 1]);
@@ -39,7 +39,7 @@ namespace ZENRERIX
                 if (arrayList[i - 1] is PolyBeam)
                 {
                     PolyBeam polyBeam = arrayList[i - 1] as PolyBeam;
-                    polyBeam.GetReportProperty("PROFILE", ref text79);
+                    polyBeam.GetReportProperty("PROFILE", ref chainProfile);
                     list.AddRange(new ArrayList(polyBeam.Contour.ContourPoints));
                     arrayList2.Add(arrayList[i - 1]);
                     arrayList.RemoveAt(i - 1);
@@ -51,7 +51,7 @@ namespace ZENRERIX
             }
 
             // An empty profile means no seed was found, so nothing is joined or changed.
-            if (text79 == "")
+            if (chainProfile == "")
             {
                 return;
             }
@@ -66,11 +66,11 @@ namespace ZENRERIX
                     if (arrayList[i - 1] is Beam)
                     {
                         Beam beam = arrayList[i - 1] as Beam;
-                        string text80 = "";
-                        beam.GetReportProperty("PROFILE", ref text80);
+                        string profile = "";
+                        beam.GetReportProperty("PROFILE", ref profile);
                         // A piece with a different profile is dropped from the candidates for good
                         // and is never joined.
-                        if (text79 != text80)
+                        if (chainProfile != profile)
                         {
                             arrayList.RemoveAt(i - 1);
                             i--;
@@ -111,9 +111,9 @@ namespace ZENRERIX
                     if (arrayList[i - 1] is PolyBeam)
                     {
                         PolyBeam polyBeam = arrayList[i - 1] as PolyBeam;
-                        string text80 = "";
-                        polyBeam.GetReportProperty("PROFILE", ref text80);
-                        if (text79 != text80)
+                        string profile = "";
+                        polyBeam.GetReportProperty("PROFILE", ref profile);
+                        if (chainProfile != profile)
                         {
                             arrayList.RemoveAt(i - 1);
                             i--;

@@ -150,18 +150,18 @@ namespace ZENRERIX
         /// <returns></returns>
         public static ArrayList 轮廓点集置起点(ArrayList 轮廓点集, int 顶点序号, bool 倒序 = false)
         {
-            ArrayList ptACOPY;
+            ArrayList reordered;
             // When the index is 1 or out of range, the input list itself is returned, and no
             // reversal is applied.
             if (顶点序号 > 1 && 顶点序号 <= 轮廓点集.Count)
             {
-                ptACOPY = new ArrayList(轮廓点集.GetRange(顶点序号 - 1, 轮廓点集.Count - 顶点序号 + 1));
-                ptACOPY.AddRange(new ArrayList(轮廓点集.GetRange(0, 顶点序号 - 1)));
+                reordered = new ArrayList(轮廓点集.GetRange(顶点序号 - 1, 轮廓点集.Count - 顶点序号 + 1));
+                reordered.AddRange(new ArrayList(轮廓点集.GetRange(0, 顶点序号 - 1)));
             }
             else
                 return 轮廓点集;
-            if (倒序) ptACOPY.Reverse();
-            return ptACOPY;
+            if (倒序) reordered.Reverse();
+            return reordered;
         }
 
         /// <summary>

@@ -107,9 +107,9 @@ namespace ZENRERIX
 		{
 			string version = OldVersion;
 			// Dots are swapped for spaces so the length difference counts them. Because the length
-			// stays the same, this is 0 unless rk measures something other than length.
+			// stays the same, this is 0 unless TextLength measures something other than length.
 			string NewVersion = version.Replace('.', ' ');
-			int count_tmp = rk(version) - rk(NewVersion);
+			int count_tmp = TextLength(version) - TextLength(NewVersion);
 			// The pad is 3, 1 or 2 spaces for 0, 1 or 2 counted differences; any other count adds
 			// nothing.
 			if (count_tmp == 0) version = version + "   ";
@@ -121,7 +121,7 @@ namespace ZENRERIX
 		/// <summary>
 		/// The length of the text.
 		/// </summary>
-		private static int rk(string 文本)
+		private static int TextLength(string 文本)
 		{
 			return 文本.Length;
 		}
@@ -131,7 +131,7 @@ namespace ZENRERIX
 		/// <returns></returns>
 		public static string[] 取属性文件名称列表(string 匹配文本)
 		{
-			List<string> sLs = new List<string>();
+			List<string> propertyFiles = new List<string>();
 			List<string> StandardPropertyDirs = Tekla.Structures.Dialog.UIControls.EnvironmentFiles.GetStandardPropertyFileDirectories();
 			foreach (string d in StandardPropertyDirs)
 			{
@@ -139,12 +139,12 @@ namespace ZENRERIX
 				{
 					// A folder that cannot be read is skipped quietly, so the list may be partial
 					// or empty.
-					sLs.AddRange(new List<string>(System.IO.Directory.GetFiles(d, 匹配文本)));
+					propertyFiles.AddRange(new List<string>(System.IO.Directory.GetFiles(d, 匹配文本)));
 				}
 				catch { }
 			}
 			List<string> f_names = new List<string>(); //属性文件名称
-			foreach (string file in sLs) //sLs 属性文件
+			foreach (string file in propertyFiles) //propertyFiles 属性文件
 			{
 				// Only names without extension are kept, so the same name in two folders shows up
 				// twice.
