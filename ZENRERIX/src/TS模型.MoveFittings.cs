@@ -30,7 +30,7 @@ namespace ZENRERIX
                     // skipped here and left for it to manage.
                     if (mo.GetFatherComponent() == null)
                     {
-                        if ((mo as object) is Detail)
+                        if (mo is Detail)
                         {
                             Detail dt = mo as Detail;
                             // The detail's settings are applied against 零件2 before Modify writes
@@ -38,7 +38,7 @@ namespace ZENRERIX
                             配件信息.SetDetailPrimaryPart(dt, 零件2);
                             dt.Modify();
                         }
-                        else if ((mo as object) is Connection)
+                        else if (mo is Connection)
                         {
                             Connection cn = mo as Connection;
                             // The primary part is changed only when it is 零件1; any other primary
@@ -66,7 +66,7 @@ namespace ZENRERIX
                             Set配件(cn, ns);
                             cn.Modify();
                         }
-                        else if ((mo as object) is Component)
+                        else if (mo is Component)
                         {
                             var com = mo as Component;
                             var input1 = com.GetComponentInput() as ComponentInput;
@@ -91,7 +91,7 @@ namespace ZENRERIX
                                 com.Modify();
                             }
                         }
-                        else if ((mo as object) is Seam)
+                        else if (mo is Seam)
                         {
                             var s = mo as Seam;
                             if (s.GetPrimaryObject() == 零件1)
