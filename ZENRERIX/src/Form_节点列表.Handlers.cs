@@ -47,7 +47,7 @@ namespace ZENRERIX
 			this.Visible = false;
 			// GetItemAt returns null when the double-click lands on empty space, so li.Text would
 			// then throw; the form has already been hidden at that point.
-			System.Windows.Forms.ListViewItem li = (ListViewItem)listView节点.GetItemAt(m.X, m.Y);
+			System.Windows.Forms.ListViewItem li = listView节点.GetItemAt(m.X, m.Y);
 			string 类型 = INI文件.读配置项(li.Text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50544), "", 节点文件路径);
 			if(类型 == HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50552))
 			{

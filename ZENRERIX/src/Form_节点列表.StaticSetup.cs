@@ -21,7 +21,7 @@ namespace ZENRERIX
             //版本号以日期格式
             程序版本号 = 20220123;
             //程序模型启动目录(字串)
-            运行目录 = Directory.GetCurrentDirectory().ToString();
+            运行目录 = Directory.GetCurrentDirectory();
             //配置目录路径字符串（节点图片所在目录）
             图片目录 = Path.Combine(运行目录, "config") + Path.DirectorySeparatorChar;
             //默认配置文件
