@@ -114,12 +114,12 @@ namespace ZENRERIX
 		}
 		private void 备注提示(object sender, System.EventArgs e)
 		{
-			System.Windows.Forms.DialogResult 节点 = MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50784), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50846), System.Windows.Forms.MessageBoxButtons.YesNoCancel);
-			if(节点 == System.Windows.Forms.DialogResult.No)
+			System.Windows.Forms.DialogResult answer = MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50784), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50846), System.Windows.Forms.MessageBoxButtons.YesNoCancel);
+			if(answer == System.Windows.Forms.DialogResult.No)
 			{
 				MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50942));
 			}
-			else if (节点 == System.Windows.Forms.DialogResult.Yes)
+			else if (answer == System.Windows.Forms.DialogResult.Yes)
 			{
 				MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(50858));
 			}
@@ -146,8 +146,8 @@ namespace ZENRERIX
 			// Only the first picked entity is used; the cast gives null if it is not a circle.
 			if(line.Count != 0)
 			{
-				AutoCAD.AcadCircle mline = line[0] as AutoCAD.AcadCircle;
-				CAD操作.创建直线(new UPoint(),new UPoint((double[])mline.Center));
+				AutoCAD.AcadCircle circle = line[0] as AutoCAD.AcadCircle;
+				CAD操作.创建直线(new UPoint(),new UPoint((double[])circle.Center));
 			}
 		}					
 		protected override void Dispose(bool disposing)
