@@ -44,44 +44,44 @@ namespace ZENRERIX
                 序号++;
                 // Only a strictly smaller X, or an equal X with a strictly larger Y, replaces the
                 // point. On a full tie the earliest point is kept.
-                if (y9aZ18Nuie75L0fWl2m(点.X - 左端上点.X) < 0.0 || (y9aZ18Nuie75L0fWl2m(点.X - 左端上点.X) == 0.0 && y9aZ18Nuie75L0fWl2m(点.Y - 左端上点.Y) > 0.0))
+                if (RoundValue(点.X - 左端上点.X) < 0.0 || (RoundValue(点.X - 左端上点.X) == 0.0 && RoundValue(点.Y - 左端上点.Y) > 0.0))
                 {
                     // The reference is taken from the list, not copied. The returned list wraps
                     // each point in a new Point, so callers never get these same objects back.
                     左端上点 = 点;
                     左端上序号 = 序号;
                 }
-                if (y9aZ18Nuie75L0fWl2m(点.X - 左端下点.X) < 0.0 || (y9aZ18Nuie75L0fWl2m(点.X - 左端下点.X) == 0.0 && y9aZ18Nuie75L0fWl2m(点.Y - 左端下点.Y) < 0.0))
+                if (RoundValue(点.X - 左端下点.X) < 0.0 || (RoundValue(点.X - 左端下点.X) == 0.0 && RoundValue(点.Y - 左端下点.Y) < 0.0))
                 {
                     左端下点 = 点;
                     左端下序号 = 序号;
                 }
-                if (y9aZ18Nuie75L0fWl2m(点.X - 右端上点.X) > 0.0 || (y9aZ18Nuie75L0fWl2m(点.X - 右端上点.X) == 0.0 && y9aZ18Nuie75L0fWl2m(点.Y - 右端上点.Y) > 0.0))
+                if (RoundValue(点.X - 右端上点.X) > 0.0 || (RoundValue(点.X - 右端上点.X) == 0.0 && RoundValue(点.Y - 右端上点.Y) > 0.0))
                 {
                     右端上点 = 点;
                     右端上序号 = 序号;
                 }
-                if (y9aZ18Nuie75L0fWl2m(点.X - 右端下点.X) > 0.0 || (y9aZ18Nuie75L0fWl2m(点.X - 右端下点.X) == 0.0 && y9aZ18Nuie75L0fWl2m(点.Y - 右端下点.Y) < 0.0))
+                if (RoundValue(点.X - 右端下点.X) > 0.0 || (RoundValue(点.X - 右端下点.X) == 0.0 && RoundValue(点.Y - 右端下点.Y) < 0.0))
                 {
                     右端下点 = 点;
                     右端下序号 = 序号;
                 }
-                if (y9aZ18Nuie75L0fWl2m(点.Y - 顶端左点.Y) > 0.0 || (y9aZ18Nuie75L0fWl2m(点.Y - 顶端左点.Y) == 0.0 && y9aZ18Nuie75L0fWl2m(点.X - 顶端左点.X) < 0.0))
+                if (RoundValue(点.Y - 顶端左点.Y) > 0.0 || (RoundValue(点.Y - 顶端左点.Y) == 0.0 && RoundValue(点.X - 顶端左点.X) < 0.0))
                 {
                     顶端左点 = 点;
                     顶端左序号 = 序号;
                 }
-                if (y9aZ18Nuie75L0fWl2m(点.Y - 顶端右点.Y) > 0.0 || (y9aZ18Nuie75L0fWl2m(点.Y - 顶端右点.Y) == 0.0 && y9aZ18Nuie75L0fWl2m(点.X - 顶端右点.X) > 0.0))
+                if (RoundValue(点.Y - 顶端右点.Y) > 0.0 || (RoundValue(点.Y - 顶端右点.Y) == 0.0 && RoundValue(点.X - 顶端右点.X) > 0.0))
                 {
                     顶端右点 = 点;
                     顶端右序号 = 序号;
                 }
-                if (y9aZ18Nuie75L0fWl2m(点.Y - 底端左点.Y) < 0.0 || (y9aZ18Nuie75L0fWl2m(点.Y - 底端左点.Y) == 0.0 && y9aZ18Nuie75L0fWl2m(点.X - 底端左点.X) < 0.0))
+                if (RoundValue(点.Y - 底端左点.Y) < 0.0 || (RoundValue(点.Y - 底端左点.Y) == 0.0 && RoundValue(点.X - 底端左点.X) < 0.0))
                 {
                     底端左点 = 点;
                     底端左序号 = 序号;
                 }
-                if (y9aZ18Nuie75L0fWl2m(点.Y - 底端右点.Y) < 0.0 || (y9aZ18Nuie75L0fWl2m(点.Y - 底端右点.Y) == 0.0 && y9aZ18Nuie75L0fWl2m(点.X - 底端右点.X) > 0.0))
+                if (RoundValue(点.Y - 底端右点.Y) < 0.0 || (RoundValue(点.Y - 底端右点.Y) == 0.0 && RoundValue(点.X - 底端右点.X) > 0.0))
                 {
                     底端右点 = 点;
                     底端右序号 = 序号;
@@ -140,10 +140,10 @@ namespace ZENRERIX
                     输出语句[4] = "个零件";
                     // The status is shown before the plate is processed. The text therefore names
                     // the plate currently being worked on, not one already finished.
-                    pYWfR8N3Y2xjJHVvusX(String.Concat(输出语句));
+                    DisplayPrompt(String.Concat(输出语句));
                     CreateDrawing(原板字符串, 宽度);
                 }
-                pYWfR8N3Y2xjJHVvusX(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23888));
+                DisplayPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23888));
                 AddToHistory();
                 LoadHistory();
             }
@@ -161,8 +161,8 @@ namespace ZENRERIX
             }
             else
             {
-                SgnAS7hxkecxyOhJ5qQ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23902));
-                W44SrphJ5ytMqKHcl7S(eaqOgYOOC);
+                ShowMessage(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23902));
+                SelectControl(eaqOgYOOC);
             }
         }
 
@@ -198,11 +198,11 @@ namespace ZENRERIX
             {
                 return;
             }
-            string 提示 = (string)lRTrnRhrDBW6tiTHsRD(GetControlName(control), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23934), ReadIniValue(配置文件, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23940), GetControlName(control)));
+            string 提示 = (string)Concat3(GetControlName(control), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23934), ReadIniValue(配置文件, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23940), GetControlName(control)));
             // The hint is fitted to the width of DivB751JI before it is written into item 0 of
             // that bar.
             提示 = (string)WrapText(DivB751JI, 提示, GetControlSize(DivB751JI).Width);
-            eSAbTINqsjerg1AKFpo(Zl5X5oNj1qPtSI6gsII(GetToolStripItems(DivB751JI), 0), 提示);
+            SetToolStripItemText(GetToolStripItem(GetToolStripItems(DivB751JI), 0), 提示);
         }
     }
 }

@@ -53,14 +53,14 @@ namespace ZENRERIX
             // digit order. Two values of this shape compare correctly as numbers, because a later
             // date always gives a larger integer.
             支持参数文件版本号 = 20210823;
-            // iW911bXMP must be assigned before the next two lines, since both of them read it.
+            // settingsName must be assigned before the next two lines, since both of them read it.
             settingsName = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24518);
             // Concat2 returns object, so the result is cast back to string. Any null part is
             // joined as an empty string rather than throwing.
             parameterFileExtension = (string)Concat2(settingsName, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24526));
-            // The order of the three parts matters: the value from mo() comes first and iW911bXMP
-            // comes last.
-            templateFolder = (string)lRTrnRhrDBW6tiTHsRD(mo(), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24534), settingsName);
+            // The order of the three parts matters: the value from GetStartupPath() comes first and
+            // settingsName comes last.
+            templateFolder = (string)Concat3(GetStartupPath(), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24534), settingsName);
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace ZENRERIX
             return ((Tekla.Structures.Model.Model)h).GetConnectionStatus();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Windows.Forms.DialogResult SgnAS7hxkecxyOhJ5qQ(object h)
+        internal static System.Windows.Forms.DialogResult ShowMessage(object h)
         {
             // The message box is modal and blocks the calling thread until the user closes it.
             return System.Windows.Forms.MessageBox.Show((string)h);
@@ -98,7 +98,7 @@ namespace ZENRERIX
             return ((Tekla.Structures.Model.ModelInfo)h).ModelPath;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object lRTrnRhrDBW6tiTHsRD(object h, object m, object n)
+        internal static object Concat3(object h, object m, object n)
         {
             // string.Concat treats a null part as empty, so Concat3("a", null, "b") gives "ab".
             return string.Concat((string)h, (string)m, (string)n);
@@ -109,7 +109,7 @@ namespace ZENRERIX
             return string.Concat((string)h, (string)m, (string)n, (string)o);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object mc(object h)
+        internal static object CreateFolder(object h)
         {
             // CreateDirectory does nothing if the folder already exists, and it creates any
             // missing parent folders. It can therefore be called on every start.
@@ -121,14 +121,14 @@ namespace ZENRERIX
             ((System.Windows.Forms.Control)h).Show();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object odTvwvhBBBo39jetFuI(object h, object m)
+        internal static object GetFiles(object h, object m)
         {
             // m is a search pattern such as "*.ini". The call throws DirectoryNotFoundException if
             // folder h does not exist.
             return System.IO.Directory.GetFiles((string)h, (string)m);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object HDPFQShhoPnJV42gFx5(object h, object m, object n)
+        internal static object ReplaceText(object h, object m, object n)
         {
             // Replace returns a new string and replaces every occurrence, not only the first. The
             // call throws if m is null or empty.
@@ -148,7 +148,7 @@ namespace ZENRERIX
             System.IO.File.Copy((string)h, (string)m);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object wAbRgjhkhSyv2MbGr1S(object h)
+        internal static object GetControlText(object h)
         {
             return ((System.Windows.Forms.Control)h).Text;
         }
@@ -159,7 +159,7 @@ namespace ZENRERIX
             return (string)h == (string)m;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void W44SrphJ5ytMqKHcl7S(object h)
+        internal static void SelectControl(object h)
         {
             ((System.Windows.Forms.Control)h).Select();
         }
@@ -171,12 +171,12 @@ namespace ZENRERIX
             return 文本操作.到整数((string)h);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DDKBVph0sIjjTyKXwQY(object h)
+        internal static object ConcatAll(object h)
         {
             return string.Concat((string[])h);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool x9br4rhMTkZ04NTNqnL(object h, object m, object n, object o)
+        internal static bool WriteIniItem(object h, object m, object n, object o)
         {
             // The four strings are passed in the same order that INI文件.写配置项 takes them. The return
             // value reports whether the write worked.
@@ -188,19 +188,19 @@ namespace ZENRERIX
             return (string)h != (string)m;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void YiFsRvh1wMuf4wsQfhC(object h, object m)
+        internal static void SetControlText(object h, object m)
         {
             ((System.Windows.Forms.Control)h).Text = (string)m;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object V877DahwDqwaxuGS468(object h, object m, object n, object o)
+        internal static object ReadIniItem(object h, object m, object n, object o)
         {
             // This takes the same four-string order as WriteIniItem, so a value written there can
             // be read back with matching arguments.
             return INI文件.读配置项((string)h, (string)m, (string)n, (string)o);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object me(object h)
+        internal static object GetComboItems(object h)
         {
             // This returns the live item collection, so changes made through the other combo
             // wrappers show up in the box at once.
@@ -219,7 +219,7 @@ namespace ZENRERIX
             ((System.Windows.Forms.ListControl)h).SelectedIndex = m;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void gqwivshOEFhCR0eGyOR(object h)
+        internal static void ClearComboItems(object h)
         {
             ((System.Windows.Forms.ComboBox.ObjectCollection)h).Clear();
         }
@@ -249,7 +249,7 @@ namespace ZENRERIX
             return TS模型.取属性文件名称列表((string)h);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BYpOBIhdFxmke8rap7O(object h, object m)
+        internal static void AddComboItems(object h, object m)
         {
             ((System.Windows.Forms.ComboBox.ObjectCollection)h).AddRange((object[])m);
         }
@@ -592,7 +592,7 @@ namespace ZENRERIX
             return ((System.Collections.CollectionBase)h).GetEnumerator();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double y9aZ18Nuie75L0fWl2m(double h)
+        internal static double RoundValue(double h)
         {
             // Rounding is to the nearest even integer on ties: RoundValue(2.5) gives 2, and
             // RoundValue(3.5) gives 4.
@@ -615,7 +615,7 @@ namespace ZENRERIX
             return ((System.Collections.Generic.List<Tekla.Structures.Identifier>)h).Count;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool pYWfR8N3Y2xjJHVvusX(object h)
+        internal static bool DisplayPrompt(object h)
         {
             // DisplayPrompt writes the text to the Tekla status bar without blocking, unlike
             // ShowMessage.
@@ -665,17 +665,17 @@ namespace ZENRERIX
             return ((System.Windows.Forms.ToolStrip)h).Items;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object Zl5X5oNj1qPtSI6gsII(object h, int m)
+        internal static object GetToolStripItem(object h, int m)
         {
             return ((System.Windows.Forms.ToolStripItemCollection)h)[m];
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void eSAbTINqsjerg1AKFpo(object h, object m)
+        internal static void SetToolStripItemText(object h, object m)
         {
             ((System.Windows.Forms.ToolStripItem)h).Text = (string)m;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object mo()
+        internal static object GetStartupPath()
         {
             return System.Windows.Forms.Application.StartupPath;
         }

@@ -54,10 +54,10 @@ namespace ZENRERIX
                 // The settings folder and settings file paths come from the open model's path and
                 // settingsName, so each model gets its own folder.
                 modelPath = (string)GetModelPath(GetModelInfo(model));
-                settingsFolder = (string)lRTrnRhrDBW6tiTHsRD(modelPath, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23294), settingsName);
+                settingsFolder = (string)Concat3(modelPath, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23294), settingsName);
                 settingsFile = (string)Concat4(settingsFolder, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23306), settingsName, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23318));
-                mc(settingsFolder);
-                mc(templateFolder);
+                CreateFolder(settingsFolder);
+                CreateFolder(templateFolder);
                 // Template copying must run before the parameter file list is loaded, so the
                 // copied files show up in that list.
                 CopyTemplateFiles();
@@ -71,7 +71,7 @@ namespace ZENRERIX
             }
             else
             {
-                SgnAS7hxkecxyOhJ5qQ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23266));
+                ShowMessage(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23266));
             }
         }
 
@@ -86,16 +86,16 @@ namespace ZENRERIX
             string[] files = default;
             int i = default;
 
-            files = (string[])odTvwvhBBBo39jetFuI(templateFolder, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23334));
+            files = (string[])GetFiles(templateFolder, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23334));
             i = 0;
             while (i < files.Length)
             {
                 file = files[i];
                 // The copy depends on a check of the target path. This check decides whether a
                 // file already in the settings folder is left as it is.
-                if (!FileExists(HDPFQShhoPnJV42gFx5(file, templateFolder, settingsFolder)))
+                if (!FileExists(ReplaceText(file, templateFolder, settingsFolder)))
                 {
-                    CopyFile(file, HDPFQShhoPnJV42gFx5(file, templateFolder, settingsFolder));
+                    CopyFile(file, ReplaceText(file, templateFolder, settingsFolder));
                 }
                 i++;
             }
@@ -110,16 +110,16 @@ namespace ZENRERIX
         {
             bool result = default;
 
-            if (TextEquals(wAbRgjhkhSyv2MbGr1S(historyComboBox), ""))
+            if (TextEquals(GetControlText(historyComboBox), ""))
             {
-                SgnAS7hxkecxyOhJ5qQ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23344));
-                W44SrphJ5ytMqKHcl7S(historyComboBox);
+                ShowMessage(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23344));
+                SelectControl(historyComboBox);
                 result = false;
             }
-            else if (TextToInt(wAbRgjhkhSyv2MbGr1S(VwyAWv9kX)) < 1)
+            else if (TextToInt(GetControlText(VwyAWv9kX)) < 1)
             {
-                SgnAS7hxkecxyOhJ5qQ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23366));
-                W44SrphJ5ytMqKHcl7S(VwyAWv9kX);
+                ShowMessage(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23366));
+                SelectControl(VwyAWv9kX);
                 result = false;
             }
             else
@@ -145,11 +145,11 @@ namespace ZENRERIX
             parts[2] = name;
             parts[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23402);
             parts[4] = parameterFileExtension;
-            filePath = (string)DDKBVph0sIjjTyKXwQY(parts);
-            x9br4rhMTkZ04NTNqnL(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23408), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23418), 支持参数文件版本号.ToString(), filePath);
-            x9br4rhMTkZ04NTNqnL(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23432), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23440), wAbRgjhkhSyv2MbGr1S(historyComboBox), filePath);
-            x9br4rhMTkZ04NTNqnL(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23452), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23460), wAbRgjhkhSyv2MbGr1S(VwyAWv9kX), filePath);
-            x9br4rhMTkZ04NTNqnL(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23468), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23476), wAbRgjhkhSyv2MbGr1S(lx), filePath);
+            filePath = (string)ConcatAll(parts);
+            WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23408), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23418), 支持参数文件版本号.ToString(), filePath);
+            WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23432), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23440), GetControlText(historyComboBox), filePath);
+            WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23452), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23460), GetControlText(VwyAWv9kX), filePath);
+            WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23468), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23476), GetControlText(lx), filePath);
             return filePath;
         }
 
@@ -170,20 +170,20 @@ namespace ZENRERIX
             parts[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23494);
             parts[4] = settingsName;
             parts[5] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23500);
-            filePath = (string)DDKBVph0sIjjTyKXwQY(parts);
+            filePath = (string)ConcatAll(parts);
 
             // The parameter file box text is replaced only when the condition on the current text
             // and the name holds. The file name box is always updated.
-            if (TextNotEquals(wAbRgjhkhSyv2MbGr1S(HqqZlcDMN), name))
+            if (TextNotEquals(GetControlText(HqqZlcDMN), name))
             {
-                YiFsRvh1wMuf4wsQfhC(HqqZlcDMN, name);
+                SetControlText(HqqZlcDMN, name);
             }
-            YiFsRvh1wMuf4wsQfhC(eaqOgYOOC, name);
-            YiFsRvh1wMuf4wsQfhC(historyComboBox, V877DahwDqwaxuGS468(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23508), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23516), "", filePath));
+            SetControlText(eaqOgYOOC, name);
+            SetControlText(historyComboBox, ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23508), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23516), "", filePath));
             // The stored option text is mapped back to an item position in the option list, so
             // LoadOptions must have filled that list first.
-            SetSelectedIndex(lx, IndexOfComboItem(me(lx), V877DahwDqwaxuGS468(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23528), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23536), "", filePath)));
-            YiFsRvh1wMuf4wsQfhC(VwyAWv9kX, V877DahwDqwaxuGS468(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23548), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23556), "", filePath));
+            SetSelectedIndex(lx, IndexOfComboItem(GetComboItems(lx), ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23528), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23536), "", filePath)));
+            SetControlText(VwyAWv9kX, ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23548), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23556), "", filePath));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -192,14 +192,14 @@ namespace ZENRERIX
             string[] files = default;
             int i = default;
 
-            gqwivshOEFhCR0eGyOR(me(HqqZlcDMN));
-            files = (string[])odTvwvhBBBo39jetFuI(settingsFolder, Concat2(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23564), parameterFileExtension));
+            ClearComboItems(GetComboItems(HqqZlcDMN));
+            files = (string[])GetFiles(settingsFolder, Concat2(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23564), parameterFileExtension));
             i = 0;
             // Each file found is reduced before it is listed. The list is cleared first, so
             // calling this again adds no duplicates.
             while (i < files.Length)
             {
-                AddComboItem(me(HqqZlcDMN), FileNameWithoutExtension(files[i]));
+                AddComboItem(GetComboItems(HqqZlcDMN), FileNameWithoutExtension(files[i]));
                 i++;
             }
         }
@@ -211,21 +211,21 @@ namespace ZENRERIX
 
             // Returns without writing when the check on the current text against the existing
             // items holds.
-            if (ComboItemsContain(me(historyComboBox), wAbRgjhkhSyv2MbGr1S(historyComboBox)))
+            if (ComboItemsContain(GetComboItems(historyComboBox), GetControlText(historyComboBox)))
             {
                 return;
             }
             // The array is sized to the current item count so the copy into it fits exactly.
             entries = new string[historyComboBox.Items.Count];
-            CopyComboItems(me(historyComboBox), entries, 0);
-            x9br4rhMTkZ04NTNqnL(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23612), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23620), lRTrnRhrDBW6tiTHsRD(JoinText(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23632), entries), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23638), wAbRgjhkhSyv2MbGr1S(historyComboBox)), settingsFile);
+            CopyComboItems(GetComboItems(historyComboBox), entries, 0);
+            WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23612), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23620), Concat3(JoinText(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23632), entries), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23638), GetControlText(historyComboBox)), settingsFile);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadOptions()
         {
-            gqwivshOEFhCR0eGyOR(me(lx));
-            BYpOBIhdFxmke8rap7O(me(lx), GetAttributeFileNames(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23572)));
+            ClearComboItems(GetComboItems(lx));
+            AddComboItems(GetComboItems(lx), GetAttributeFileNames(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23572)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -234,14 +234,14 @@ namespace ZENRERIX
             string history = default;
             string[] entries = default;
 
-            history = (string)V877DahwDqwaxuGS468(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23586), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23594), "", settingsFile);
+            history = (string)ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23586), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23594), "", settingsFile);
             string[] separators = new string[1];
             separators[0] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23606);
             // Empty pieces are dropped, so an empty or missing history gives an empty list rather
             // than a blank item.
             entries = (string[])SplitText(history, separators, System.StringSplitOptions.RemoveEmptyEntries);
-            gqwivshOEFhCR0eGyOR(me(historyComboBox));
-            BYpOBIhdFxmke8rap7O(me(historyComboBox), entries);
+            ClearComboItems(GetComboItems(historyComboBox));
+            AddComboItems(GetComboItems(historyComboBox), entries);
         }
     }
 }
