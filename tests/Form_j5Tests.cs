@@ -100,7 +100,7 @@ namespace ZENRERIX.Tests
             PlateModel.DrawingSettings(SavePath("宽度"), "20");
             Open();
             Control<ComboBox>("historyComboBox").Text = "PL";
-            Control<TextBox>("VwyAWv9kX").Text = "2";
+            Control<TextBox>("amountTextBox").Text = "2";
 
             Assert.Empty(TestKit.Dialogs(() => TestKit.Call(form, "LGDp6t7t0")));
 
@@ -152,11 +152,11 @@ namespace ZENRERIX.Tests
             Control<ComboBox>("historyComboBox").Text = "PL";
             foreach (string value in new[] { "0", "x" })
             {
-                Control<TextBox>("VwyAWv9kX").Text = value;
+                Control<TextBox>("amountTextBox").Text = value;
                 Assert.Equal(new[] { "23366" }, TestKit.Dialogs(() => result = (bool)TestKit.Call(form, "ValidateInput")));
                 Assert.False(result);
             }
-            Control<TextBox>("VwyAWv9kX").Text = "1";
+            Control<TextBox>("amountTextBox").Text = "1";
             Assert.Empty(TestKit.Dialogs(() => result = (bool)TestKit.Call(form, "ValidateInput")));
             Assert.True(result);
             // A failed check stops the run before anything is saved or drawn.
@@ -171,9 +171,9 @@ namespace ZENRERIX.Tests
             File.WriteAllText(Path.Combine(model, "23572"), ""); // an attribute file for the option list
             Open();
             Control<ComboBox>("historyComboBox").Text = "PL";
-            Control<TextBox>("VwyAWv9kX").Text = "3";
-            Control<ComboBox>("lx").SelectedIndex = 0;
-            Control<TextBox>("eaqOgYOOC").Text = "S1";
+            Control<TextBox>("amountTextBox").Text = "3";
+            Control<ComboBox>("optionComboBox").SelectedIndex = 0;
+            Control<TextBox>("parameterNameTextBox").Text = "S1";
 
             TestKit.Call(form, "wCh49bxpY");
 
@@ -183,7 +183,7 @@ namespace ZENRERIX.Tests
             Assert.Equal("3", saved["23460"]);
             Assert.Equal("23572", saved["23476"]);
 
-            Control<TextBox>("eaqOgYOOC").Text = "";
+            Control<TextBox>("parameterNameTextBox").Text = "";
             Assert.Equal(new[] { "23902" }, TestKit.Dialogs(() => TestKit.Call(form, "wCh49bxpY")));
         }
 
@@ -198,15 +198,15 @@ namespace ZENRERIX.Tests
             string deletePath = Path.Combine(SettingsFolder, name + "23928" + "2451824526");
             File.WriteAllText(deletePath, "");
             Open();
-            var sets = Control<ComboBox>("HqqZlcDMN");
+            var sets = Control<ComboBox>("parameterFileComboBox");
             Assert.Equal(new object[] { name }, sets.Items.Cast<object>());
 
             sets.SelectedIndex = 0; // SelectedIndexChanged loads the set
 
             Assert.Equal("PL-9", Control<ComboBox>("historyComboBox").Text);
-            Assert.Equal("7", Control<TextBox>("VwyAWv9kX").Text);
-            Assert.Equal(0, Control<ComboBox>("lx").SelectedIndex);
-            Assert.Equal(name, Control<TextBox>("eaqOgYOOC").Text);
+            Assert.Equal("7", Control<TextBox>("amountTextBox").Text);
+            Assert.Equal(0, Control<ComboBox>("optionComboBox").SelectedIndex);
+            Assert.Equal(name, Control<TextBox>("parameterNameTextBox").Text);
 
             TestKit.Call(form, "xLe8fnEYI");
             Assert.False(File.Exists(deletePath));
@@ -234,9 +234,9 @@ namespace ZENRERIX.Tests
         public void Entering_a_control_shows_its_hint_in_the_status_bar()
         {
             Open();
-            var button = Control<Button>("bOqnGuc5l");
+            var button = Control<Button>("runButton");
             TestKit.Call(form, "mb", button, EventArgs.Empty);
-            Assert.Equal(button.Name + "23934", Control<ToolStripStatusLabel>("YX2smx3BT").Text);
+            Assert.Equal(button.Name + "23934", Control<ToolStripStatusLabel>("statusLabel").Text);
         }
     }
 }

@@ -154,34 +154,34 @@ namespace ZENRERIX
         {
             // An empty entry is not passed on. Instead the user sees a message and the control is
             // handed back to the method below.
-            if ((eaqOgYOOC.Text) != "")
+            if ((parameterNameTextBox.Text) != "")
             {
-                WrWa8YJgl(eaqOgYOOC.Text);
+                WrWa8YJgl(parameterNameTextBox.Text);
                 LoadParameterFileList();
             }
             else
             {
                 ShowMessage(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23902));
-                SelectControl(eaqOgYOOC);
+                SelectControl(parameterNameTextBox);
             }
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void y9KgNBBm5(object sender, EventArgs e)
         {
-            LoadParameters(HqqZlcDMN.Text);
+            LoadParameters(parameterFileComboBox.Text);
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void xLe8fnEYI(object sender, EventArgs e)
         {
-            // The text in HqqZlcDMN is placed between the settings folder followed by a path
+            // The text in parameterFileComboBox is placed between the settings folder followed by a path
             // separator and the fixed suffix, then followed by the extension. The resulting string
             // is the file that gets deleted.
             string[] array = new string[5];
             array[0] = settingsFolder;
             array[1] = "\\";
-            array[2] = HqqZlcDMN.Text;
+            array[2] = parameterFileComboBox.Text;
             array[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23928);
             array[4] = parameterFileExtension;
             DeleteFile(String.Concat(array));
@@ -199,10 +199,10 @@ namespace ZENRERIX
                 return;
             }
             string 提示 = (string)Concat3(GetControlName(control), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23934), ReadIniValue(配置文件, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23940), GetControlName(control)));
-            // The hint is fitted to the width of DivB751JI before it is written into item 0 of
+            // The hint is fitted to the width of statusStrip before it is written into item 0 of
             // that bar.
-            提示 = (string)WrapText(DivB751JI, 提示, GetControlSize(DivB751JI).Width);
-            SetToolStripItemText(GetToolStripItem(GetToolStripItems(DivB751JI), 0), 提示);
+            提示 = (string)WrapText(statusStrip, 提示, GetControlSize(statusStrip).Width);
+            SetToolStripItemText(GetToolStripItem(GetToolStripItems(statusStrip), 0), 提示);
         }
     }
 }

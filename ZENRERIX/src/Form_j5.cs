@@ -19,22 +19,22 @@ namespace ZENRERIX
         private string settingsFile = "";
         public bool 连接状态 = false;
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lw;
-        private System.Windows.Forms.Button bOqnGuc5l;
-        private System.Windows.Forms.GroupBox pMCMCIhUj;
+        private System.Windows.Forms.Label historyLabel;
+        private System.Windows.Forms.Button runButton;
+        private System.Windows.Forms.GroupBox parametersGroupBox;
         private System.Windows.Forms.ComboBox historyComboBox;
         private System.Windows.Forms.Label XT6QRnioJ;
-        private System.Windows.Forms.ComboBox lx;
-        private System.Windows.Forms.Label EIxmUwtfK;
-        private System.Windows.Forms.Label ly;
-        private System.Windows.Forms.TextBox VwyAWv9kX;
-        private System.Windows.Forms.Label OcFttJitT;
-        private System.Windows.Forms.TextBox eaqOgYOOC;
-        private System.Windows.Forms.Button SSWwoZkHH;
-        private System.Windows.Forms.ComboBox HqqZlcDMN;
-        private System.Windows.Forms.StatusStrip DivB751JI;
-        private System.Windows.Forms.ToolStripStatusLabel YX2smx3BT;
-        private System.Windows.Forms.Button lz;
+        private System.Windows.Forms.ComboBox optionComboBox;
+        private System.Windows.Forms.Label optionLabel;
+        private System.Windows.Forms.Label amountLabel;
+        private System.Windows.Forms.TextBox amountTextBox;
+        private System.Windows.Forms.Label parameterFileLabel;
+        private System.Windows.Forms.TextBox parameterNameTextBox;
+        private System.Windows.Forms.Button deleteButton;
+        private System.Windows.Forms.ComboBox parameterFileComboBox;
+        private System.Windows.Forms.StatusStrip statusStrip;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel;
+        private System.Windows.Forms.Button saveButton;
 
         /// <summary>
         /// The constructor sets up the folders and fills the controls only when the model
@@ -116,10 +116,10 @@ namespace ZENRERIX
                 SelectControl(historyComboBox);
                 result = false;
             }
-            else if (TextToInt(GetControlText(VwyAWv9kX)) < 1)
+            else if (TextToInt(GetControlText(amountTextBox)) < 1)
             {
                 ShowMessage(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23366));
-                SelectControl(VwyAWv9kX);
+                SelectControl(amountTextBox);
                 result = false;
             }
             else
@@ -148,8 +148,8 @@ namespace ZENRERIX
             filePath = (string)ConcatAll(parts);
             WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23408), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23418), 支持参数文件版本号.ToString(), filePath);
             WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23432), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23440), GetControlText(historyComboBox), filePath);
-            WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23452), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23460), GetControlText(VwyAWv9kX), filePath);
-            WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23468), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23476), GetControlText(lx), filePath);
+            WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23452), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23460), GetControlText(amountTextBox), filePath);
+            WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23468), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23476), GetControlText(optionComboBox), filePath);
             return filePath;
         }
 
@@ -174,16 +174,16 @@ namespace ZENRERIX
 
             // The parameter file box text is replaced only when the condition on the current text
             // and the name holds. The file name box is always updated.
-            if (TextNotEquals(GetControlText(HqqZlcDMN), name))
+            if (TextNotEquals(GetControlText(parameterFileComboBox), name))
             {
-                SetControlText(HqqZlcDMN, name);
+                SetControlText(parameterFileComboBox, name);
             }
-            SetControlText(eaqOgYOOC, name);
+            SetControlText(parameterNameTextBox, name);
             SetControlText(historyComboBox, ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23508), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23516), "", filePath));
             // The stored option text is mapped back to an item position in the option list, so
             // LoadOptions must have filled that list first.
-            SetSelectedIndex(lx, IndexOfComboItem(GetComboItems(lx), ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23528), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23536), "", filePath)));
-            SetControlText(VwyAWv9kX, ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23548), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23556), "", filePath));
+            SetSelectedIndex(optionComboBox, IndexOfComboItem(GetComboItems(optionComboBox), ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23528), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23536), "", filePath)));
+            SetControlText(amountTextBox, ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23548), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23556), "", filePath));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -192,14 +192,14 @@ namespace ZENRERIX
             string[] files = default;
             int i = default;
 
-            ClearComboItems(GetComboItems(HqqZlcDMN));
+            ClearComboItems(GetComboItems(parameterFileComboBox));
             files = (string[])GetFiles(settingsFolder, Concat2(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23564), parameterFileExtension));
             i = 0;
             // Each file found is reduced before it is listed. The list is cleared first, so
             // calling this again adds no duplicates.
             while (i < files.Length)
             {
-                AddComboItem(GetComboItems(HqqZlcDMN), FileNameWithoutExtension(files[i]));
+                AddComboItem(GetComboItems(parameterFileComboBox), FileNameWithoutExtension(files[i]));
                 i++;
             }
         }
@@ -224,8 +224,8 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadOptions()
         {
-            ClearComboItems(GetComboItems(lx));
-            AddComboItems(GetComboItems(lx), GetAttributeFileNames(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23572)));
+            ClearComboItems(GetComboItems(optionComboBox));
+            AddComboItems(GetComboItems(optionComboBox), GetAttributeFileNames(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23572)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
