@@ -102,7 +102,7 @@ namespace ZENRERIX.Tests
             Control<ComboBox>("historyComboBox").Text = "PL";
             Control<TextBox>("amountTextBox").Text = "2";
 
-            Assert.Empty(TestKit.Dialogs(() => TestKit.Call(form, "LGDp6t7t0")));
+            Assert.Empty(TestKit.Dialogs(() => TestKit.Call(form, "runButton_Click")));
 
             SinglePartDrawing drawing = Assert.Single(PlateModel.Drawings());
             Assert.Equal(plate.Identifier.ID, drawing.PartIdentifier.ID);
@@ -161,7 +161,7 @@ namespace ZENRERIX.Tests
             Assert.True(result);
             // A failed check stops the run before anything is saved or drawn.
             Control<ComboBox>("historyComboBox").Text = "";
-            TestKit.Dialogs(() => TestKit.Call(form, "LGDp6t7t0"));
+            TestKit.Dialogs(() => TestKit.Call(form, "runButton_Click"));
             Assert.False(File.Exists(SavePath("宽度")));
         }
 
@@ -175,7 +175,7 @@ namespace ZENRERIX.Tests
             Control<ComboBox>("optionComboBox").SelectedIndex = 0;
             Control<TextBox>("parameterNameTextBox").Text = "S1";
 
-            TestKit.Call(form, "wCh49bxpY");
+            TestKit.Call(form, "saveButton_Click");
 
             Dictionary<string, string> saved = PlateModel.Ini(SavePath("S1"));
             Assert.Equal("20210823", saved["23418"]);
@@ -184,7 +184,7 @@ namespace ZENRERIX.Tests
             Assert.Equal("23572", saved["23476"]);
 
             Control<TextBox>("parameterNameTextBox").Text = "";
-            Assert.Equal(new[] { "23902" }, TestKit.Dialogs(() => TestKit.Call(form, "wCh49bxpY")));
+            Assert.Equal(new[] { "23902" }, TestKit.Dialogs(() => TestKit.Call(form, "saveButton_Click")));
         }
 
         [Fact]
@@ -208,7 +208,7 @@ namespace ZENRERIX.Tests
             Assert.Equal(0, Control<ComboBox>("optionComboBox").SelectedIndex);
             Assert.Equal(name, Control<TextBox>("parameterNameTextBox").Text);
 
-            TestKit.Call(form, "xLe8fnEYI");
+            TestKit.Call(form, "deleteButton_Click");
             Assert.False(File.Exists(deletePath));
         }
 
@@ -235,7 +235,7 @@ namespace ZENRERIX.Tests
         {
             Open();
             var button = Control<Button>("runButton");
-            TestKit.Call(form, "mb", button, EventArgs.Empty);
+            TestKit.Call(form, "ShowHint", button, EventArgs.Empty);
             Assert.Equal(button.Name + "23934", Control<ToolStripStatusLabel>("statusLabel").Text);
         }
     }

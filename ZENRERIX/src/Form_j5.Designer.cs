@@ -51,8 +51,8 @@ namespace ZENRERIX
             this.runButton.TabIndex = 42;
             this.runButton.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23998);
             this.runButton.UseVisualStyleBackColor = true;
-            this.runButton.Click += new EventHandler(this.LGDp6t7t0);
-            this.runButton.Enter += new EventHandler(this.mb);
+            this.runButton.Click += new EventHandler(this.runButton_Click);
+            this.runButton.Enter += new EventHandler(this.ShowHint);
 
             this.parametersGroupBox.Controls.Add(this.runButton);
             this.parametersGroupBox.Controls.Add(this.historyComboBox);
@@ -79,7 +79,7 @@ namespace ZENRERIX
             this.historyComboBox.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24052);
             this.historyComboBox.Size = new Size(98, 20);
             this.historyComboBox.TabIndex = 39;
-            this.historyComboBox.Enter += new EventHandler(this.mb);
+            this.historyComboBox.Enter += new EventHandler(this.ShowHint);
 
             this.XT6QRnioJ.AutoSize = true;
             this.XT6QRnioJ.Location = new Point(226, 79);
@@ -94,7 +94,7 @@ namespace ZENRERIX
             this.optionComboBox.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24112);
             this.optionComboBox.Size = new Size(98, 20);
             this.optionComboBox.TabIndex = 34;
-            this.optionComboBox.Enter += new EventHandler(this.mb);
+            this.optionComboBox.Enter += new EventHandler(this.ShowHint);
 
             this.optionLabel.AutoSize = true;
             this.optionLabel.Location = new Point(9, 76);
@@ -115,7 +115,7 @@ namespace ZENRERIX
             this.amountTextBox.Size = new Size(98, 21);
             this.amountTextBox.TabIndex = 29;
             this.amountTextBox.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24228);
-            this.amountTextBox.Enter += new EventHandler(this.mb);
+            this.amountTextBox.Enter += new EventHandler(this.ShowHint);
 
             this.parameterFileLabel.AutoSize = true;
             this.parameterFileLabel.Location = new Point(12, 9);
@@ -128,7 +128,7 @@ namespace ZENRERIX
             this.parameterNameTextBox.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24264);
             this.parameterNameTextBox.Size = new Size(101, 21);
             this.parameterNameTextBox.TabIndex = 39;
-            this.parameterNameTextBox.Enter += new EventHandler(this.mb);
+            this.parameterNameTextBox.Enter += new EventHandler(this.ShowHint);
 
             this.deleteButton.Location = new Point(175, 4);
             this.deleteButton.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24288);
@@ -136,8 +136,8 @@ namespace ZENRERIX
             this.deleteButton.TabIndex = 40;
             this.deleteButton.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24310);
             this.deleteButton.UseVisualStyleBackColor = true;
-            this.deleteButton.Click += new EventHandler(this.xLe8fnEYI);
-            this.deleteButton.Enter += new EventHandler(this.mb);
+            this.deleteButton.Click += new EventHandler(this.deleteButton_Click);
+            this.deleteButton.Enter += new EventHandler(this.ShowHint);
 
             this.parameterFileComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             this.parameterFileComboBox.FormattingEnabled = true;
@@ -145,8 +145,8 @@ namespace ZENRERIX
             this.parameterFileComboBox.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24318);
             this.parameterFileComboBox.Size = new Size(98, 20);
             this.parameterFileComboBox.TabIndex = 37;
-            this.parameterFileComboBox.Enter += new EventHandler(this.mb);
-            this.parameterFileComboBox.SelectedIndexChanged += new EventHandler(this.y9KgNBBm5);
+            this.parameterFileComboBox.Enter += new EventHandler(this.ShowHint);
+            this.parameterFileComboBox.SelectedIndexChanged += new EventHandler(this.parameterFileComboBox_SelectedIndexChanged);
 
             this.statusStrip.Items.AddRange(new ToolStripItem[]
             {
@@ -168,8 +168,8 @@ namespace ZENRERIX
             this.saveButton.TabIndex = 38;
             this.saveButton.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24478);
             this.saveButton.UseVisualStyleBackColor = true;
-            this.saveButton.Click += new EventHandler(this.wCh49bxpY);
-            this.saveButton.Enter += new EventHandler(this.mb);
+            this.saveButton.Click += new EventHandler(this.saveButton_Click);
+            this.saveButton.Enter += new EventHandler(this.ShowHint);
 
             this.AutoScaleDimensions = new SizeF(6f, 12f);
             this.AutoScaleMode = AutoScaleMode.Font;

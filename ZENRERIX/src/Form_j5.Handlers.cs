@@ -113,7 +113,7 @@ namespace ZENRERIX
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void LGDp6t7t0(object sender, EventArgs e)
+        private void runButton_Click(object sender, EventArgs e)
         {
             List<Identifier> 板集 = new List<Identifier>();
             bool 有选模型 = false;
@@ -125,7 +125,7 @@ namespace ZENRERIX
             {
                 // One width value is read once and applied to every selected plate.
                 string 宽度 = "";
-                宽度 = WrWa8YJgl("宽度");
+                宽度 = SaveParameters("宽度");
                 板集 = 取选中的板零件();
                 foreach (var 原板字符串 in 板集)
                 {
@@ -150,13 +150,13 @@ namespace ZENRERIX
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void wCh49bxpY(object sender, EventArgs e)
+        private void saveButton_Click(object sender, EventArgs e)
         {
             // An empty entry is not passed on. Instead the user sees a message and the control is
             // handed back to the method below.
             if ((parameterNameTextBox.Text) != "")
             {
-                WrWa8YJgl(parameterNameTextBox.Text);
+                SaveParameters(parameterNameTextBox.Text);
                 LoadParameterFileList();
             }
             else
@@ -167,13 +167,13 @@ namespace ZENRERIX
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void y9KgNBBm5(object sender, EventArgs e)
+        private void parameterFileComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             LoadParameters(parameterFileComboBox.Text);
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void xLe8fnEYI(object sender, EventArgs e)
+        private void deleteButton_Click(object sender, EventArgs e)
         {
             // The text in parameterFileComboBox is placed between the settings folder followed by a path
             // separator and the fixed suffix, then followed by the extension. The resulting string
@@ -189,7 +189,7 @@ namespace ZENRERIX
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        private void mb(object sender, EventArgs e)
+        private void ShowHint(object sender, EventArgs e)
         {
             INI文件 配置文件 = new INI文件((string)GetJ5Resource());
             System.Windows.Forms.Control control = sender as System.Windows.Forms.Control;

@@ -134,7 +134,7 @@ namespace ZENRERIX
         /// first, then the history text, the value and the option. Returns the path it wrote to.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string WrWa8YJgl(string name)
+        private string SaveParameters(string name)
         {
             string filePath = default;
             string[] parts = default;
