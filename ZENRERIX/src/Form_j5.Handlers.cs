@@ -116,18 +116,18 @@ namespace ZENRERIX
         private void runButton_Click(object sender, EventArgs e)
         {
             List<Identifier> 板集 = new List<Identifier>();
-            bool 有选模型 = false;
+            bool 输入有效 = false;
             // Nothing is processed or reported unless this check succeeds. On failure the handler
             // exits with no message.
-            有选模型 = ValidateInput();
+            输入有效 = ValidateInput();
             int count1 = 0;
-            if (有选模型)
+            if (输入有效)
             {
-                // One width value is read once and applied to every selected plate.
-                string 宽度 = "";
-                宽度 = SaveParameters("宽度");
+                // The values are saved once, under the name 宽度, and that file is used for every plate.
+                string 参数文件路径 = "";
+                参数文件路径 = SaveParameters("宽度");
                 板集 = 取选中的板零件();
-                foreach (var 原板字符串 in 板集)
+                foreach (var 板ID in 板集)
                 {
                     // count1 is raised before the message is built, so the first status reads 1
                     // rather than 0, out of the total count of 板集.
@@ -141,7 +141,7 @@ namespace ZENRERIX
                     // The status is shown before the plate is processed. The text therefore names
                     // the plate currently being worked on, not one already finished.
                     DisplayPrompt(String.Concat(输出语句));
-                    CreateDrawing(原板字符串, 宽度);
+                    CreateDrawing(板ID, 参数文件路径);
                 }
                 DisplayPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23888));
                 AddToHistory();
