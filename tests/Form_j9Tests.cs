@@ -109,14 +109,14 @@ namespace ZENRERIX.Tests
             Open();
             Control<ComboBox>("cmbHistory").Text = "PL";
             Control<TextBox>("txtAmount").Text = "3";
-            Control<TextBox>("eaqOgYOOC").Text = "S1";
+            Control<TextBox>("txtSaveName").Text = "S1";
 
             Control<Button>("btnSaveAs").PerformClick();
 
             // Version, filter, amount and option, each under the blank section and key.
             Assert.Equal(new[] { "[]", "=20210823", "=PL", "=3", "=" }, File.ReadAllLines(SettingsFile("S1")));
 
-            Control<TextBox>("eaqOgYOOC").Text = "";
+            Control<TextBox>("txtSaveName").Text = "";
             Assert.Equal(new[] { "3030" }, TestKit.Dialogs(() => Control<Button>("btnSaveAs").PerformClick()));
         }
 
@@ -133,7 +133,7 @@ namespace ZENRERIX.Tests
 
             files.SelectedIndex = 0; // SelectedIndexChanged loads it
 
-            Assert.Equal(Name, Control<TextBox>("eaqOgYOOC").Text);
+            Assert.Equal(Name, Control<TextBox>("txtSaveName").Text);
             Assert.Equal("", Control<ComboBox>("cmbHistory").Text); // read from the blank keys of the load path
             Assert.Equal("", Control<TextBox>("txtAmount").Text);
 

@@ -25,14 +25,14 @@ namespace ZENRERIX
             this.label4 = new Label();
             this.txtAmount = new TextBox();
             this.label5 = new Label();
-            this.eaqOgYOOC = new TextBox();
+            this.txtSaveName = new TextBox();
             this.btnLoad = new Button();
             this.cmbAttributeFile = new ComboBox();
-            this.DivB751JI = new StatusStrip();
+            this.statusStrip1 = new StatusStrip();
             this.toolStripStatusLabel1 = new ToolStripStatusLabel();
             this.btnSaveAs = new Button();
             this.groupBoxSettings.SuspendLayout();
-            this.DivB751JI.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
             this.SuspendLayout();
 
             this.label1.AutoSize = true;
@@ -121,11 +121,11 @@ namespace ZENRERIX
             this.label5.TabIndex = 36;
             this.label5.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24252);
 
-            this.eaqOgYOOC.Location = new Point(290, 4);
-            this.eaqOgYOOC.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24264);
-            this.eaqOgYOOC.Size = new Size(101, 21);
-            this.eaqOgYOOC.TabIndex = 39;
-            this.eaqOgYOOC.MouseEnter += new EventHandler(this.显示提示);
+            this.txtSaveName.Location = new Point(290, 4);
+            this.txtSaveName.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24264);
+            this.txtSaveName.Size = new Size(101, 21);
+            this.txtSaveName.TabIndex = 39;
+            this.txtSaveName.MouseEnter += new EventHandler(this.显示提示);
 
             this.btnLoad.Location = new Point(175, 4);
             this.btnLoad.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24288);
@@ -145,15 +145,15 @@ namespace ZENRERIX
             this.cmbAttributeFile.MouseEnter += new EventHandler(this.显示提示);
             this.cmbAttributeFile.SelectedIndexChanged += new EventHandler(this.选项改变);
 
-            this.DivB751JI.Items.AddRange(new ToolStripItem[]
+            this.statusStrip1.Items.AddRange(new ToolStripItem[]
             {
                 this.toolStripStatusLabel1
             });
-            this.DivB751JI.Location = new Point(0, 269);
-            this.DivB751JI.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24348);
-            this.DivB751JI.Size = new Size(404, 22);
-            this.DivB751JI.TabIndex = 43;
-            this.DivB751JI.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24382);
+            this.statusStrip1.Location = new Point(0, 269);
+            this.statusStrip1.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24348);
+            this.statusStrip1.Size = new Size(404, 22);
+            this.statusStrip1.TabIndex = 43;
+            this.statusStrip1.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24382);
 
             this.toolStripStatusLabel1.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24410);
             this.toolStripStatusLabel1.Size = new Size(0, 17);
@@ -173,10 +173,10 @@ namespace ZENRERIX
             this.ClientSize = new Size(404, 291);
             this.Controls.Add(this.groupBoxSettings);
             this.Controls.Add(this.label5);
-            this.Controls.Add(this.eaqOgYOOC);
+            this.Controls.Add(this.txtSaveName);
             this.Controls.Add(this.btnLoad);
             this.Controls.Add(this.cmbAttributeFile);
-            this.Controls.Add(this.DivB751JI);
+            this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.btnSaveAs);
             this.MaximizeBox = false;
             this.MaximumSize = new Size(420, 330);
@@ -186,8 +186,8 @@ namespace ZENRERIX
             this.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24504);
             this.groupBoxSettings.ResumeLayout(false);
             this.groupBoxSettings.PerformLayout();
-            this.DivB751JI.ResumeLayout(false);
-            this.DivB751JI.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

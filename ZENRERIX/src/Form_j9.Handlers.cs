@@ -145,7 +145,7 @@ namespace ZENRERIX
             if (!ValidateInput())
                 return;
             // The value is read once and reused for every plate in the loop.
-            string n = WrWa8YJgl(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(2978));
+            string n = SaveAttributes(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(2978));
             List<Identifier> jhljd = 取选中的板零件();
             int jh = 0;
             string[] ss;
@@ -172,17 +172,17 @@ namespace ZENRERIX
         void 保存输入(object sender, EventArgs e)
         {
             // An empty box is reported and focus goes back to it instead of saving.
-            bool b = eaqOgYOOC.Text != "";
+            bool b = txtSaveName.Text != "";
 
             if (b)
             {
-                WrWa8YJgl(eaqOgYOOC.Text);
+                SaveAttributes(txtSaveName.Text);
                 LoadAttributeFileList();
             }
             else
             {
                 MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3030));
-                eaqOgYOOC.Select();
+                txtSaveName.Select();
             }
         }
         void 选项改变(object sender, EventArgs e)
@@ -214,9 +214,9 @@ namespace ZENRERIX
 
             // The hint is fitted to the current status bar width before it is shown, so a narrower
             // bar gets a shorter text.
-            n = 文本操作.自动换行(DivB751JI, n, DivB751JI.Size.Width);
+            n = 文本操作.自动换行(statusStrip1, n, statusStrip1.Size.Width);
 
-            DivB751JI.Items[0].Text = n;
+            statusStrip1.Items[0].Text = n;
         }
     }
 }

@@ -25,10 +25,10 @@ namespace ZENRERIX {
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox txtAmount;
         private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.TextBox eaqOgYOOC;
+        private System.Windows.Forms.TextBox txtSaveName;
         private System.Windows.Forms.Button btnSaveAs;
         private System.Windows.Forms.ComboBox cmbAttributeFile;
-        private System.Windows.Forms.StatusStrip DivB751JI;
+        private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.Button btnLoad;
 
@@ -95,7 +95,7 @@ namespace ZENRERIX {
         /// Builds the settings file path from the folder, the given name and attributeExtension;
         /// each WriteIniValue call writes one value to that file.
         /// </summary>
-        private string WrWa8YJgl(string name) {
+        private string SaveAttributes(string name) {
             string[] pathParts = new string[5];
             pathParts[0] = attributeFolder;
             pathParts[1] = "";
@@ -128,7 +128,7 @@ namespace ZENRERIX {
             if (cmbAttributeFile.Text != name) {
                 cmbAttributeFile.Text = name;
             }
-            eaqOgYOOC.Text = name;
+            txtSaveName.Text = name;
             cmbHistory.Text = INI文件.读配置项("", "", "", filePath);
             // If the stored text is not among the loaded options, IndexOf returns -1 and the combo
             // box is left with nothing selected.
