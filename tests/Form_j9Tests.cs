@@ -54,7 +54,7 @@ namespace ZENRERIX.Tests
             Control<ComboBox>("cmbHistory").Text = "PL";
             Control<TextBox>("txtAmount").Text = "1";
 
-            Assert.Empty(TestKit.Dialogs(() => Control<Button>("btnApply").PerformClick())); // the run button as the designer wires it
+            Assert.Empty(TestKit.Dialogs(() => Control<Button>("btnRun").PerformClick())); // the run button as the designer wires it
 
             SinglePartDrawing drawing = Assert.Single(PlateModel.Drawings());
             Assert.Equal(plate.Identifier.ID, drawing.PartIdentifier.ID);
@@ -140,7 +140,7 @@ namespace ZENRERIX.Tests
             string delete = Folder + "3050" + Name + "3056" + Name + "/" + Name + ".ini";
             Directory.CreateDirectory(Path.GetDirectoryName(delete));
             File.WriteAllText(delete, "");
-            Control<Button>("btnLoad").PerformClick();
+            Control<Button>("btnDelete").PerformClick();
             Assert.False(File.Exists(delete));
         }
 
@@ -148,7 +148,7 @@ namespace ZENRERIX.Tests
         public void Pointing_at_a_control_shows_its_hint_in_the_status_bar()
         {
             Open();
-            var button = Control<Button>("btnApply");
+            var button = Control<Button>("btnRun");
             TestKit.Call(form, "显示提示", button, EventArgs.Empty);
             Assert.Equal(button.Name + "3062", Control<ToolStripStatusLabel>("toolStripStatusLabel1").Text);
         }

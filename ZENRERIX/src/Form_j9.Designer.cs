@@ -16,7 +16,7 @@ namespace ZENRERIX
         private void InitializeComponent()
         {
             this.label1 = new Label();
-            this.btnApply = new Button();
+            this.btnRun = new Button();
             this.groupBoxSettings = new GroupBox();
             this.cmbHistory = new ComboBox();
             this.label2 = new Label();
@@ -26,7 +26,7 @@ namespace ZENRERIX
             this.txtAmount = new TextBox();
             this.label5 = new Label();
             this.txtSaveName = new TextBox();
-            this.btnLoad = new Button();
+            this.btnDelete = new Button();
             this.cmbAttributeFile = new ComboBox();
             this.statusStrip1 = new StatusStrip();
             this.toolStripStatusLabel1 = new ToolStripStatusLabel();
@@ -42,16 +42,16 @@ namespace ZENRERIX
             this.label1.TabIndex = 38;
             this.label1.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23964);
 
-            this.btnApply.Location = new Point(286, 47);
-            this.btnApply.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23976);
-            this.btnApply.Size = new Size(64, 77);
-            this.btnApply.TabIndex = 42;
-            this.btnApply.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23998);
-            this.btnApply.UseVisualStyleBackColor = true;
-            this.btnApply.Click += new EventHandler(this.主事件);
-            this.btnApply.MouseEnter += new EventHandler(this.显示提示);
+            this.btnRun.Location = new Point(286, 47);
+            this.btnRun.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23976);
+            this.btnRun.Size = new Size(64, 77);
+            this.btnRun.TabIndex = 42;
+            this.btnRun.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(23998);
+            this.btnRun.UseVisualStyleBackColor = true;
+            this.btnRun.Click += new EventHandler(this.主事件);
+            this.btnRun.MouseEnter += new EventHandler(this.显示提示);
 
-            this.groupBoxSettings.Controls.Add(this.btnApply);
+            this.groupBoxSettings.Controls.Add(this.btnRun);
             this.groupBoxSettings.Controls.Add(this.cmbHistory);
             this.groupBoxSettings.Controls.Add(this.label1);
             this.groupBoxSettings.Controls.Add(this.label2);
@@ -127,14 +127,14 @@ namespace ZENRERIX
             this.txtSaveName.TabIndex = 39;
             this.txtSaveName.MouseEnter += new EventHandler(this.显示提示);
 
-            this.btnLoad.Location = new Point(175, 4);
-            this.btnLoad.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24288);
-            this.btnLoad.Size = new Size(53, 23);
-            this.btnLoad.TabIndex = 40;
-            this.btnLoad.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24310);
-            this.btnLoad.UseVisualStyleBackColor = true;
-            this.btnLoad.Click += new EventHandler(this.应用配置);
-            this.btnLoad.MouseEnter += new EventHandler(this.显示提示);
+            this.btnDelete.Location = new Point(175, 4);
+            this.btnDelete.Name = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24288);
+            this.btnDelete.Size = new Size(53, 23);
+            this.btnDelete.TabIndex = 40;
+            this.btnDelete.Text = Bm5xLebfnEYI8GSKJv.lMZFeCUfc(24310);
+            this.btnDelete.UseVisualStyleBackColor = true;
+            this.btnDelete.Click += new EventHandler(this.删除配置);
+            this.btnDelete.MouseEnter += new EventHandler(this.显示提示);
 
             this.cmbAttributeFile.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbAttributeFile.FormattingEnabled = true;
@@ -174,7 +174,7 @@ namespace ZENRERIX
             this.Controls.Add(this.groupBoxSettings);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.txtSaveName);
-            this.Controls.Add(this.btnLoad);
+            this.Controls.Add(this.btnDelete);
             this.Controls.Add(this.cmbAttributeFile);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.btnSaveAs);

@@ -189,7 +189,7 @@ namespace ZENRERIX
         {
             LoadAttributes(cmbAttributeFile.Text);
         }
-        void 应用配置(object sender, EventArgs e)
+        void 删除配置(object sender, EventArgs e)
         {
             string[] ss = new string[5];
             ss[0] = attributeFolder;

@@ -16,7 +16,7 @@ namespace ZENRERIX {
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.GroupBox groupBoxSettings;
-        private System.Windows.Forms.Button btnApply;
+        private System.Windows.Forms.Button btnRun;
         private System.Windows.Forms.ComboBox cmbHistory;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
@@ -30,7 +30,7 @@ namespace ZENRERIX {
         private System.Windows.Forms.ComboBox cmbAttributeFile;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
-        private System.Windows.Forms.Button btnLoad;
+        private System.Windows.Forms.Button btnDelete;
 
         public Form_j9() {
             InitializeComponent();
