@@ -144,24 +144,24 @@ namespace ZENRERIX
             // Nothing is processed when this check fails.
             if (!ValidateInput())
                 return;
-            // The value is read once and reused for every plate in the loop.
-            string n = SaveAttributes(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(2978));
-            List<Identifier> jhljd = 取选中的板零件();
-            int jh = 0;
-            string[] ss;
-            foreach (Identifier idf in jhljd)
+            // The settings are saved once and the file is reused for every plate in the loop.
+            string attributeFile = SaveAttributes(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(2978));
+            List<Identifier> plates = 取选中的板零件();
+            int count = 0;
+            string[] promptParts;
+            foreach (Identifier plateId in plates)
             {
-                jh++;
+                count++;
                 // Progress text is rebuilt per plate as the running count followed by the total,
                 // e.g. 3 and 12.
-                ss = new string[5];
-                ss[0] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(2986);
-                ss[1] = jh.ToString();
-                ss[2] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3000);
-                ss[3] = jhljd.Count.ToString();
-                ss[4] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3006);
-                Tekla.Structures.Model.Operations.Operation.DisplayPrompt(string.Concat(ss));
-                Form_j5.创建图纸(idf, n);
+                promptParts = new string[5];
+                promptParts[0] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(2986);
+                promptParts[1] = count.ToString();
+                promptParts[2] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3000);
+                promptParts[3] = plates.Count.ToString();
+                promptParts[4] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3006);
+                Tekla.Structures.Model.Operations.Operation.DisplayPrompt(string.Concat(promptParts));
+                Form_j5.创建图纸(plateId, attributeFile);
             }
 
             Tekla.Structures.Model.Operations.Operation.DisplayPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3016));
@@ -191,32 +191,32 @@ namespace ZENRERIX
         }
         void 删除配置(object sender, EventArgs e)
         {
-            string[] ss = new string[5];
-            ss[0] = attributeFolder;
-            ss[1] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3050);
-            ss[2] = cmbAttributeFile.Text;
-            ss[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3056);
-            ss[4] = attributeExtension;
-            System.IO.File.Delete(string.Concat(ss));
+            string[] pathParts = new string[5];
+            pathParts[0] = attributeFolder;
+            pathParts[1] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3050);
+            pathParts[2] = cmbAttributeFile.Text;
+            pathParts[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3056);
+            pathParts[4] = attributeExtension;
+            System.IO.File.Delete(string.Concat(pathParts));
 
             LoadAttributeFileList();
         }
         void 显示提示(object sender, EventArgs e)
         {
             INI文件 ini = new INI文件(Properties.Resources.j5);
-            Control c = sender as Control;
+            Control control = sender as Control;
             // Hints only come from controls; other senders are ignored.
-            if (c == null)
+            if (control == null)
                 return;
 
-            string n;
-            n = string.Concat(c.Name, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3062), ini.读(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3068), c.Name));
+            string hint;
+            hint = string.Concat(control.Name, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3062), ini.读(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(3068), control.Name));
 
             // The hint is fitted to the current status bar width before it is shown, so a narrower
             // bar gets a shorter text.
-            n = 文本操作.自动换行(statusStrip1, n, statusStrip1.Size.Width);
+            hint = 文本操作.自动换行(statusStrip1, hint, statusStrip1.Size.Width);
 
-            statusStrip1.Items[0].Text = n;
+            statusStrip1.Items[0].Text = hint;
         }
     }
 }
