@@ -27,7 +27,7 @@ namespace ZENRERIX
             s1 = h[0]; s2 = h[1]; s3 = h[2]; s4 = h[3];
             p1 = h[4]; p2 = h[5]; p3 = h[6]; p4 = h[7];
 
-            // The sign of 取极点X decides the direction the outline runs. The two branches swap which
+            // The sign of 取多边形路径方向 decides the direction the outline runs. The two branches swap which
             // index starts each segment, so every segment is taken along the outline from its
             // start index to its end index.
             if (平面图形.取多边形路径方向(new ArrayList(点集.ToArray())) != -1)
@@ -127,12 +127,12 @@ namespace ZENRERIX
                 for (j = 1; j <= 数量; j++)
                 {
                     T3D.Point 点 = (T3D.Point)DrawY左集[j - 1];
-                    // Heights are compared through be rather than with ==, so two Y values count
-                    // as the same height exactly when be returns zero.
+                    // Heights are compared through Math.Round rather than with ==, so two Y values
+                    // count as the same height exactly when Math.Round returns zero.
                     if (Math.Round(点.Y - item.Y) == 0d)
                     {
                         // On the left side a point with the same height but smaller X is handed to
-                        // bf at the matching index. A point that is not further left leaves the
+                        // SetPointAt at the matching index. A point that is not further left leaves the
                         // entry as it is.
                         if (Math.Round(点.X - item.X) > 0d)
                         {

@@ -30,8 +30,8 @@ namespace ZENRERIX
             {
                 序号++;
 
-                // Comparisons go through be on the difference, so a tie on the main axis is
-                // whatever be returns as zero, not exact equality; only then does the second axis
+                // Comparisons go through Math.Round on the difference, so a tie on the main axis
+                // is whatever Math.Round returns as zero, not exact equality; only then does the second axis
                 // decide.
                 if (Math.Round(p.X - p左上.X) < 0)
                 {
