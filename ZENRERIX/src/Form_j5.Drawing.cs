@@ -18,9 +18,9 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool 创建图纸(Tekla.Structures.Identifier 零件ID, string 参数文件路径)
         {
-            string layoutMode = (string)INI文件.读配置项("系统", "出图布局方式", "", 参数文件路径);
-            string drawingAttributes = (string)INI文件.读配置项("系统", "图纸属性", "", 参数文件路径);
-            string scaleText = (string)INI文件.读配置项("系统", "出图比例", "", 参数文件路径);
+            string layoutMode = INI文件.读配置项("系统", "出图布局方式", "", 参数文件路径);
+            string drawingAttributes = INI文件.读配置项("系统", "图纸属性", "", 参数文件路径);
+            string scaleText = INI文件.读配置项("系统", "出图比例", "", 参数文件路径);
             // The ini stores the denominator of the scale, so a value of 20 gives 1/20 = 0.05. A
             // missing or non-numeric value makes double.Parse throw, and a value of 0 gives
             // infinity.
