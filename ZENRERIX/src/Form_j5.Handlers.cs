@@ -116,16 +116,14 @@ namespace ZENRERIX
         private void runButton_Click(object sender, EventArgs e)
         {
             List<Identifier> 板集 = new List<Identifier>();
-            bool 输入有效 = false;
             // Nothing is processed or reported unless this check succeeds. On failure the handler
             // exits with no message.
-            输入有效 = ValidateInput();
+            bool 输入有效 = ValidateInput();
             int count1 = 0;
             if (输入有效)
             {
                 // The values are saved once, under the name 宽度, and that file is used for every plate.
-                string 参数文件路径 = "";
-                参数文件路径 = SaveParameters("宽度");
+                string 参数文件路径 = SaveParameters("宽度");
                 板集 = 取选中的板零件();
                 foreach (var 板ID in 板集)
                 {
@@ -136,7 +134,7 @@ namespace ZENRERIX
                     输出语句[0] = "完成板零件";
                     输出语句[1] = count1.ToString();
                     输出语句[2] = "块,选用";
-                    输出语句[3] = GetIdentifierCount((板集)).ToString();
+                    输出语句[3] = GetIdentifierCount(板集).ToString();
                     输出语句[4] = "个零件";
                     // The status is shown before the plate is processed. The text therefore names
                     // the plate currently being worked on, not one already finished.
@@ -154,7 +152,7 @@ namespace ZENRERIX
         {
             // An empty entry is not passed on. Instead the user sees a message and the control is
             // handed back to the method below.
-            if ((parameterNameTextBox.Text) != "")
+            if (parameterNameTextBox.Text != "")
             {
                 SaveParameters(parameterNameTextBox.Text);
                 LoadParameterFileList();

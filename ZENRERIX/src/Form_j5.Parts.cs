@@ -83,8 +83,7 @@ namespace ZENRERIX
                     }
                 }
             }
-            List<Identifier> cs = lis;
-            return cs;
+            return lis;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static PointList 取螺栓位置(Part 零件)
@@ -168,8 +167,7 @@ namespace ZENRERIX
             // The plane is restored before sorting, so the sort works on the local points already
             // collected.
             wp.SetCurrentTransformationPlane(lt);
-            ArrayList aml = 取方向点(pl, 方向, out 极点);
-            return aml;
+            return 取方向点(pl, 方向, out 极点);
         }
     }
 }
