@@ -118,7 +118,7 @@ namespace ZENRERIX
             DrawY左集 = new PointList();
             // Seeding with the first point needs a non-empty segment. Each branch above adds at
             // least one point when the indices are in range.
-            DrawY左集.Add(new T3D.Point((T3D.Point)左段点[0]));
+            DrawY左集.Add(new T3D.Point(左段点[0]));
             foreach (T3D.Point item in 左段点)
             {
                 数量 = DrawY左集.Count;
@@ -126,7 +126,7 @@ namespace ZENRERIX
                 // again within the same item.
                 for (j = 1; j <= 数量; j++)
                 {
-                    T3D.Point 点 = (T3D.Point)DrawY左集[j - 1];
+                    T3D.Point 点 = DrawY左集[j - 1];
                     // Heights are compared through Math.Round rather than with ==, so two Y values
                     // count as the same height exactly when Math.Round returns zero.
                     if (Math.Round(点.Y - item.Y) == 0d)
@@ -150,13 +150,13 @@ namespace ZENRERIX
 
             //右边线：同Y取X最大
             DrawY右集 = new PointList();
-            DrawY右集.Add(new T3D.Point((T3D.Point)右段点[0]));
+            DrawY右集.Add(new T3D.Point(右段点[0]));
             foreach (T3D.Point item in 右段点)
             {
                 数量 = DrawY右集.Count;
                 for (j = 1; j <= 数量; j++)
                 {
-                    T3D.Point 点 = (T3D.Point)DrawY右集[j - 1];
+                    T3D.Point 点 = DrawY右集[j - 1];
                     if (Math.Round(点.Y - item.Y) == 0d)
                     {
                         // This mirrors the left side: for the same height, the larger X is kept.
@@ -176,13 +176,13 @@ namespace ZENRERIX
 
             //下边线：同X取Y最小
             PointX下集 = new PointList();
-            PointX下集.Add(new T3D.Point((T3D.Point)下段点[0]));
+            PointX下集.Add(new T3D.Point(下段点[0]));
             foreach (T3D.Point item in 下段点)
             {
                 数量 = PointX下集.Count;
                 for (j = 1; j <= 数量; j++)
                 {
-                    T3D.Point 点 = (T3D.Point)PointX下集[j - 1];
+                    T3D.Point 点 = PointX下集[j - 1];
                     // The bottom and top sides group by X rather than Y, so each position keeps
                     // one extreme height.
                     if (Math.Round(点.X - item.X) == 0d)
@@ -203,13 +203,13 @@ namespace ZENRERIX
 
             //上边线：同X取Y最大
             PointX上集 = new PointList();
-            PointX上集.Add(new T3D.Point((T3D.Point)上段点[0]));
+            PointX上集.Add(new T3D.Point(上段点[0]));
             foreach (T3D.Point item in 上段点)
             {
                 数量 = PointX上集.Count;
                 for (j = 1; j <= 数量; j++)
                 {
-                    T3D.Point 点 = (T3D.Point)PointX上集[j - 1];
+                    T3D.Point 点 = PointX上集[j - 1];
                     if (Math.Round(点.X - item.X) == 0d)
                     {
                         if (Math.Round(点.Y - item.Y) > 0d)

@@ -22,14 +22,14 @@ namespace ZENRERIX
             TransformationPlane currentTransformationPlane = workPlaneHandler.GetCurrentTransformationPlane();
             // Coordinates read after this line are in the part's own coordinate system until the
             // saved plane is restored below.
-            workPlaneHandler.SetCurrentTransformationPlane(new TransformationPlane(((ModelObject)零件).GetCoordinateSystem()));
+            workPlaneHandler.SetCurrentTransformationPlane(new TransformationPlane(零件.GetCoordinateSystem()));
             // The part is selected again after the plane change so that its bolt and solid data
             // come back in the new plane and not the plane the caller's object was read in.
-            零件 = model.SelectModelObject(((Tekla.Structures.Model.Object)零件).Identifier) as Part;
+            零件 = model.SelectModelObject(零件.Identifier) as Part;
             PointList result = new PointList();
             foreach (object bolt in 零件.GetBolts())
             {
-                foreach (Tekla.Structures.Geometry3d.Point item in (IEnumerable)((BoltGroup)bolt).BoltPositions)
+                foreach (Tekla.Structures.Geometry3d.Point item in ((BoltGroup)bolt).BoltPositions)
                 {
                     result.Add(item);
                 }
@@ -50,8 +50,8 @@ namespace ZENRERIX
             Model model = new Model();
             WorkPlaneHandler workPlaneHandler = model.GetWorkPlaneHandler();
             TransformationPlane currentTransformationPlane = workPlaneHandler.GetCurrentTransformationPlane();
-            workPlaneHandler.SetCurrentTransformationPlane(new TransformationPlane(((ModelObject)零件).GetCoordinateSystem()));
-            零件 = model.SelectModelObject(((Tekla.Structures.Model.Object)零件).Identifier) as Part;
+            workPlaneHandler.SetCurrentTransformationPlane(new TransformationPlane(零件.GetCoordinateSystem()));
+            零件 = model.SelectModelObject(零件.Identifier) as Part;
             List<BoltGroup> list = new List<BoltGroup>();
             foreach (object bolt in 零件.GetBolts())
             {
@@ -71,8 +71,8 @@ namespace ZENRERIX
             Model model = new Model();
             WorkPlaneHandler workPlaneHandler = model.GetWorkPlaneHandler();
             TransformationPlane currentTransformationPlane = workPlaneHandler.GetCurrentTransformationPlane();
-            workPlaneHandler.SetCurrentTransformationPlane(new TransformationPlane(((ModelObject)零件).GetCoordinateSystem()));
-            零件 = model.SelectModelObject(((Tekla.Structures.Model.Object)零件).Identifier) as Part;
+            workPlaneHandler.SetCurrentTransformationPlane(new TransformationPlane(零件.GetCoordinateSystem()));
+            零件 = model.SelectModelObject(零件.Identifier) as Part;
             PointList PointList = new PointList();
             Solid solid = 零件.GetSolid();
             FaceEnumerator faceEnumerator = solid.GetFaceEnumerator();
