@@ -93,7 +93,7 @@ namespace ZENRERIX {
 
         /// <summary>
         /// Builds the settings file path from the folder, the given name and attributeExtension;
-        /// each WriteIniValue call writes one value to that file.
+        /// each INI文件.写配置项 call writes one value to that file.
         /// </summary>
         private string SaveAttributes(string name) {
             string[] pathParts = new string[5];
