@@ -66,8 +66,8 @@ namespace ZENRERIX.Tests
         private static Form_j7 Open(string history, string value)
         {
             var form = new Form_j7();
-            TestKit.Get<ComboBox>(form, "pMCMCIhUj").Text = history;
-            TestKit.Get<TextBox>(form, "VwyAWv9kX").Text = value;
+            TestKit.Get<ComboBox>(form, "historyComboBox").Text = history;
+            TestKit.Get<TextBox>(form, "valueTextBox").Text = value;
             return form;
         }
 
@@ -149,8 +149,8 @@ namespace ZENRERIX.Tests
                 // The designer's default 0.9 is not a whole number.
                 foreach (string value in new[] { "0.9", "0", "x" })
                 {
-                    TestKit.Get<ComboBox>(form, "pMCMCIhUj").Text = "D1";
-                    TestKit.Get<TextBox>(form, "VwyAWv9kX").Text = value;
+                    TestKit.Get<ComboBox>(form, "historyComboBox").Text = "D1";
+                    TestKit.Get<TextBox>(form, "valueTextBox").Text = value;
                     Assert.Equal(new[] { Hidden(6202) }, TestKit.Dialogs(() => TestKit.Call(form, "批量处理_Click")));
                 }
                 Assert.Empty(All<TSD.Drawing>(new DrawingHandler().GetDrawings()));
@@ -168,7 +168,7 @@ namespace ZENRERIX.Tests
                 string file = TestKit.Get<string>(form, "settingsFile");
                 INI文件.写配置项(Hidden(6422), Hidden(6430), "a" + Hidden(6442) + "b", file);
                 TestKit.Call(form, "批量处理_Click");
-                var history = TestKit.Get<ComboBox>(form, "pMCMCIhUj");
+                var history = TestKit.Get<ComboBox>(form, "historyComboBox");
                 Assert.Equal(new[] { "a", "b" }, history.Items.Cast<string>());
                 // The value is written after the list as it stood before GO (empty); the list is then read back.
                 string written = Hidden(6474) + "c";
@@ -190,7 +190,7 @@ namespace ZENRERIX.Tests
                 // The list shows the files the set pattern matches in the window's folder.
                 string listed = Hidden(6400) + Extension;
                 File.WriteAllText(Path.Combine(Folder(form), listed), "");
-                var name = TestKit.Get<TextBox>(form, "eaqOgYOOC");
+                var name = TestKit.Get<TextBox>(form, "settingsNameTextBox");
                 name.Text = "";
                 Assert.Equal(new[] { "零件非法字符" }, TestKit.Dialogs(() => TestKit.Call(form, "确定文本_Click")));
 
@@ -200,7 +200,7 @@ namespace ZENRERIX.Tests
                 Assert.Equal("D1", INI文件.读配置项(Hidden(6268), Hidden(6276), "", saved));
                 Assert.Equal("20", INI文件.读配置项(Hidden(6288), Hidden(6296), "", saved));
                 Assert.Equal(Form_j7.支持参数文件版本号.ToString(), INI文件.读配置项(Hidden(6244), Hidden(6254), "", saved));
-                var sets = TestKit.Get<ComboBox>(form, "HqqZlcDMN");
+                var sets = TestKit.Get<ComboBox>(form, "settingsComboBox");
                 Assert.Equal(new[] { listed }, sets.Items.Cast<string>());
 
                 // Choosing a set loads its values.
@@ -208,8 +208,8 @@ namespace ZENRERIX.Tests
                 INI文件.写配置项(Hidden(6344), Hidden(6352), "H2", load);
                 INI文件.写配置项(Hidden(6384), Hidden(6392), "30", load);
                 sets.SelectedItem = listed;
-                Assert.Equal("H2", TestKit.Get<ComboBox>(form, "pMCMCIhUj").Text);
-                Assert.Equal("30", TestKit.Get<TextBox>(form, "VwyAWv9kX").Text);
+                Assert.Equal("H2", TestKit.Get<ComboBox>(form, "historyComboBox").Text);
+                Assert.Equal("30", TestKit.Get<TextBox>(form, "valueTextBox").Text);
                 Assert.Equal(listed, name.Text);
 
                 TestKit.Call(form, "组合执行_Click");
@@ -224,9 +224,9 @@ namespace ZENRERIX.Tests
             Form_j7 form = Open("D1", "20");
             try
             {
-                var strip = TestKit.Get<StatusStrip>(form, "DivB751JI");
+                var strip = TestKit.Get<StatusStrip>(form, "statusStrip");
                 Assert.StartsWith("VwyAWv9kX", strip.Items[0].Text);
-                TestKit.Get<TextBox>(form, "eaqOgYOOC").Text = "n";
+                TestKit.Get<TextBox>(form, "settingsNameTextBox").Text = "n";
                 string hint = "eaqOgYOOC：" + new INI文件(Properties.Resources.j7).读("帮助", "eaqOgYOOC");
                 Assert.Equal(文本操作.自动换行(strip, hint, strip.Size.Width), strip.Items[0].Text);
             }

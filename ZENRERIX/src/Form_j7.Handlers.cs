@@ -149,23 +149,23 @@ namespace ZENRERIX
         private void 确定文本_Click(object sender, EventArgs e)
         {
             // Only an empty entry is rejected. Any non-empty text is passed on unchanged.
-            bool flag = (string)this.eaqOgYOOC.Text != "";
+            bool flag = (string)this.settingsNameTextBox.Text != "";
             if (flag)
             {
-                SaveSettings((string)this.eaqOgYOOC.Text);
+                SaveSettings((string)this.settingsNameTextBox.Text);
                 LoadSettingsNames();
             }
             else
             {
                 MessageBox.Show("零件非法字符");
                 // Focus goes back to the entry so the user can correct it straight away.
-                this.eaqOgYOOC.Focus();
+                this.settingsNameTextBox.Focus();
             }
         }
 
         private void 选择项_Changed(object sender, EventArgs e)
         {
-            this.LoadSettings((string)this.HqqZlcDMN.Text);
+            this.LoadSettings((string)this.settingsComboBox.Text);
         }
 
         private void 组合执行_Click(object sender, EventArgs e)
@@ -175,7 +175,7 @@ namespace ZENRERIX
             string[] arrStr = new string[5];
             arrStr[0] = settingsDirectory;
             arrStr[1] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6232);
-            arrStr[2] = (string)this.HqqZlcDMN.Text;
+            arrStr[2] = (string)this.settingsComboBox.Text;
             arrStr[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6238);
             arrStr[4] = settingsExtension;
             RcLFAkSZYJu0POq6PUN(string.Concat(arrStr));
@@ -184,7 +184,7 @@ namespace ZENRERIX
 
         // The hint of the control by its Name, from the help INI (Resources.j7) in the status strip, as
         // Form_j4's hint handler (same template) does; wired to TextChanged by the designer.
-        private void dv(object sender, EventArgs e)
+        private void ShowHint(object sender, EventArgs e)
         {
             INI文件 配置文件 = new INI文件((string)ej());
             Control control = sender as Control;
@@ -193,8 +193,8 @@ namespace ZENRERIX
                 return;
             }
             string 提示 = (string)r8Ujv99myZrX1hAwdAw(oBsl09SVcxRLlkOhYv1(control), "：", aY9SEKSBKu4dT4RW2AC(配置文件, "帮助", oBsl09SVcxRLlkOhYv1(control)));
-            提示 = (string)GdVqKLSNXfNWAovGnYl(this.DivB751JI, 提示, It8h6FShyKlLWqu19wy(this.DivB751JI).Width);
-            SetToolStripItemText(GetToolStripItem(GetToolStripItems(this.DivB751JI), 0), 提示);
+            提示 = (string)GdVqKLSNXfNWAovGnYl(this.statusStrip, 提示, It8h6FShyKlLWqu19wy(this.statusStrip).Width);
+            SetToolStripItemText(GetToolStripItem(GetToolStripItems(this.statusStrip), 0), 提示);
         }
     }
 }

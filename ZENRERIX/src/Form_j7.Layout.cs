@@ -16,79 +16,79 @@ namespace ZENRERIX
     public partial class Form_j7 : Form
     {
         /// <summary>
-        /// Builds the dialog; dv handles TextChanged on nearly every input and button, so any edit
+        /// Builds the dialog; ShowHint handles TextChanged on nearly every input and button, so any edit
         /// runs it.
         /// </summary>
         private void InitializeComponent()
         {
-            this.dq = new System.Windows.Forms.GroupBox();
-            this.bOqnGuc5l = new System.Windows.Forms.Button();
-            this.pMCMCIhUj = new System.Windows.Forms.ComboBox();
-            this.yoZTDkQ9A = new System.Windows.Forms.Label();
+            this.parameterGroupBox = new System.Windows.Forms.GroupBox();
+            this.goButton = new System.Windows.Forms.Button();
+            this.historyComboBox = new System.Windows.Forms.ComboBox();
+            this.historyLabel = new System.Windows.Forms.Label();
             this.XT6QRnioJ = new System.Windows.Forms.Label();
-            this.dr = new System.Windows.Forms.ComboBox();
-            this.EIxmUwtfK = new System.Windows.Forms.Label();
-            this.ds = new System.Windows.Forms.Label();
-            this.VwyAWv9kX = new System.Windows.Forms.TextBox();
-            this.OcFttJitT = new System.Windows.Forms.Label();
-            this.eaqOgYOOC = new System.Windows.Forms.TextBox();
-            this.SSWwoZkHH = new System.Windows.Forms.Button();
-            this.HqqZlcDMN = new System.Windows.Forms.ComboBox();
-            this.DivB751JI = new System.Windows.Forms.StatusStrip();
-            this.YX2smx3BT = new System.Windows.Forms.ToolStripStatusLabel();
-            this.dt = new System.Windows.Forms.Button();
-            this.dq.SuspendLayout();
-            this.DivB751JI.SuspendLayout();
+            this.optionComboBox = new System.Windows.Forms.ComboBox();
+            this.optionLabel = new System.Windows.Forms.Label();
+            this.valueLabel = new System.Windows.Forms.Label();
+            this.valueTextBox = new System.Windows.Forms.TextBox();
+            this.settingsLabel = new System.Windows.Forms.Label();
+            this.settingsNameTextBox = new System.Windows.Forms.TextBox();
+            this.deleteButton = new System.Windows.Forms.Button();
+            this.settingsComboBox = new System.Windows.Forms.ComboBox();
+            this.statusStrip = new System.Windows.Forms.StatusStrip();
+            this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.saveButton = new System.Windows.Forms.Button();
+            this.parameterGroupBox.SuspendLayout();
+            this.statusStrip.SuspendLayout();
             this.SuspendLayout();
             // 
-            // dq
+            // parameterGroupBox
             // 
-            this.dq.Controls.Add(this.bOqnGuc5l);
-            this.dq.Controls.Add(this.pMCMCIhUj);
-            this.dq.Controls.Add(this.yoZTDkQ9A);
-            this.dq.Controls.Add(this.XT6QRnioJ);
-            this.dq.Controls.Add(this.dr);
-            this.dq.Controls.Add(this.EIxmUwtfK);
-            this.dq.Controls.Add(this.ds);
-            this.dq.Controls.Add(this.VwyAWv9kX);
-            this.dq.Location = new System.Drawing.Point(14, 31);
-            this.dq.Name = "dq";
-            this.dq.Size = new System.Drawing.Size(377, 184);
-            this.dq.TabIndex = 49;
-            this.dq.TabStop = false;
-            this.dq.Text = "";
+            this.parameterGroupBox.Controls.Add(this.goButton);
+            this.parameterGroupBox.Controls.Add(this.historyComboBox);
+            this.parameterGroupBox.Controls.Add(this.historyLabel);
+            this.parameterGroupBox.Controls.Add(this.XT6QRnioJ);
+            this.parameterGroupBox.Controls.Add(this.optionComboBox);
+            this.parameterGroupBox.Controls.Add(this.optionLabel);
+            this.parameterGroupBox.Controls.Add(this.valueLabel);
+            this.parameterGroupBox.Controls.Add(this.valueTextBox);
+            this.parameterGroupBox.Location = new System.Drawing.Point(14, 31);
+            this.parameterGroupBox.Name = "dq";
+            this.parameterGroupBox.Size = new System.Drawing.Size(377, 184);
+            this.parameterGroupBox.TabIndex = 49;
+            this.parameterGroupBox.TabStop = false;
+            this.parameterGroupBox.Text = "";
             // 
-            // bOqnGuc5l
+            // goButton
             // 
-            this.bOqnGuc5l.Location = new System.Drawing.Point(286, 47);
-            this.bOqnGuc5l.Name = "bOqnGuc5l";
-            this.bOqnGuc5l.Size = new System.Drawing.Size(64, 77);
-            this.bOqnGuc5l.TabIndex = 42;
-            this.bOqnGuc5l.Text = "GO";
-            this.bOqnGuc5l.UseVisualStyleBackColor = true;
-            this.bOqnGuc5l.Click += new System.EventHandler(this.批量处理_Click);
-            this.bOqnGuc5l.TextChanged += new System.EventHandler(this.dv);
+            this.goButton.Location = new System.Drawing.Point(286, 47);
+            this.goButton.Name = "bOqnGuc5l";
+            this.goButton.Size = new System.Drawing.Size(64, 77);
+            this.goButton.TabIndex = 42;
+            this.goButton.Text = "GO";
+            this.goButton.UseVisualStyleBackColor = true;
+            this.goButton.Click += new System.EventHandler(this.批量处理_Click);
+            this.goButton.TextChanged += new System.EventHandler(this.ShowHint);
             // 
-            // pMCMCIhUj
+            // historyComboBox
             // 
-            this.pMCMCIhUj.FormattingEnabled = true;
-            this.pMCMCIhUj.Items.AddRange(new object[] {
+            this.historyComboBox.FormattingEnabled = true;
+            this.historyComboBox.Items.AddRange(new object[] {
             "C",
             "I"});
-            this.pMCMCIhUj.Location = new System.Drawing.Point(122, 20);
-            this.pMCMCIhUj.Name = "pMCMCIhUj";
-            this.pMCMCIhUj.Size = new System.Drawing.Size(98, 20);
-            this.pMCMCIhUj.TabIndex = 39;
-            this.pMCMCIhUj.TextChanged += new System.EventHandler(this.dv);
+            this.historyComboBox.Location = new System.Drawing.Point(122, 20);
+            this.historyComboBox.Name = "pMCMCIhUj";
+            this.historyComboBox.Size = new System.Drawing.Size(98, 20);
+            this.historyComboBox.TabIndex = 39;
+            this.historyComboBox.TextChanged += new System.EventHandler(this.ShowHint);
             // 
-            // yoZTDkQ9A
+            // historyLabel
             // 
-            this.yoZTDkQ9A.AutoSize = true;
-            this.yoZTDkQ9A.Location = new System.Drawing.Point(9, 23);
-            this.yoZTDkQ9A.Name = "yoZTDkQ9A";
-            this.yoZTDkQ9A.Size = new System.Drawing.Size(53, 12);
-            this.yoZTDkQ9A.TabIndex = 38;
-            this.yoZTDkQ9A.Text = "截面类型";
+            this.historyLabel.AutoSize = true;
+            this.historyLabel.Location = new System.Drawing.Point(9, 23);
+            this.historyLabel.Name = "yoZTDkQ9A";
+            this.historyLabel.Size = new System.Drawing.Size(53, 12);
+            this.historyLabel.TabIndex = 38;
+            this.historyLabel.Text = "截面类型";
             // 
             // XT6QRnioJ
             // 
@@ -99,131 +99,131 @@ namespace ZENRERIX
             this.XT6QRnioJ.TabIndex = 35;
             this.XT6QRnioJ.Text = "PG800";
             // 
-            // dr
+            // optionComboBox
             // 
-            this.dr.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.dr.FormattingEnabled = true;
-            this.dr.Location = new System.Drawing.Point(122, 76);
-            this.dr.Name = "dr";
-            this.dr.Size = new System.Drawing.Size(98, 20);
-            this.dr.TabIndex = 34;
-            this.dr.TextChanged += new System.EventHandler(this.dv);
+            this.optionComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.optionComboBox.FormattingEnabled = true;
+            this.optionComboBox.Location = new System.Drawing.Point(122, 76);
+            this.optionComboBox.Name = "dr";
+            this.optionComboBox.Size = new System.Drawing.Size(98, 20);
+            this.optionComboBox.TabIndex = 34;
+            this.optionComboBox.TextChanged += new System.EventHandler(this.ShowHint);
             // 
-            // EIxmUwtfK
+            // optionLabel
             // 
-            this.EIxmUwtfK.AutoSize = true;
-            this.EIxmUwtfK.Location = new System.Drawing.Point(9, 76);
-            this.EIxmUwtfK.Name = "EIxmUwtfK";
-            this.EIxmUwtfK.Size = new System.Drawing.Size(59, 12);
-            this.EIxmUwtfK.TabIndex = 33;
-            this.EIxmUwtfK.Text = "Origin";
+            this.optionLabel.AutoSize = true;
+            this.optionLabel.Location = new System.Drawing.Point(9, 76);
+            this.optionLabel.Name = "EIxmUwtfK";
+            this.optionLabel.Size = new System.Drawing.Size(59, 12);
+            this.optionLabel.TabIndex = 33;
+            this.optionLabel.Text = "Origin";
             // 
-            // ds
+            // valueLabel
             // 
-            this.ds.AutoSize = true;
-            this.ds.Location = new System.Drawing.Point(9, 50);
-            this.ds.Name = "ds";
-            this.ds.Size = new System.Drawing.Size(53, 12);
-            this.ds.TabIndex = 30;
-            this.ds.Text = "截面偏减率";
+            this.valueLabel.AutoSize = true;
+            this.valueLabel.Location = new System.Drawing.Point(9, 50);
+            this.valueLabel.Name = "ds";
+            this.valueLabel.Size = new System.Drawing.Size(53, 12);
+            this.valueLabel.TabIndex = 30;
+            this.valueLabel.Text = "截面偏减率";
             // 
-            // VwyAWv9kX
+            // valueTextBox
             // 
-            this.VwyAWv9kX.Location = new System.Drawing.Point(122, 47);
-            this.VwyAWv9kX.Name = "VwyAWv9kX";
-            this.VwyAWv9kX.Size = new System.Drawing.Size(98, 21);
-            this.VwyAWv9kX.TabIndex = 29;
-            this.VwyAWv9kX.Text = "0.9";
-            this.VwyAWv9kX.TextChanged += new System.EventHandler(this.dv);
+            this.valueTextBox.Location = new System.Drawing.Point(122, 47);
+            this.valueTextBox.Name = "VwyAWv9kX";
+            this.valueTextBox.Size = new System.Drawing.Size(98, 21);
+            this.valueTextBox.TabIndex = 29;
+            this.valueTextBox.Text = "0.9";
+            this.valueTextBox.TextChanged += new System.EventHandler(this.ShowHint);
             // 
-            // OcFttJitT
+            // settingsLabel
             // 
-            this.OcFttJitT.AutoSize = true;
-            this.OcFttJitT.Location = new System.Drawing.Point(12, 7);
-            this.OcFttJitT.Name = "OcFttJitT";
-            this.OcFttJitT.Size = new System.Drawing.Size(53, 12);
-            this.OcFttJitT.TabIndex = 44;
-            this.OcFttJitT.Text = "Updating";
+            this.settingsLabel.AutoSize = true;
+            this.settingsLabel.Location = new System.Drawing.Point(12, 7);
+            this.settingsLabel.Name = "OcFttJitT";
+            this.settingsLabel.Size = new System.Drawing.Size(53, 12);
+            this.settingsLabel.TabIndex = 44;
+            this.settingsLabel.Text = "Updating";
             // 
-            // eaqOgYOOC
+            // settingsNameTextBox
             // 
-            this.eaqOgYOOC.Location = new System.Drawing.Point(290, 2);
-            this.eaqOgYOOC.Name = "eaqOgYOOC";
-            this.eaqOgYOOC.Size = new System.Drawing.Size(101, 21);
-            this.eaqOgYOOC.TabIndex = 47;
-            this.eaqOgYOOC.TextChanged += new System.EventHandler(this.dv);
+            this.settingsNameTextBox.Location = new System.Drawing.Point(290, 2);
+            this.settingsNameTextBox.Name = "eaqOgYOOC";
+            this.settingsNameTextBox.Size = new System.Drawing.Size(101, 21);
+            this.settingsNameTextBox.TabIndex = 47;
+            this.settingsNameTextBox.TextChanged += new System.EventHandler(this.ShowHint);
             // 
-            // SSWwoZkHH
+            // deleteButton
             // 
-            this.SSWwoZkHH.Location = new System.Drawing.Point(175, 2);
-            this.SSWwoZkHH.Name = "SSWwoZkHH";
-            this.SSWwoZkHH.Size = new System.Drawing.Size(53, 23);
-            this.SSWwoZkHH.TabIndex = 48;
-            this.SSWwoZkHH.Text = "求截面";
-            this.SSWwoZkHH.UseVisualStyleBackColor = true;
-            this.SSWwoZkHH.Click += new System.EventHandler(this.组合执行_Click);
-            this.SSWwoZkHH.TextChanged += new System.EventHandler(this.dv);
+            this.deleteButton.Location = new System.Drawing.Point(175, 2);
+            this.deleteButton.Name = "SSWwoZkHH";
+            this.deleteButton.Size = new System.Drawing.Size(53, 23);
+            this.deleteButton.TabIndex = 48;
+            this.deleteButton.Text = "求截面";
+            this.deleteButton.UseVisualStyleBackColor = true;
+            this.deleteButton.Click += new System.EventHandler(this.组合执行_Click);
+            this.deleteButton.TextChanged += new System.EventHandler(this.ShowHint);
             // 
-            // HqqZlcDMN
+            // settingsComboBox
             // 
-            this.HqqZlcDMN.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.HqqZlcDMN.FormattingEnabled = true;
-            this.HqqZlcDMN.Location = new System.Drawing.Point(71, 4);
-            this.HqqZlcDMN.Name = "HqqZlcDMN";
-            this.HqqZlcDMN.Size = new System.Drawing.Size(98, 20);
-            this.HqqZlcDMN.TabIndex = 45;
-            this.HqqZlcDMN.SelectedIndexChanged += new System.EventHandler(this.选择项_Changed);
-            this.HqqZlcDMN.TextChanged += new System.EventHandler(this.dv);
+            this.settingsComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.settingsComboBox.FormattingEnabled = true;
+            this.settingsComboBox.Location = new System.Drawing.Point(71, 4);
+            this.settingsComboBox.Name = "HqqZlcDMN";
+            this.settingsComboBox.Size = new System.Drawing.Size(98, 20);
+            this.settingsComboBox.TabIndex = 45;
+            this.settingsComboBox.SelectedIndexChanged += new System.EventHandler(this.选择项_Changed);
+            this.settingsComboBox.TextChanged += new System.EventHandler(this.ShowHint);
             // 
-            // DivB751JI
+            // statusStrip
             // 
-            this.DivB751JI.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.YX2smx3BT});
-            this.DivB751JI.Location = new System.Drawing.Point(0, 279);
-            this.DivB751JI.Name = "DivB751JI";
-            this.DivB751JI.Size = new System.Drawing.Size(409, 22);
-            this.DivB751JI.TabIndex = 50;
-            this.DivB751JI.Text = "statusStrip1";
+            this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.statusLabel});
+            this.statusStrip.Location = new System.Drawing.Point(0, 279);
+            this.statusStrip.Name = "DivB751JI";
+            this.statusStrip.Size = new System.Drawing.Size(409, 22);
+            this.statusStrip.TabIndex = 50;
+            this.statusStrip.Text = "statusStrip1";
             // 
-            // YX2smx3BT
+            // statusLabel
             // 
-            this.YX2smx3BT.Name = "YX2smx3BT";
-            this.YX2smx3BT.Size = new System.Drawing.Size(0, 17);
-            this.YX2smx3BT.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.statusLabel.Name = "YX2smx3BT";
+            this.statusLabel.Size = new System.Drawing.Size(0, 17);
+            this.statusLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // dt
+            // saveButton
             // 
-            this.dt.Location = new System.Drawing.Point(231, 2);
-            this.dt.Name = "dt";
-            this.dt.Size = new System.Drawing.Size(53, 23);
-            this.dt.TabIndex = 46;
-            this.dt.Text = "检验";
-            this.dt.UseVisualStyleBackColor = true;
-            this.dt.Click += new System.EventHandler(this.确定文本_Click);
-            this.dt.TextChanged += new System.EventHandler(this.dv);
+            this.saveButton.Location = new System.Drawing.Point(231, 2);
+            this.saveButton.Name = "dt";
+            this.saveButton.Size = new System.Drawing.Size(53, 23);
+            this.saveButton.TabIndex = 46;
+            this.saveButton.Text = "检验";
+            this.saveButton.UseVisualStyleBackColor = true;
+            this.saveButton.Click += new System.EventHandler(this.确定文本_Click);
+            this.saveButton.TextChanged += new System.EventHandler(this.ShowHint);
             // 
             // Form_j7
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(409, 301);
-            this.Controls.Add(this.dq);
-            this.Controls.Add(this.OcFttJitT);
-            this.Controls.Add(this.eaqOgYOOC);
-            this.Controls.Add(this.SSWwoZkHH);
-            this.Controls.Add(this.HqqZlcDMN);
-            this.Controls.Add(this.DivB751JI);
-            this.Controls.Add(this.dt);
+            this.Controls.Add(this.parameterGroupBox);
+            this.Controls.Add(this.settingsLabel);
+            this.Controls.Add(this.settingsNameTextBox);
+            this.Controls.Add(this.deleteButton);
+            this.Controls.Add(this.settingsComboBox);
+            this.Controls.Add(this.statusStrip);
+            this.Controls.Add(this.saveButton);
             this.MaximizeBox = false;
             this.MaximumSize = new System.Drawing.Size(425, 340);
             this.MinimumSize = new System.Drawing.Size(425, 340);
             this.Name = "Form_j7";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "求截面属性";
-            this.dq.ResumeLayout(false);
-            this.dq.PerformLayout();
-            this.DivB751JI.ResumeLayout(false);
-            this.DivB751JI.PerformLayout();
+            this.parameterGroupBox.ResumeLayout(false);
+            this.parameterGroupBox.PerformLayout();
+            this.statusStrip.ResumeLayout(false);
+            this.statusStrip.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -21,22 +21,22 @@ namespace ZENRERIX
 		private string settingsFile = "";
 		public bool 连接状态 = false;
 		private System.ComponentModel.IContainer components = null;
-		private System.Windows.Forms.GroupBox dq;
-		private System.Windows.Forms.Button bOqnGuc5l;
-		private System.Windows.Forms.ComboBox pMCMCIhUj;
-		private System.Windows.Forms.Label yoZTDkQ9A;
+		private System.Windows.Forms.GroupBox parameterGroupBox;
+		private System.Windows.Forms.Button goButton;
+		private System.Windows.Forms.ComboBox historyComboBox;
+		private System.Windows.Forms.Label historyLabel;
 		private System.Windows.Forms.Label XT6QRnioJ;
-		private System.Windows.Forms.ComboBox dr;
-		private System.Windows.Forms.Label EIxmUwtfK;
-		private System.Windows.Forms.Label ds;
-		private System.Windows.Forms.TextBox VwyAWv9kX;
-		private System.Windows.Forms.Label OcFttJitT;
-		private System.Windows.Forms.TextBox eaqOgYOOC;
-		private System.Windows.Forms.Button SSWwoZkHH;
-		private System.Windows.Forms.ComboBox HqqZlcDMN;
-		private System.Windows.Forms.StatusStrip DivB751JI;
-		private System.Windows.Forms.ToolStripStatusLabel YX2smx3BT;
-		private System.Windows.Forms.Button dt;
+		private System.Windows.Forms.ComboBox optionComboBox;
+		private System.Windows.Forms.Label optionLabel;
+		private System.Windows.Forms.Label valueLabel;
+		private System.Windows.Forms.TextBox valueTextBox;
+		private System.Windows.Forms.Label settingsLabel;
+		private System.Windows.Forms.TextBox settingsNameTextBox;
+		private System.Windows.Forms.Button deleteButton;
+		private System.Windows.Forms.ComboBox settingsComboBox;
+		private System.Windows.Forms.StatusStrip statusStrip;
+		private System.Windows.Forms.ToolStripStatusLabel statusLabel;
+		private System.Windows.Forms.Button saveButton;
 
 		public Form_j7()
 		{
@@ -86,18 +86,18 @@ namespace ZENRERIX
 
 		private bool ValidateInput()
 		{
-			if (dz(vLhcEo9HOdbUiDi7uoH(this.pMCMCIhUj), ""))
+			if (dz(vLhcEo9HOdbUiDi7uoH(this.historyComboBox), ""))
 			{
 				System.Windows.Forms.MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6180));
-				pd9fh19ipcjY3Arefob(this.pMCMCIhUj);
+				pd9fh19ipcjY3Arefob(this.historyComboBox);
 				return false;
 			}
 			// A text box value below 1 is rejected, and focus moves back to that box so the entry
 			// can be corrected.
-			if (ea(vLhcEo9HOdbUiDi7uoH(this.VwyAWv9kX)) < 1)
+			if (ea(vLhcEo9HOdbUiDi7uoH(this.valueTextBox)) < 1)
 			{
 				System.Windows.Forms.MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6202));
-				pd9fh19ipcjY3Arefob(this.VwyAWv9kX);
+				pd9fh19ipcjY3Arefob(this.valueTextBox);
 				return false;
 			}
 			return true;
@@ -118,9 +118,9 @@ namespace ZENRERIX
 			array[4] = settingsExtension;
 			string fileName = (string) hOtJ0sEURkcuvM8hHbW(array);
 			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6244), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6254), 支持参数文件版本号.ToString(), fileName);
-			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6268), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6276), vLhcEo9HOdbUiDi7uoH(this.pMCMCIhUj), fileName);
-			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6288), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6296), vLhcEo9HOdbUiDi7uoH(this.VwyAWv9kX), fileName);
-			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6304), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6312), vLhcEo9HOdbUiDi7uoH(this.dr), fileName);
+			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6268), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6276), vLhcEo9HOdbUiDi7uoH(this.historyComboBox), fileName);
+			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6288), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6296), vLhcEo9HOdbUiDi7uoH(this.valueTextBox), fileName);
+			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6304), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6312), vLhcEo9HOdbUiDi7uoH(this.optionComboBox), fileName);
 			return fileName;
 		}
 
@@ -136,33 +136,33 @@ namespace ZENRERIX
 			string fileName = (string) hOtJ0sEURkcuvM8hHbW(array);
 			// The set name is written into the settings combo box only under this check; the name
 			// text box below always takes it.
-			if (JMHBAMEFP9yxkShNPw1(vLhcEo9HOdbUiDi7uoH(this.HqqZlcDMN), name))
+			if (JMHBAMEFP9yxkShNPw1(vLhcEo9HOdbUiDi7uoH(this.settingsComboBox), name))
 			{
-				RbeKEeEalVo47itxMZl(this.HqqZlcDMN, name);
+				RbeKEeEalVo47itxMZl(this.settingsComboBox, name);
 			}
-			RbeKEeEalVo47itxMZl(this.eaqOgYOOC, name);
+			RbeKEeEalVo47itxMZl(this.settingsNameTextBox, name);
 			// Each key is read with an empty default, so a missing file or key clears the field
 			// instead of keeping the old value.
-			RbeKEeEalVo47itxMZl(this.pMCMCIhUj, AAMvYhEpCpLBMFbpDiJ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6344), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6352), "", fileName));
+			RbeKEeEalVo47itxMZl(this.historyComboBox, AAMvYhEpCpLBMFbpDiJ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6344), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6352), "", fileName));
 			// The stored option is matched against the list filled by LoadOptions, so LoadOptions
 			// must run before any call to this method.
-			fvWZIlETRoFMQo5eD35(this.dr, RlkeCFEW8VBTsdx7Tke(f9hVyrEvPLC15PSn9L8(this.dr), AAMvYhEpCpLBMFbpDiJ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6364), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6372), "", fileName)));
-			RbeKEeEalVo47itxMZl(this.VwyAWv9kX, AAMvYhEpCpLBMFbpDiJ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6384), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6392), "", fileName));
+			fvWZIlETRoFMQo5eD35(this.optionComboBox, RlkeCFEW8VBTsdx7Tke(f9hVyrEvPLC15PSn9L8(this.optionComboBox), AAMvYhEpCpLBMFbpDiJ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6364), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6372), "", fileName)));
+			RbeKEeEalVo47itxMZl(this.valueTextBox, AAMvYhEpCpLBMFbpDiJ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6384), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6392), "", fileName));
 		}
 
 		private void LoadSettingsNames()
 		{
-			Tj8b4jE9vvWKeX4CNf0(f9hVyrEvPLC15PSn9L8(this.HqqZlcDMN));
+			Tj8b4jE9vvWKeX4CNf0(f9hVyrEvPLC15PSn9L8(this.settingsComboBox));
 			foreach (string fileName in (string[])dx(this.settingsDirectory, OD0PisEEksNDMGhk5TY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6400), settingsExtension)))
 			{
-				eb(f9hVyrEvPLC15PSn9L8(this.HqqZlcDMN), QOTjS9ESxCC5ddHUqj7(fileName));
+				eb(f9hVyrEvPLC15PSn9L8(this.settingsComboBox), QOTjS9ESxCC5ddHUqj7(fileName));
 			}
 		}
 
 		private void LoadOptions()
 		{
-			Tj8b4jE9vvWKeX4CNf0(f9hVyrEvPLC15PSn9L8(this.dr));
-			ec(f9hVyrEvPLC15PSn9L8(this.dr), ngITPHELJHH9v3l6qAw(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6408)));
+			Tj8b4jE9vvWKeX4CNf0(f9hVyrEvPLC15PSn9L8(this.optionComboBox));
+			ec(f9hVyrEvPLC15PSn9L8(this.optionComboBox), ngITPHELJHH9v3l6qAw(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6408)));
 		}
 
 		private void LoadHistory()
@@ -175,23 +175,23 @@ namespace ZENRERIX
 			// Empty entries are dropped, so an empty or missing history key gives an empty list
 			// rather than one blank item.
 			string[] strArray = (string[])byuD6ZExjY3xY7xvVeV(history, separator, options);
-			Tj8b4jE9vvWKeX4CNf0(f9hVyrEvPLC15PSn9L8(this.pMCMCIhUj));
-			ec(f9hVyrEvPLC15PSn9L8(this.pMCMCIhUj), strArray);
+			Tj8b4jE9vvWKeX4CNf0(f9hVyrEvPLC15PSn9L8(this.historyComboBox));
+			ec(f9hVyrEvPLC15PSn9L8(this.historyComboBox), strArray);
 		}
 
 		private void SaveHistory()
 		{
 			// If the value in the combo box is already in its list, nothing is written, so
 			// repeating a value adds no duplicate to the history.
-			if (IaRAfAECt4y4XPRmFnK(f9hVyrEvPLC15PSn9L8(this.pMCMCIhUj), vLhcEo9HOdbUiDi7uoH(this.pMCMCIhUj)))
+			if (IaRAfAECt4y4XPRmFnK(f9hVyrEvPLC15PSn9L8(this.historyComboBox), vLhcEo9HOdbUiDi7uoH(this.historyComboBox)))
 			{
 				return;
 			}
 			// Sized from the item count read before the copy, so the array exactly holds the
 			// current list; the current text is appended after it when the line is written.
-			string[] array1 = new string[this.pMCMCIhUj.Items.Count];
-			XLxs5lEoBM7fL3Yxkm3(f9hVyrEvPLC15PSn9L8(this.pMCMCIhUj), array1, 0);
-			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6448), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6456), r8Ujv99myZrX1hAwdAw(C4VEjdErWOcC6volqye(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6468), array1), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6474), vLhcEo9HOdbUiDi7uoH(this.pMCMCIhUj)), this.settingsFile);
+			string[] array1 = new string[this.historyComboBox.Items.Count];
+			XLxs5lEoBM7fL3Yxkm3(f9hVyrEvPLC15PSn9L8(this.historyComboBox), array1, 0);
+			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6448), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6456), r8Ujv99myZrX1hAwdAw(C4VEjdErWOcC6volqye(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6468), array1), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6474), vLhcEo9HOdbUiDi7uoH(this.historyComboBox)), this.settingsFile);
 		}
 	}
 }
