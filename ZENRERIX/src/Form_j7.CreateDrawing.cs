@@ -24,15 +24,15 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool 创建图纸(Identifier 构件ID, string 参数文件路径)
         {
-            var drawingSetting1 = (string)AAMvYhEpCpLBMFbpDiJ(StringTable.Get(6480), StringTable.Get(6488), "", 参数文件路径);
-            var drawingSetting2 = (string)AAMvYhEpCpLBMFbpDiJ(StringTable.Get(6500), StringTable.Get(6508), "", 参数文件路径);
-            var scale = 1.0 / Convert.ToDouble(AAMvYhEpCpLBMFbpDiJ(StringTable.Get(6520), StringTable.Get(6528), "", 参数文件路径));
+            var drawingSetting1 = (string)ReadIniItem(StringTable.Get(6480), StringTable.Get(6488), "", 参数文件路径);
+            var drawingSetting2 = (string)ReadIniItem(StringTable.Get(6500), StringTable.Get(6508), "", 参数文件路径);
+            var scale = 1.0 / Convert.ToDouble(ReadIniItem(StringTable.Get(6520), StringTable.Get(6528), "", 参数文件路径));
             var drawingHandler = new DrawingHandler();
             var assemblyDrawing = new AssemblyDrawing(构件ID);
             // Layout and drawing settings are applied before Insert, so the drawing is created
             // with them.
-            VXk8pDEVcAe3tPkImqj(NdUcu9EQ5isclyp9Whp(assemblyDrawing), drawingSetting2);
-            ZsnQWOEBIV4H1kCZncy(assemblyDrawing, drawingSetting1);
+            LoadAttributesFile(GetDrawingLayout(assemblyDrawing), drawingSetting2);
+            SetDrawingName(assemblyDrawing, drawingSetting1);
             // On failure, return before the drawing is activated or the work plane is changed, so
             // neither needs restoring.
             if (!assemblyDrawing.Insert())
@@ -42,7 +42,7 @@ namespace ZENRERIX
 
             // The drawing must be active for views, dimensions and marks to be added to it.
             drawingHandler.SetActiveDrawing(assemblyDrawing, false);
-            VqQ4MXEISefCVBRqZAO(assemblyDrawing);
+            ClearViews(assemblyDrawing);
 
             var model = new Model();
             var workPlaneHandler = model.GetWorkPlaneHandler();
@@ -56,11 +56,11 @@ namespace ZENRERIX
 
             View frontView;
             View.CreateFrontView(assemblyDrawing, new Point(0.0, 0.0, 0.0), TS图纸.new_视图属性(scale, 0.0, null), out frontView);
-            NTQL3CEX8Oh1WfMLa9S(frontView, ToViewCoordinateSystem(mainPart.GetCoordinateSystem()));
-            AnX8xoEn7LwvuCxc999(frontView, ToViewCoordinateSystem(mainPart.GetCoordinateSystem()));
-            ikZ0XrEOMdXMNh4xanL(frontView, wwt90uE4KLgW3ZIa8xI(构件ID));
-            EsM0pvE5FIm5ipPrOOu(frontView);
-            ef(frontView);
+            SetDisplayCoordinateSystem(frontView, ToViewCoordinateSystem(mainPart.GetCoordinateSystem()));
+            SetViewCoordinateSystem(frontView, ToViewCoordinateSystem(mainPart.GetCoordinateSystem()));
+            SetRestrictionBox(frontView, GetBoundingBox(构件ID));
+            ClearAnnotations(frontView);
+            ModifyObject(frontView);
 
             PointList corners;
             // The code reads corners 0 to 7 and edge lists 0 to 3 by index, so it relies on 取板方向点
@@ -206,7 +206,7 @@ namespace ZENRERIX
             // The model part is matched to its drawing representation in this view, and the mark
             // is attached to that.
             var drawingPart = FindDrawingObject(frontView, mainPart) as DrawingPart;
-            CreateMark(drawingPart, markPoint, kioywGEe1rJi16d3hcw(drawingPart, new[]
+            CreateMark(drawingPart, markPoint, NewPartMarkAttributes(drawingPart, new[]
             {
                 StringTable.Get(6536),
                 StringTable.Get(6556),
@@ -234,13 +234,13 @@ namespace ZENRERIX
                 }
 
                 var drawingBolt = FindDrawingObject(frontView, bolt) as DrawingBolt;
-                CreateMark(drawingBolt, markPoint, w1ppykE6as897nQX0Ou(drawingBolt, new[]
+                CreateMark(drawingBolt, markPoint, NewBoltMarkAttributes(drawingBolt, new[]
                 {
                     StringTable.Get(6570)
                 }, 2));
             }
 
-            eh(assemblyDrawing);
+            PlaceDrawingViews(assemblyDrawing);
             // The drawing is saved before closing. The original work plane is restored only after
             // all model coordinates have been used.
             drawingHandler.CloseActiveDrawing(true);

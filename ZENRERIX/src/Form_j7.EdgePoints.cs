@@ -36,10 +36,10 @@ namespace ZENRERIX
             PointList 段3 = new PointList();
             PointList 段4 = new PointList();
 
-            // Any result other than -1 from hxjm0ZSEOFyreDFEc8G uses the index pairs in this order. In the else
+            // Any result other than -1 from GetPathDirection uses the index pairs in this order. In the else
             // branch, each chain runs between the same two extreme points but in the opposite
             // direction, so the start and end indices are swapped.
-            if (hxjm0ZSEOFyreDFEc8G(new ArrayList(点集.ToArray())) != -1)
+            if (GetPathDirection(new ArrayList(点集.ToArray())) != -1)
             {
                 if (序号4 >= 序号6)
                 {

@@ -136,12 +136,12 @@ namespace ZENRERIX
                 arrStr[2] = "";
                 arrStr[3] = list.Count.ToString();
                 arrStr[4] = "";
-                fC9opuSorCnw3r6yhcp(string.Concat(arrStr));
-                fRu5WHSraTKIWTyPipj(标识, 值);
+                DisplayPrompt(string.Concat(arrStr));
+                CreateDrawing(标识, 值);
             }
             // The progress text is cleared once the loop ends. It is also cleared when the list is
             // empty.
-            fC9opuSorCnw3r6yhcp("");
+            DisplayPrompt("");
             SaveHistory();
             LoadHistory();
         }
@@ -178,7 +178,7 @@ namespace ZENRERIX
             arrStr[2] = (string)this.settingsComboBox.Text;
             arrStr[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6238);
             arrStr[4] = settingsExtension;
-            RcLFAkSZYJu0POq6PUN(string.Concat(arrStr));
+            DeleteFile(string.Concat(arrStr));
             LoadSettingsNames();
         }
 
@@ -186,14 +186,14 @@ namespace ZENRERIX
         // Form_j4's hint handler (same template) does; wired to TextChanged by the designer.
         private void ShowHint(object sender, EventArgs e)
         {
-            INI文件 配置文件 = new INI文件((string)ej());
+            INI文件 配置文件 = new INI文件((string)GetJ7Resource());
             Control control = sender as Control;
             if (control == null)
             {
                 return;
             }
-            string 提示 = (string)r8Ujv99myZrX1hAwdAw(oBsl09SVcxRLlkOhYv1(control), "：", aY9SEKSBKu4dT4RW2AC(配置文件, "帮助", oBsl09SVcxRLlkOhYv1(control)));
-            提示 = (string)GdVqKLSNXfNWAovGnYl(this.statusStrip, 提示, It8h6FShyKlLWqu19wy(this.statusStrip).Width);
+            string 提示 = (string)Concat3(GetControlName(control), "：", ReadIniValue(配置文件, "帮助", GetControlName(control)));
+            提示 = (string)WrapText(this.statusStrip, 提示, GetControlSize(this.statusStrip).Width);
             SetToolStripItemText(GetToolStripItem(GetToolStripItems(this.statusStrip), 0), 提示);
         }
     }

@@ -48,13 +48,13 @@ namespace ZENRERIX
 			// is shown and the form fields stay empty.
 			if (flag1)
 			{
-				string modelPath = (string) iPd0B29AOAIdq9ltvV1(i7saf79yO2QXmj20V06(model1));
-				this.settingsDirectory = (string) r8Ujv99myZrX1hAwdAw(modelPath, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6130), settingsName);
-				this.settingsFile = (string) dw(this.settingsDirectory, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6142), settingsName, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6154));
+				string modelPath = (string) GetModelPath(GetModelInfo(model1));
+				this.settingsDirectory = (string) Concat3(modelPath, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6130), settingsName);
+				this.settingsFile = (string) Concat4(this.settingsDirectory, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6142), settingsName, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6154));
 				// Both folders are passed to the same call before any file work, so the copy and
 				// listing steps below run only once they have been handled.
-				JrWarG96qIxi3AdnWBV(this.settingsDirectory);
-				JrWarG96qIxi3AdnWBV(defaultDirectory);
+				CreateDirectory(this.settingsDirectory);
+				CreateDirectory(defaultDirectory);
 				// Order matters: defaults are copied first so the set list and the initial set can
 				// be read from the model folder, and options are loaded before LoadSettings
 				// selects one of them.
@@ -63,7 +63,7 @@ namespace ZENRERIX
 				this.LoadSettingsNames();
 				this.LoadSettings(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6162));
 				this.LoadHistory();
-				abFO6Y9jqDdmvqZE8iD(this);
+				ShowControl(this);
 			}
 			else
 			{
@@ -73,31 +73,31 @@ namespace ZENRERIX
 
 		private void CopyDefaultFiles()
 		{
-			foreach (string fileName in (string[])dx(defaultDirectory, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6170)))
+			foreach (string fileName in (string[])GetFiles(defaultDirectory, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6170)))
 			{
 				// An existing file in the model folder is never overwritten; only files missing
 				// there are copied, so edits already made to the model's copies are kept.
-				if (!PDLulk9PgiL717lBvcc(dy(fileName, defaultDirectory, this.settingsDirectory)))
+				if (!FileExists(ReplaceText(fileName, defaultDirectory, this.settingsDirectory)))
 				{
-					ahiGcf98ctDp3MSe3x2(fileName, dy(fileName, defaultDirectory, this.settingsDirectory));
+					CopyFile(fileName, ReplaceText(fileName, defaultDirectory, this.settingsDirectory));
 				}
 			}
 		}
 
 		private bool ValidateInput()
 		{
-			if (dz(vLhcEo9HOdbUiDi7uoH(this.historyComboBox), ""))
+			if (TextEquals(GetText(this.historyComboBox), ""))
 			{
 				System.Windows.Forms.MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6180));
-				pd9fh19ipcjY3Arefob(this.historyComboBox);
+				SelectControl(this.historyComboBox);
 				return false;
 			}
 			// A text box value below 1 is rejected, and focus moves back to that box so the entry
 			// can be corrected.
-			if (ea(vLhcEo9HOdbUiDi7uoH(this.valueTextBox)) < 1)
+			if (TextToInt(GetText(this.valueTextBox)) < 1)
 			{
 				System.Windows.Forms.MessageBox.Show(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6202));
-				pd9fh19ipcjY3Arefob(this.valueTextBox);
+				SelectControl(this.valueTextBox);
 				return false;
 			}
 			return true;
@@ -116,11 +116,11 @@ namespace ZENRERIX
 			array[2] = name;
 			array[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6238);
 			array[4] = settingsExtension;
-			string fileName = (string) hOtJ0sEURkcuvM8hHbW(array);
-			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6244), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6254), 支持参数文件版本号.ToString(), fileName);
-			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6268), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6276), vLhcEo9HOdbUiDi7uoH(this.historyComboBox), fileName);
-			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6288), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6296), vLhcEo9HOdbUiDi7uoH(this.valueTextBox), fileName);
-			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6304), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6312), vLhcEo9HOdbUiDi7uoH(this.optionComboBox), fileName);
+			string fileName = (string) ConcatAll(array);
+			WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6244), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6254), 支持参数文件版本号.ToString(), fileName);
+			WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6268), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6276), GetText(this.historyComboBox), fileName);
+			WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6288), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6296), GetText(this.valueTextBox), fileName);
+			WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6304), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6312), GetText(this.optionComboBox), fileName);
 			return fileName;
 		}
 
@@ -133,65 +133,65 @@ namespace ZENRERIX
 			array[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6330);
 			array[4] = settingsName;
 			array[5] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6336);
-			string fileName = (string) hOtJ0sEURkcuvM8hHbW(array);
+			string fileName = (string) ConcatAll(array);
 			// The set name is written into the settings combo box only under this check; the name
 			// text box below always takes it.
-			if (JMHBAMEFP9yxkShNPw1(vLhcEo9HOdbUiDi7uoH(this.settingsComboBox), name))
+			if (TextNotEquals(GetText(this.settingsComboBox), name))
 			{
-				RbeKEeEalVo47itxMZl(this.settingsComboBox, name);
+				SetText(this.settingsComboBox, name);
 			}
-			RbeKEeEalVo47itxMZl(this.settingsNameTextBox, name);
+			SetText(this.settingsNameTextBox, name);
 			// Each key is read with an empty default, so a missing file or key clears the field
 			// instead of keeping the old value.
-			RbeKEeEalVo47itxMZl(this.historyComboBox, AAMvYhEpCpLBMFbpDiJ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6344), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6352), "", fileName));
+			SetText(this.historyComboBox, ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6344), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6352), "", fileName));
 			// The stored option is matched against the list filled by LoadOptions, so LoadOptions
 			// must run before any call to this method.
-			fvWZIlETRoFMQo5eD35(this.optionComboBox, RlkeCFEW8VBTsdx7Tke(f9hVyrEvPLC15PSn9L8(this.optionComboBox), AAMvYhEpCpLBMFbpDiJ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6364), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6372), "", fileName)));
-			RbeKEeEalVo47itxMZl(this.valueTextBox, AAMvYhEpCpLBMFbpDiJ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6384), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6392), "", fileName));
+			SetSelectedIndex(this.optionComboBox, IndexOfComboItem(GetComboItems(this.optionComboBox), ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6364), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6372), "", fileName)));
+			SetText(this.valueTextBox, ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6384), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6392), "", fileName));
 		}
 
 		private void LoadSettingsNames()
 		{
-			Tj8b4jE9vvWKeX4CNf0(f9hVyrEvPLC15PSn9L8(this.settingsComboBox));
-			foreach (string fileName in (string[])dx(this.settingsDirectory, OD0PisEEksNDMGhk5TY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6400), settingsExtension)))
+			ClearComboItems(GetComboItems(this.settingsComboBox));
+			foreach (string fileName in (string[])GetFiles(this.settingsDirectory, Concat2(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6400), settingsExtension)))
 			{
-				eb(f9hVyrEvPLC15PSn9L8(this.settingsComboBox), QOTjS9ESxCC5ddHUqj7(fileName));
+				AddComboItem(GetComboItems(this.settingsComboBox), FileNameWithoutExtension(fileName));
 			}
 		}
 
 		private void LoadOptions()
 		{
-			Tj8b4jE9vvWKeX4CNf0(f9hVyrEvPLC15PSn9L8(this.optionComboBox));
-			ec(f9hVyrEvPLC15PSn9L8(this.optionComboBox), ngITPHELJHH9v3l6qAw(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6408)));
+			ClearComboItems(GetComboItems(this.optionComboBox));
+			AddComboItems(GetComboItems(this.optionComboBox), GetAttributeFileNames(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6408)));
 		}
 
 		private void LoadHistory()
 		{
-			string history = (string) AAMvYhEpCpLBMFbpDiJ(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6422), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6430), "", this.settingsFile);
+			string history = (string) ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6422), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6430), "", this.settingsFile);
 			string[] array = new string[1];
 			array[0] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6442);
 			string[] separator = array;
 			var options = StringSplitOptions.RemoveEmptyEntries;
 			// Empty entries are dropped, so an empty or missing history key gives an empty list
 			// rather than one blank item.
-			string[] strArray = (string[])byuD6ZExjY3xY7xvVeV(history, separator, options);
-			Tj8b4jE9vvWKeX4CNf0(f9hVyrEvPLC15PSn9L8(this.historyComboBox));
-			ec(f9hVyrEvPLC15PSn9L8(this.historyComboBox), strArray);
+			string[] strArray = (string[])SplitText(history, separator, options);
+			ClearComboItems(GetComboItems(this.historyComboBox));
+			AddComboItems(GetComboItems(this.historyComboBox), strArray);
 		}
 
 		private void SaveHistory()
 		{
 			// If the value in the combo box is already in its list, nothing is written, so
 			// repeating a value adds no duplicate to the history.
-			if (IaRAfAECt4y4XPRmFnK(f9hVyrEvPLC15PSn9L8(this.historyComboBox), vLhcEo9HOdbUiDi7uoH(this.historyComboBox)))
+			if (ComboItemsContain(GetComboItems(this.historyComboBox), GetText(this.historyComboBox)))
 			{
 				return;
 			}
 			// Sized from the item count read before the copy, so the array exactly holds the
 			// current list; the current text is appended after it when the line is written.
 			string[] array1 = new string[this.historyComboBox.Items.Count];
-			XLxs5lEoBM7fL3Yxkm3(f9hVyrEvPLC15PSn9L8(this.historyComboBox), array1, 0);
-			N195XYEROchBvUXh6ZK(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6448), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6456), r8Ujv99myZrX1hAwdAw(C4VEjdErWOcC6volqye(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6468), array1), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6474), vLhcEo9HOdbUiDi7uoH(this.historyComboBox)), this.settingsFile);
+			CopyComboItems(GetComboItems(this.historyComboBox), array1, 0);
+			WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6448), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6456), Concat3(JoinText(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6468), array1), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6474), GetText(this.historyComboBox)), this.settingsFile);
 		}
 	}
 }
