@@ -24,15 +24,15 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool 创建图纸(Identifier 构件ID, string 参数文件路径)
         {
-            var drawingSetting1 = (string)ReadIniItem(StringTable.Get(6480), StringTable.Get(6488), "", 参数文件路径);
-            var drawingSetting2 = (string)ReadIniItem(StringTable.Get(6500), StringTable.Get(6508), "", 参数文件路径);
+            var drawingName = (string)ReadIniItem(StringTable.Get(6480), StringTable.Get(6488), "", 参数文件路径);
+            var layoutAttributes = (string)ReadIniItem(StringTable.Get(6500), StringTable.Get(6508), "", 参数文件路径);
             var scale = 1.0 / Convert.ToDouble(ReadIniItem(StringTable.Get(6520), StringTable.Get(6528), "", 参数文件路径));
             var drawingHandler = new DrawingHandler();
             var assemblyDrawing = new AssemblyDrawing(构件ID);
             // Layout and drawing settings are applied before Insert, so the drawing is created
             // with them.
-            LoadAttributesFile(GetDrawingLayout(assemblyDrawing), drawingSetting2);
-            SetDrawingName(assemblyDrawing, drawingSetting1);
+            LoadAttributesFile(GetDrawingLayout(assemblyDrawing), layoutAttributes);
+            SetDrawingName(assemblyDrawing, drawingName);
             // On failure, return before the drawing is activated or the work plane is changed, so
             // neither needs restoring.
             if (!assemblyDrawing.Insert())
