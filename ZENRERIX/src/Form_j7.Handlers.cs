@@ -21,14 +21,14 @@ namespace ZENRERIX
         {
             // All eight candidates start as copies of the first point. If no later point beats a
             // candidate, it stays at index 1.
-            Tekla.Structures.Geometry3d.Point 左上点 = new Tekla.Structures.Geometry3d.Point((Tekla.Structures.Geometry3d.Point)点集[0]);
-            Tekla.Structures.Geometry3d.Point 左下点 = new Tekla.Structures.Geometry3d.Point((Tekla.Structures.Geometry3d.Point)点集[0]);
-            Tekla.Structures.Geometry3d.Point 右上点 = new Tekla.Structures.Geometry3d.Point((Tekla.Structures.Geometry3d.Point)点集[0]);
-            Tekla.Structures.Geometry3d.Point 右下点 = new Tekla.Structures.Geometry3d.Point((Tekla.Structures.Geometry3d.Point)点集[0]);
-            Tekla.Structures.Geometry3d.Point 上左点 = new Tekla.Structures.Geometry3d.Point((Tekla.Structures.Geometry3d.Point)点集[0]);
-            Tekla.Structures.Geometry3d.Point 上右点 = new Tekla.Structures.Geometry3d.Point((Tekla.Structures.Geometry3d.Point)点集[0]);
-            Tekla.Structures.Geometry3d.Point 下左点 = new Tekla.Structures.Geometry3d.Point((Tekla.Structures.Geometry3d.Point)点集[0]);
-            Tekla.Structures.Geometry3d.Point 下右点 = new Tekla.Structures.Geometry3d.Point((Tekla.Structures.Geometry3d.Point)点集[0]);
+            Tekla.Structures.Geometry3d.Point 左上点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 左下点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 右上点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 右下点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 上左点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 上右点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 下左点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
+            Tekla.Structures.Geometry3d.Point 下右点 = new Tekla.Structures.Geometry3d.Point(点集[0]);
             int 左上序号 = 1;
             int 左下序号 = 1;
             int 右上序号 = 1;
@@ -149,10 +149,9 @@ namespace ZENRERIX
         private void 确定文本_Click(object sender, EventArgs e)
         {
             // Only an empty entry is rejected. Any non-empty text is passed on unchanged.
-            bool flag = (string)this.settingsNameTextBox.Text != "";
-            if (flag)
+            if (this.settingsNameTextBox.Text != "")
             {
-                SaveSettings((string)this.settingsNameTextBox.Text);
+                SaveSettings(this.settingsNameTextBox.Text);
                 LoadSettingsNames();
             }
             else
@@ -165,7 +164,7 @@ namespace ZENRERIX
 
         private void 选择项_Changed(object sender, EventArgs e)
         {
-            this.LoadSettings((string)this.settingsComboBox.Text);
+            this.LoadSettings(this.settingsComboBox.Text);
         }
 
         private void 组合执行_Click(object sender, EventArgs e)
@@ -175,7 +174,7 @@ namespace ZENRERIX
             string[] arrStr = new string[5];
             arrStr[0] = settingsDirectory;
             arrStr[1] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6232);
-            arrStr[2] = (string)this.settingsComboBox.Text;
+            arrStr[2] = this.settingsComboBox.Text;
             arrStr[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6238);
             arrStr[4] = settingsExtension;
             DeleteFile(string.Concat(arrStr));

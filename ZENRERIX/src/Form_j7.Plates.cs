@@ -110,9 +110,9 @@ namespace ZENRERIX
             TSM.TransformationPlane transformationPlane_0 = workPlaneHandler_0.GetCurrentTransformationPlane();
             // Positions are read in the part's coordinate system; the caller's work plane is saved
             // first and put back before returning.
-            workPlaneHandler_0.SetCurrentTransformationPlane(new TSM.TransformationPlane(((TSM.ModelObject)零件).GetCoordinateSystem()));
+            workPlaneHandler_0.SetCurrentTransformationPlane(new TSM.TransformationPlane(零件.GetCoordinateSystem()));
 
-            零件 = model.SelectModelObject(((TSM.Object)零件).Identifier) as TSM.Part;
+            零件 = model.SelectModelObject(零件.Identifier) as TSM.Part;
             PointList pointList = new PointList();
             foreach (BoltGroup item in 零件.GetBolts())
             {
@@ -137,9 +137,9 @@ namespace ZENRERIX
 
             TSM.WorkPlaneHandler workPlaneHandler_0 = model.GetWorkPlaneHandler();
             TSM.TransformationPlane transformationPlane_0 = workPlaneHandler_0.GetCurrentTransformationPlane();
-            workPlaneHandler_0.SetCurrentTransformationPlane(new TSM.TransformationPlane(((TSM.ModelObject)零件).GetCoordinateSystem()));
+            workPlaneHandler_0.SetCurrentTransformationPlane(new TSM.TransformationPlane(零件.GetCoordinateSystem()));
 
-            零件 = model.SelectModelObject(((TSM.Object)零件).Identifier) as TSM.Part;
+            零件 = model.SelectModelObject(零件.Identifier) as TSM.Part;
             List<BoltGroup> pointList = new List<BoltGroup>();
             foreach (BoltGroup item in 零件.GetBolts())
             {
@@ -161,13 +161,13 @@ namespace ZENRERIX
             // Bolt and face coordinates come back in the current work plane, so the plane is
             // switched to the part's own coordinate system before reading them and restored
             // afterwards.
-            workPlaneHandler_0.SetCurrentTransformationPlane(new TSM.TransformationPlane(((TSM.ModelObject)零件).GetCoordinateSystem()));
+            workPlaneHandler_0.SetCurrentTransformationPlane(new TSM.TransformationPlane(零件.GetCoordinateSystem()));
             // The part is fetched again after the plane change so that its geometry is given in
             // the new local coordinates.
-            零件 = model.SelectModelObject(((TSM.Object)零件).Identifier) as TSM.Part;
+            零件 = model.SelectModelObject(零件.Identifier) as TSM.Part;
             PointList pointList = new PointList();
             ArrayList arrayList;
-            TSM.Solid solid = ((TSM.Part)零件).GetSolid();
+            TSM.Solid solid = 零件.GetSolid();
             FaceEnumerator faceEnumerator = solid.GetFaceEnumerator();
             while (faceEnumerator.MoveNext())
             {

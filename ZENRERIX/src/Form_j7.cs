@@ -43,10 +43,9 @@ namespace ZENRERIX
 			InitializeComponent();
 			Model model1 = new Model();
 			this.连接状态 = model1.GetConnectionStatus();
-			bool flag1 = this.连接状态;
 			// Without a model connection no paths are set and no files are touched; only a message
 			// is shown and the form fields stay empty.
-			if (flag1)
+			if (this.连接状态)
 			{
 				string modelPath = (string) GetModelPath(GetModelInfo(model1));
 				this.settingsDirectory = (string) Concat3(modelPath, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6130), settingsName);
@@ -170,11 +169,10 @@ namespace ZENRERIX
 			string history = (string) ReadIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6422), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6430), "", this.settingsFile);
 			string[] array = new string[1];
 			array[0] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6442);
-			string[] separator = array;
 			var options = StringSplitOptions.RemoveEmptyEntries;
 			// Empty entries are dropped, so an empty or missing history key gives an empty list
 			// rather than one blank item.
-			string[] strArray = (string[])SplitText(history, separator, options);
+			string[] strArray = (string[])SplitText(history, array, options);
 			ClearComboItems(GetComboItems(this.historyComboBox));
 			AddComboItems(GetComboItems(this.historyComboBox), strArray);
 		}
