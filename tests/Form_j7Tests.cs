@@ -192,10 +192,10 @@ namespace ZENRERIX.Tests
                 File.WriteAllText(Path.Combine(Folder(form), listed), "");
                 var name = TestKit.Get<TextBox>(form, "settingsNameTextBox");
                 name.Text = "";
-                Assert.Equal(new[] { "零件非法字符" }, TestKit.Dialogs(() => TestKit.Call(form, "确定文本_Click")));
+                Assert.Equal(new[] { "零件非法字符" }, TestKit.Dialogs(() => TestKit.Call(form, "保存参数_Click")));
 
                 name.Text = listed;
-                TestKit.Call(form, "确定文本_Click");
+                TestKit.Call(form, "保存参数_Click");
                 string saved = Folder(form) + Hidden(6232) + listed + Hidden(6238) + Extension;
                 Assert.Equal("D1", INI文件.读配置项(Hidden(6268), Hidden(6276), "", saved));
                 Assert.Equal("20", INI文件.读配置项(Hidden(6288), Hidden(6296), "", saved));
@@ -212,7 +212,7 @@ namespace ZENRERIX.Tests
                 Assert.Equal("30", TestKit.Get<TextBox>(form, "valueTextBox").Text);
                 Assert.Equal(listed, name.Text);
 
-                TestKit.Call(form, "组合执行_Click");
+                TestKit.Call(form, "删除参数_Click");
                 Assert.False(File.Exists(saved));
             }
             finally { form.Close(); }

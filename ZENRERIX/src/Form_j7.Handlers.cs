@@ -146,7 +146,7 @@ namespace ZENRERIX
             LoadHistory();
         }
 
-        private void 确定文本_Click(object sender, EventArgs e)
+        private void 保存参数_Click(object sender, EventArgs e)
         {
             // Only an empty entry is rejected. Any non-empty text is passed on unchanged.
             if (this.settingsNameTextBox.Text != "")
@@ -167,7 +167,7 @@ namespace ZENRERIX
             this.LoadSettings(this.settingsComboBox.Text);
         }
 
-        private void 组合执行_Click(object sender, EventArgs e)
+        private void 删除参数_Click(object sender, EventArgs e)
         {
             // The current drop-down text is joined between two stored values, with the pieces
             // SaveSettings puts between them, so the set saved under that name is deleted.

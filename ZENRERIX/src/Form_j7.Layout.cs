@@ -161,7 +161,7 @@ namespace ZENRERIX
             this.deleteButton.TabIndex = 48;
             this.deleteButton.Text = "求截面";
             this.deleteButton.UseVisualStyleBackColor = true;
-            this.deleteButton.Click += new System.EventHandler(this.组合执行_Click);
+            this.deleteButton.Click += new System.EventHandler(this.删除参数_Click);
             this.deleteButton.TextChanged += new System.EventHandler(this.ShowHint);
             // 
             // settingsComboBox
@@ -199,7 +199,7 @@ namespace ZENRERIX
             this.saveButton.TabIndex = 46;
             this.saveButton.Text = "检验";
             this.saveButton.UseVisualStyleBackColor = true;
-            this.saveButton.Click += new System.EventHandler(this.确定文本_Click);
+            this.saveButton.Click += new System.EventHandler(this.保存参数_Click);
             this.saveButton.TextChanged += new System.EventHandler(this.ShowHint);
             // 
             // Form_j7
