@@ -116,7 +116,7 @@ namespace ZENRERIX.Tests
             try
             {
                 var apply = TestKit.Get<Button>(form, "应用Button");
-                TestKit.Call(form, "InPutPara", apply, EventArgs.Empty);
+                TestKit.Call(form, "显示提示", apply, EventArgs.Empty);
                 string hint = new INI文件(Properties.Resources.j6).读("提示信息", "应用Button");
                 Assert.Equal("应用Button帮助" + hint, TestKit.Get<StatusStrip>(form, "statusStrip1").Items[0].Text.Replace("\r\n", ""));
             }

@@ -28,9 +28,9 @@ namespace ZENRERIX
 
         private static string 默认参数文件夹 { get; } = System.Windows.Forms.Application.StartupPath + @"\最新版参数文件\" + 插件名;
 
-        private string SourceFilePath { get; set; } = "";
+        private string 参数文件夹 { get; set; } = "";
 
-        private string TargetFilePath { get; set; } = ""; //为了在方法之间传递文件保存位置
+        private string 历史文件 { get; set; } = ""; //为了在方法之间传递文件保存位置
 
 
         #region 程序窗体设计的代码，不会影响代码功能
@@ -70,11 +70,11 @@ namespace ZENRERIX
             if (this.连接状态 == true)
             {
                 string ModelPath2 = Model1.GetInfo().ModelPath;
-                SourceFilePath = ModelPath2 + @"\参数文件\" + 插件名;
+                参数文件夹 = ModelPath2 + @"\参数文件\" + 插件名;
                 // Prefix and suffix history is kept in one file per model, beside that model's
                 // parameter files.
-                TargetFilePath = SourceFilePath + @"\" + 插件名 + "_历史.ini";
-                IO.Directory.CreateDirectory(SourceFilePath); //创建参数文件夹
+                历史文件 = 参数文件夹 + @"\" + 插件名 + "_历史.ini";
+                IO.Directory.CreateDirectory(参数文件夹); //创建参数文件夹
                 IO.Directory.CreateDirectory(默认参数文件夹);
                 复制默认参数文件();
                 // The list is filled only after the defaults are copied so copied parameter files
@@ -142,7 +142,7 @@ namespace ZENRERIX
             this.后缀ComboBox.Name = "后缀ComboBox";
             this.后缀ComboBox.Size = new System.Drawing.Size(98, 20);
             this.后缀ComboBox.TabIndex = 44;
-            this.后缀ComboBox.MouseEnter += new System.EventHandler(this.InPutPara);
+            this.后缀ComboBox.MouseEnter += new System.EventHandler(this.显示提示);
             // 
             // 后缀Label
             // 
@@ -162,7 +162,7 @@ namespace ZENRERIX
             this.应用Button.Text = "应用";
             this.应用Button.UseVisualStyleBackColor = true;
             this.应用Button.Click += new System.EventHandler(this.应用);
-            this.应用Button.MouseEnter += new System.EventHandler(this.InPutPara);
+            this.应用Button.MouseEnter += new System.EventHandler(this.显示提示);
             // 
             // 前缀ComboBox
             // 
@@ -174,7 +174,7 @@ namespace ZENRERIX
             this.前缀ComboBox.Name = "前缀ComboBox";
             this.前缀ComboBox.Size = new System.Drawing.Size(98, 20);
             this.前缀ComboBox.TabIndex = 39;
-            this.前缀ComboBox.MouseEnter += new System.EventHandler(this.InPutPara);
+            this.前缀ComboBox.MouseEnter += new System.EventHandler(this.显示提示);
             // 
             // 前缀Label
             // 
@@ -198,7 +198,7 @@ namespace ZENRERIX
             this.编号位置ComboBox.Name = "编号位置ComboBox";
             this.编号位置ComboBox.Size = new System.Drawing.Size(98, 20);
             this.编号位置ComboBox.TabIndex = 34;
-            this.编号位置ComboBox.MouseEnter += new System.EventHandler(this.InPutPara);
+            this.编号位置ComboBox.MouseEnter += new System.EventHandler(this.显示提示);
             // 
             // 编号位置Label
             // 
@@ -225,7 +225,7 @@ namespace ZENRERIX
             this.起始编号TextBox.Size = new System.Drawing.Size(98, 21);
             this.起始编号TextBox.TabIndex = 29;
             this.起始编号TextBox.Text = "1";
-            this.起始编号TextBox.MouseEnter += new System.EventHandler(this.InPutPara);
+            this.起始编号TextBox.MouseEnter += new System.EventHandler(this.显示提示);
             // 
             // 参数文件Label
             // 
@@ -242,7 +242,7 @@ namespace ZENRERIX
             this.参数名TextBox.Name = "参数名TextBox";
             this.参数名TextBox.Size = new System.Drawing.Size(101, 21);
             this.参数名TextBox.TabIndex = 47;
-            this.参数名TextBox.MouseEnter += new System.EventHandler(this.InPutPara);
+            this.参数名TextBox.MouseEnter += new System.EventHandler(this.显示提示);
             // 
             // 删除Button
             // 
@@ -253,7 +253,7 @@ namespace ZENRERIX
             this.删除Button.Text = "删除";
             this.删除Button.UseVisualStyleBackColor = true;
             this.删除Button.Click += new System.EventHandler(this.删除参数文件);
-            this.删除Button.MouseEnter += new System.EventHandler(this.InPutPara);
+            this.删除Button.MouseEnter += new System.EventHandler(this.显示提示);
             // 
             // 参数文件ComboBox
             // 
@@ -264,7 +264,7 @@ namespace ZENRERIX
             this.参数文件ComboBox.Size = new System.Drawing.Size(98, 20);
             this.参数文件ComboBox.TabIndex = 45;
             this.参数文件ComboBox.SelectedIndexChanged += new System.EventHandler(this.切换参数文件);
-            this.参数文件ComboBox.MouseEnter += new System.EventHandler(this.InPutPara);
+            this.参数文件ComboBox.MouseEnter += new System.EventHandler(this.显示提示);
             // 
             // statusStrip1
             // 
@@ -291,7 +291,7 @@ namespace ZENRERIX
             this.保存Button.Text = "保存";
             this.保存Button.UseVisualStyleBackColor = true;
             this.保存Button.Click += new System.EventHandler(this.SaveParameters);
-            this.保存Button.MouseEnter += new System.EventHandler(this.InPutPara);
+            this.保存Button.MouseEnter += new System.EventHandler(this.显示提示);
             // 
             // Form_j6
             // 
@@ -346,11 +346,11 @@ namespace ZENRERIX
             {
                 // A file already present in the model folder is never overwritten, so edits made
                 // per model survive later starts.
-                if (!IO.File.Exists(ParaFilePath.Replace(默认参数文件夹, SourceFilePath)))
+                if (!IO.File.Exists(ParaFilePath.Replace(默认参数文件夹, 参数文件夹)))
                 {
                     // The target path is formed by replacing the default folder part of the path
                     // with the model's folder, keeping the file name.
-                    IO.File.Copy(ParaFilePath, ParaFilePath.Replace(默认参数文件夹, SourceFilePath));//将预参数文件中的路径信息修改后，复制到具体模型图纸所在文件中
+                    IO.File.Copy(ParaFilePath, ParaFilePath.Replace(默认参数文件夹, 参数文件夹));//将预参数文件中的路径信息修改后，复制到具体模型图纸所在文件中
                 }
             }
         }
@@ -385,7 +385,7 @@ namespace ZENRERIX
         {
             // Files are named "<name>.j6参数" in the model's parameter folder; saving under an
             // existing name overwrites its values.
-            string newPath = SourceFilePath + @"\" + text + "." + 参数文件后缀;
+            string newPath = 参数文件夹 + @"\" + text + "." + 参数文件后缀;
             // The version written is the supported version constant, set by hand at release.
             INI文件.写配置项("配置项", "参数配置文件版本号", 支持参数文件版本号.ToString(), newPath);
             INI文件.写配置项("配置项", "组件编号", 前缀ComboBox.Text, newPath);
@@ -398,7 +398,7 @@ namespace ZENRERIX
 
         private void 读取参数文件(string 默认参数文件名) //依照参数文件，设置部件
         {
-            string 参数文件路径 = SourceFilePath + @"\" + 默认参数文件名 + "." + 参数文件后缀;
+            string 参数文件路径 = 参数文件夹 + @"\" + 默认参数文件名 + "." + 参数文件后缀;
 
             // The combo box text is set only when it differs, avoiding a needless assignment.
             if (参数文件ComboBox.Text != 默认参数文件名)
@@ -417,7 +417,7 @@ namespace ZENRERIX
         private void 刷新参数文件列表()
         {
             参数文件ComboBox.Items.Clear();
-            string[] 参数文件数组 = IO.Directory.GetFiles(SourceFilePath, "*." + 参数文件后缀);
+            string[] 参数文件数组 = IO.Directory.GetFiles(参数文件夹, "*." + 参数文件后缀);
 
             for (int i = 0; i < 参数文件数组.Length; i++)
             {
@@ -427,7 +427,7 @@ namespace ZENRERIX
 
         private void 读取前缀历史()//下拉栏显示以前用过的前缀
         {
-            string 标题 = INI文件.读配置项("历史", "前缀", "", TargetFilePath);//下拉栏标题
+            string 标题 = INI文件.读配置项("历史", "前缀", "", 历史文件);//下拉栏标题
             // Empty pieces are dropped, so an empty history or an empty saved prefix leaves no
             // blank entry.
             string[] 标题数组 = 标题.Split(new string[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
@@ -451,7 +451,7 @@ namespace ZENRERIX
                 前缀ComboBox.Items.CopyTo(Items, 0);
                 // Entries are joined with "|", the same separator the reader splits on; a prefix
                 // containing "|" would come back as several entries.
-                INI文件.写配置项("历史", "前缀", string.Join("|", Items) + "|" + 前缀ComboBox.Text, TargetFilePath);
+                INI文件.写配置项("历史", "前缀", string.Join("|", Items) + "|" + 前缀ComboBox.Text, 历史文件);
             }
 
             if (!后缀ComboBox.Items.Contains(后缀ComboBox.Text))
@@ -460,7 +460,7 @@ namespace ZENRERIX
                 后缀ComboBox.Items.CopyTo(Items, 0);
                 // The suffix history is written here, but only the prefix history is read back
                 // into a list.
-                INI文件.写配置项("历史", "后缀", string.Join("|", Items) + "|" + 后缀ComboBox.Text, TargetFilePath);
+                INI文件.写配置项("历史", "后缀", string.Join("|", Items) + "|" + 后缀ComboBox.Text, 历史文件);
             }
         }
         #endregion
@@ -574,11 +574,11 @@ namespace ZENRERIX
         {
             // Deletes the file of the currently selected entry without confirmation; the list is
             // then rebuilt from the files left on disk.
-            IO.File.Delete(SourceFilePath + @"\" + 参数文件ComboBox.Text + "." + 参数文件后缀);
+            IO.File.Delete(参数文件夹 + @"\" + 参数文件ComboBox.Text + "." + 参数文件后缀);
             刷新参数文件列表();
         }
 
-        private void InPutPara(object sender, EventArgs e)
+        private void 显示提示(object sender, EventArgs e)
         {
             // Help text is looked up under the section 提示信息 with the control's Name as the key, so
             // renaming a control loses its hint.
