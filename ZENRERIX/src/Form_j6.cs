@@ -474,41 +474,41 @@ namespace ZENRERIX
 
         public static bool 置图纸编号(string 参数文件路径)
         {
-            string TitlePart = INI文件.读配置项("配置项", "组件编号", "", 参数文件路径); //前缀
-            int NumOrigStart = 文本操作.到整数(INI文件.读配置项("配置项", "文本框1", "", 参数文件路径)); //起始编号
-            string SeriesNumConnector = INI文件.读配置项("配置项", "连续标识", "", 参数文件路径); //后缀
-            string IdentifierType = INI文件.读配置项("配置项", "编号规则", "", 参数文件路径); //编号写入的位置
+            string 前缀 = INI文件.读配置项("配置项", "组件编号", "", 参数文件路径);
+            int 起始编号 = 文本操作.到整数(INI文件.读配置项("配置项", "文本框1", "", 参数文件路径));
+            string 后缀 = INI文件.读配置项("配置项", "连续标识", "", 参数文件路径);
+            string 编号位置 = INI文件.读配置项("配置项", "编号规则", "", 参数文件路径); //编号写入的位置
             Tekla.Structures.Drawing.DrawingHandler drawingHandler = new Tekla.Structures.Drawing.DrawingHandler();
             if (!drawingHandler.GetConnectionStatus())
             {
                 return false;
             }
 
-            DrawingEnumerator AtOrigNum = drawingHandler.GetDrawingSelector().GetSelected();
+            DrawingEnumerator 选中图纸 = drawingHandler.GetDrawingSelector().GetSelected();
             int i = 0;
-            while (AtOrigNum.MoveNext())
+            while (选中图纸.MoveNext())
             {
                 i++;
-                Tekla.Structures.Model.Operations.Operation.DisplayPrompt("正在处理第" + i.ToString() + "张图纸，共" + AtOrigNum.GetSize().ToString() + "张");
+                Tekla.Structures.Model.Operations.Operation.DisplayPrompt("正在处理第" + i.ToString() + "张图纸，共" + 选中图纸.GetSize().ToString() + "张");
                 // Drawing k in selection order (k from 1) gets prefix + (start + k - 1) + suffix;
                 // with prefix "A-", start 5 and suffix "x" the third drawing becomes "A-7x".
-                string 编号 = TitlePart + (NumOrigStart + i - 1).ToString() + SeriesNumConnector;
-                Drawing drawing = AtOrigNum.Current;
+                string 编号 = 前缀 + (起始编号 + i - 1).ToString() + 后缀;
+                Drawing drawing = 选中图纸.Current;
                 // Any location text other than the four listed leaves all fields untouched, but
                 // Modify and CommitChanges still run for every selected drawing.
-                if (IdentifierType == "图纸名称")
+                if (编号位置 == "图纸名称")
                 {
                     drawing.Name = 编号;
                 }
-                else if (IdentifierType == "标题1")
+                else if (编号位置 == "标题1")
                 {
                     drawing.Title1 = 编号;
                 }
-                else if (IdentifierType == "标题2")
+                else if (编号位置 == "标题2")
                 {
                     drawing.Title2 = 编号;
                 }
-                else if (IdentifierType == "标题3")
+                else if (编号位置 == "标题3")
                 {
                     drawing.Title3 = 编号;
                 }
