@@ -44,8 +44,8 @@ namespace ZENRERIX
             {
                 if (drawings.Current is AssemblyDrawing)
                 {
-                    Model model3 = new Model();
-                    临时构件 = model3.SelectModelObject(((AssemblyDrawing)drawings.Current).AssemblyIdentifier) as Assembly;
+                    Model model = new Model();
+                    临时构件 = model.SelectModelObject(((AssemblyDrawing)drawings.Current).AssemblyIdentifier) as Assembly;
                     if (临时构件 == null)
                     {
                         continue;
@@ -106,27 +106,27 @@ namespace ZENRERIX
         {
             TSM.Model model = new TSM.Model();
 
-            TSM.WorkPlaneHandler workPlaneHandler_0 = model.GetWorkPlaneHandler();
-            TSM.TransformationPlane transformationPlane_0 = workPlaneHandler_0.GetCurrentTransformationPlane();
+            TSM.WorkPlaneHandler workPlaneHandler = model.GetWorkPlaneHandler();
+            TSM.TransformationPlane originalPlane = workPlaneHandler.GetCurrentTransformationPlane();
             // Positions are read in the part's coordinate system; the caller's work plane is saved
             // first and put back before returning.
-            workPlaneHandler_0.SetCurrentTransformationPlane(new TSM.TransformationPlane(零件.GetCoordinateSystem()));
+            workPlaneHandler.SetCurrentTransformationPlane(new TSM.TransformationPlane(零件.GetCoordinateSystem()));
 
             零件 = model.SelectModelObject(零件.Identifier) as TSM.Part;
             PointList pointList = new PointList();
-            foreach (BoltGroup item in 零件.GetBolts())
+            foreach (BoltGroup boltGroup in 零件.GetBolts())
             {
-                foreach (Tekla.Structures.Geometry3d.Point item2 in item.BoltPositions)
+                foreach (Tekla.Structures.Geometry3d.Point position in boltGroup.BoltPositions)
                 {
                     // A point shared by several bolt groups is added once, so the list holds
                     // distinct positions.
-                    if (!pointList.Contains(item2))
+                    if (!pointList.Contains(position))
                     {
-                        pointList.Add(item2);
+                        pointList.Add(position);
                     }
                 }
             }
-            workPlaneHandler_0.SetCurrentTransformationPlane(transformationPlane_0);
+            workPlaneHandler.SetCurrentTransformationPlane(originalPlane);
             return pointList;
         }
 
@@ -135,18 +135,18 @@ namespace ZENRERIX
         {
             TSM.Model model = new TSM.Model();
 
-            TSM.WorkPlaneHandler workPlaneHandler_0 = model.GetWorkPlaneHandler();
-            TSM.TransformationPlane transformationPlane_0 = workPlaneHandler_0.GetCurrentTransformationPlane();
-            workPlaneHandler_0.SetCurrentTransformationPlane(new TSM.TransformationPlane(零件.GetCoordinateSystem()));
+            TSM.WorkPlaneHandler workPlaneHandler = model.GetWorkPlaneHandler();
+            TSM.TransformationPlane originalPlane = workPlaneHandler.GetCurrentTransformationPlane();
+            workPlaneHandler.SetCurrentTransformationPlane(new TSM.TransformationPlane(零件.GetCoordinateSystem()));
 
             零件 = model.SelectModelObject(零件.Identifier) as TSM.Part;
-            List<BoltGroup> pointList = new List<BoltGroup>();
-            foreach (BoltGroup item in 零件.GetBolts())
+            List<BoltGroup> bolts = new List<BoltGroup>();
+            foreach (BoltGroup boltGroup in 零件.GetBolts())
             {
-                pointList.Add(item);
+                bolts.Add(boltGroup);
             }
-            workPlaneHandler_0.SetCurrentTransformationPlane(transformationPlane_0);
-            return pointList;
+            workPlaneHandler.SetCurrentTransformationPlane(originalPlane);
+            return bolts;
         }
         /// <summary>
         /// Gathers the upward-facing outline points of the plate in its local coordinates and
@@ -156,12 +156,12 @@ namespace ZENRERIX
         {
             TSM.Model model = new TSM.Model();
 
-            TSM.WorkPlaneHandler workPlaneHandler_0 = model.GetWorkPlaneHandler();
-            TSM.TransformationPlane transformationPlane_0 = workPlaneHandler_0.GetCurrentTransformationPlane();
+            TSM.WorkPlaneHandler workPlaneHandler = model.GetWorkPlaneHandler();
+            TSM.TransformationPlane originalPlane = workPlaneHandler.GetCurrentTransformationPlane();
             // Bolt and face coordinates come back in the current work plane, so the plane is
             // switched to the part's own coordinate system before reading them and restored
             // afterwards.
-            workPlaneHandler_0.SetCurrentTransformationPlane(new TSM.TransformationPlane(零件.GetCoordinateSystem()));
+            workPlaneHandler.SetCurrentTransformationPlane(new TSM.TransformationPlane(零件.GetCoordinateSystem()));
             // The part is fetched again after the plane change so that its geometry is given in
             // the new local coordinates.
             零件 = model.SelectModelObject(零件.Identifier) as TSM.Part;
@@ -189,7 +189,7 @@ namespace ZENRERIX
                     pointList.Add(new Tekla.Structures.Geometry3d.Point(vertexEnumerator.Current.X, vertexEnumerator.Current.Y, vertexEnumerator.Current.Z));
                 }
             }
-            workPlaneHandler_0.SetCurrentTransformationPlane(transformationPlane_0);
+            workPlaneHandler.SetCurrentTransformationPlane(originalPlane);
 
             // The point list can be empty when no face faces up; that empty list is passed on as
             // it is.

@@ -41,13 +41,13 @@ namespace ZENRERIX
 		public Form_j7()
 		{
 			InitializeComponent();
-			Model model1 = new Model();
-			this.连接状态 = model1.GetConnectionStatus();
+			Model model = new Model();
+			this.连接状态 = model.GetConnectionStatus();
 			// Without a model connection no paths are set and no files are touched; only a message
 			// is shown and the form fields stay empty.
 			if (this.连接状态)
 			{
-				string modelPath = (string) GetModelPath(GetModelInfo(model1));
+				string modelPath = (string) GetModelPath(GetModelInfo(model));
 				this.settingsDirectory = (string) Concat3(modelPath, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6130), settingsName);
 				this.settingsFile = (string) Concat4(this.settingsDirectory, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6142), settingsName, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6154));
 				// Both folders are passed to the same call before any file work, so the copy and
@@ -172,9 +172,9 @@ namespace ZENRERIX
 			var options = StringSplitOptions.RemoveEmptyEntries;
 			// Empty entries are dropped, so an empty or missing history key gives an empty list
 			// rather than one blank item.
-			string[] strArray = (string[])SplitText(history, array, options);
+			string[] historyItems = (string[])SplitText(history, array, options);
 			ClearComboItems(GetComboItems(this.historyComboBox));
-			AddComboItems(GetComboItems(this.historyComboBox), strArray);
+			AddComboItems(GetComboItems(this.historyComboBox), historyItems);
 		}
 
 		private void SaveHistory()
@@ -187,9 +187,9 @@ namespace ZENRERIX
 			}
 			// Sized from the item count read before the copy, so the array exactly holds the
 			// current list; the current text is appended after it when the line is written.
-			string[] array1 = new string[this.historyComboBox.Items.Count];
-			CopyComboItems(GetComboItems(this.historyComboBox), array1, 0);
-			WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6448), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6456), Concat3(JoinText(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6468), array1), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6474), GetText(this.historyComboBox)), this.settingsFile);
+			string[] items = new string[this.historyComboBox.Items.Count];
+			CopyComboItems(GetComboItems(this.historyComboBox), items, 0);
+			WriteIniItem(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6448), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6456), Concat3(JoinText(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6468), items), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(6474), GetText(this.historyComboBox)), this.settingsFile);
 		}
 	}
 }
