@@ -65,12 +65,12 @@ namespace ZENRERIX
             //---------------------------------------------------------------------
             //1.窗体初始化
             InitializeComponent(); //窗体初始化(系统自自动生成)
-            Tekla.Structures.Model.Model Model1 = new Tekla.Structures.Model.Model();//监测模型的连接状态
-            this.连接状态 = Model1.GetConnectionStatus(); //监测模型的连接状态
+            Tekla.Structures.Model.Model 模型 = new Tekla.Structures.Model.Model();//监测模型的连接状态
+            this.连接状态 = 模型.GetConnectionStatus(); //监测模型的连接状态
             if (this.连接状态 == true)
             {
-                string ModelPath2 = Model1.GetInfo().ModelPath;
-                参数文件夹 = ModelPath2 + @"\参数文件\" + 插件名;
+                string 模型路径 = 模型.GetInfo().ModelPath;
+                参数文件夹 = 模型路径 + @"\参数文件\" + 插件名;
                 // Prefix and suffix history is kept in one file per model, beside that model's
                 // parameter files.
                 历史文件 = 参数文件夹 + @"\" + 插件名 + "_历史.ini";
@@ -534,10 +534,10 @@ namespace ZENRERIX
                 // Applying always saves the current settings under the fixed name 上次应用, and
                 // numbering then reads them back from that file, so the file must be written
                 // first.
-                string a = this.保存参数文件("上次应用");
+                string 参数文件 = this.保存参数文件("上次应用");
                 // The false result from a lost drawing connection is ignored and the success
                 // prompt still shows.
-                置图纸编号(a);
+                置图纸编号(参数文件);
                 Tekla.Structures.Model.Operations.Operation.DisplayPrompt("成功应用参数");
                 // History is saved before it is reloaded so a newly typed prefix appears in the
                 // list right away.
