@@ -123,7 +123,7 @@ namespace ZENRERIX
                 return;
             }
             // The value is read once before the loop, so every part gets the same value.
-            string 值 = SaveSettings("");
+            string 参数文件路径 = SaveSettings("");
             List<Tekla.Structures.Identifier> list = 取选中的板构件();
             int num = 0;
             foreach (Tekla.Structures.Identifier 标识 in list)
@@ -137,7 +137,7 @@ namespace ZENRERIX
                 arrStr[3] = list.Count.ToString();
                 arrStr[4] = "";
                 DisplayPrompt(string.Concat(arrStr));
-                CreateDrawing(标识, 值);
+                CreateDrawing(标识, 参数文件路径);
             }
             // The progress text is cleared once the loop ends. It is also cleared when the list is
             // empty.

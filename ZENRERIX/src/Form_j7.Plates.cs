@@ -71,14 +71,14 @@ namespace ZENRERIX
                     // Only assemblies whose main part has the plate code are collected.
                     if (临时构件用途 == "板")
                     {
-                        string b = "";
-                        临时构件.GetReportProperty("ASSEMBLY_POS", ref b);
+                        string 零件标记 = "";
+                        临时构件.GetReportProperty("ASSEMBLY_POS", ref 零件标记);
                         // The mark is recorded when an assembly is taken, so a second selected
                         // part of the same assembly or a repeated mark adds nothing.
-                        if (!list_做重复用.Contains(b))
+                        if (!list_做重复用.Contains(零件标记))
                         {
                             list.Add(临时构件.Identifier);
-                            list_做重复用.Add(b);
+                            list_做重复用.Add(零件标记);
                         }
                     }
                 }
