@@ -13,57 +13,6 @@ namespace ZENRERIX
 {
     public partial class Form_j10 : ApplicationFormBase
     {
-        // The obfuscated layer's names for the fields above, in INI key order (Form_j10.cs SaveSettings ↔
-        // Form_j10.2.cs), for the catalogs by the text box each handler pair serves, and for the paths.
-        private static string VwyAWv9kX { get { return modelFolderName; } set { modelFolderName = value; } }
-        private static string OcFttJitT { get { return fileExtension; } set { fileExtension = value; } }
-        private static string eaqOgYOOC { get { return sourceFolder; } set { sourceFolder = value; } }
-        private string SSWwoZkHH { get { return targetFolder; } }
-        private System.ComponentModel.IContainer HqqZlcDMN { get { return components; } }
-        private TextBox fTT65UlW7 { get { return textBox11; } }
-        private TextBox mv { get { return textBox10; } }
-        private TextBox gLKcWQdn3 { get { return textBox9; } }
-        private TextBox mu { get { return textBox8; } }
-        private TextBox q2mScDYoX { get { return textBox7; } }
-        private TextBox ms { get { return textBox6; } }
-        private TextBox vdP58muDc { get { return textBox5; } }
-        private TextBox y3SRTJRKxd { get { return textBox27; } }
-        private TextBox nR7RMP7OWi { get { return textBox26; } }
-        private TextBox VQERqsdQ8I { get { return textBox25; } }
-        private TextBox VOlRW7tv3Y { get { return textBox24; } }
-        private TextBox NuyRu0jlOa { get { return textBox23; } }
-        private TextBox pGsRNISHBF { get { return textBox22; } }
-        private TextBox ZYCR8BuQGC { get { return textBox21; } }
-        private TextBox MkRRVB8jws { get { return textBox18; } }
-        private TextBox my { get { return textBox17; } }
-        private TextBox mx { get { return textBox16; } }
-        private TextBox Q6SRREPEZU { get { return textBox15; } }
-        private TextBox fZOzScc1E { get { return textBox14; } }
-        private TextBox s8tIpu0Ik { get { return textBox13; } }
-        private TextBox kRFDtTc9B { get { return textBox12; } }
-        private TextBox CLURO7dtqi { get { return textBox30; } }
-        private TextBox odNRAhSTvn { get { return textBox29; } }
-        private TextBox rgrRmIiZR2 { get { return textBox28; } }
-        private CheckBox glGR6sV6ZS { get { return checkBox1; } }
-        private TextBox mp { get { return textBox33; } }
-        private TextBox tjqR4BS5mo { get { return textBox2; } }
-        private TextBox YX2smx3BT { get { return textBox20; } }
-        private TextBox Chq3R3yuE { get { return textBox1; } }
-        private TextBox mq { get { return textBox4; } }
-        private TextBox A3JRpD46Et { get { return textBox3; } }
-        private TextBox ne { get { return textBox19; } }
-        private TextBox JUoR5G6ueX { get { return textBox32; } }
-        private TextBox XpIR2FmJyZ { get { return textBox31; } }
-        private ImageListComboBox y42RYi3ERA { get { return imageListComboBox1; } }
-        private ComboBox llXRGoRS0g { get { return comboBox1; } }
-        private StatusStrip yLwRjTocPG { get { return statusStrip1; } }
-        private ProfileCatalog qfyR0qtJY4 { get { return profileCatalog1; } }
-        private MaterialCatalog mV0RfmoWRj { get { return materialCatalog1; } }
-        private ProfileCatalog nJIRrJQgxO { get { return profileCatalog2; } }
-        private MaterialCatalog PqwRSnp2OB { get { return materialCatalog2; } }
-        private ProfileCatalog fvKRcHSGYr { get { return profileCatalog3; } }
-        private MaterialCatalog BVURhWyyNZ { get { return materialCatalog3; } }
-
         // The obfuscated layer's names for the wrappers of Form_j10.8.cs / Form_j10.9.cs.
         private static object bQv7AxIdElVglgkiZds(object control) { return GetControlText(control); }
         private static void Kmk60nIeebdPTC0fnBy(object control, object text) { SetControlText(control, text); }

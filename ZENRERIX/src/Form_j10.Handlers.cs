@@ -35,73 +35,73 @@ namespace ZENRERIX
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void profileCatalog1_SelectClicked(object h, EventArgs m)
         {
-            ny(qfyR0qtJY4, bQv7AxIdElVglgkiZds(q2mScDYoX));
+            ny(profileCatalog1, bQv7AxIdElVglgkiZds(textBox7));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void profileCatalog1_SelectionDone(object h, EventArgs m)
         {
-            Kmk60nIeebdPTC0fnBy(q2mScDYoX, Z293QKkP0D8YDoN8TBo(qfyR0qtJY4));
+            Kmk60nIeebdPTC0fnBy(textBox7, Z293QKkP0D8YDoN8TBo(profileCatalog1));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void materialCatalog1_SelectClicked(object h, EventArgs m)
         {
-            HfDit9k8CR3CN8LmpmH(mV0RfmoWRj, bQv7AxIdElVglgkiZds(ms));
+            HfDit9k8CR3CN8LmpmH(materialCatalog1, bQv7AxIdElVglgkiZds(textBox6));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void materialCatalog1_SelectionDone(object h, EventArgs m)
         {
-            Kmk60nIeebdPTC0fnBy(ms, nz(mV0RfmoWRj));
+            Kmk60nIeebdPTC0fnBy(textBox6, nz(materialCatalog1));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void profileCatalog3_SelectClicked(object h, EventArgs m)
         {
-            ny(fvKRcHSGYr, bQv7AxIdElVglgkiZds(NuyRu0jlOa));
+            ny(profileCatalog3, bQv7AxIdElVglgkiZds(textBox23));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void profileCatalog3_SelectionDone(object h, EventArgs m)
         {
-            Kmk60nIeebdPTC0fnBy(NuyRu0jlOa, Z293QKkP0D8YDoN8TBo(fvKRcHSGYr));
+            Kmk60nIeebdPTC0fnBy(textBox23, Z293QKkP0D8YDoN8TBo(profileCatalog3));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void materialCatalog3_SelectClicked(object h, EventArgs m)
         {
-            HfDit9k8CR3CN8LmpmH(BVURhWyyNZ, bQv7AxIdElVglgkiZds(pGsRNISHBF));
+            HfDit9k8CR3CN8LmpmH(materialCatalog3, bQv7AxIdElVglgkiZds(textBox22));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void materialCatalog3_SelectionDone(object h, EventArgs m)
         {
-            Kmk60nIeebdPTC0fnBy(pGsRNISHBF, nz(BVURhWyyNZ));
+            Kmk60nIeebdPTC0fnBy(textBox22, nz(materialCatalog3));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void profileCatalog2_SelectClicked(object h, EventArgs m)
         {
-            ny(nJIRrJQgxO, bQv7AxIdElVglgkiZds(fZOzScc1E));
+            ny(profileCatalog2, bQv7AxIdElVglgkiZds(textBox14));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void profileCatalog2_SelectionDone(object h, EventArgs m)
         {
-            Kmk60nIeebdPTC0fnBy(fZOzScc1E, Z293QKkP0D8YDoN8TBo(nJIRrJQgxO));
+            Kmk60nIeebdPTC0fnBy(textBox14, Z293QKkP0D8YDoN8TBo(profileCatalog2));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void materialCatalog2_SelectClicked(object h, EventArgs m)
         {
-            HfDit9k8CR3CN8LmpmH(PqwRSnp2OB, bQv7AxIdElVglgkiZds(s8tIpu0Ik));
+            HfDit9k8CR3CN8LmpmH(materialCatalog2, bQv7AxIdElVglgkiZds(textBox13));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void materialCatalog2_SelectionDone(object h, EventArgs m)
         {
-            Kmk60nIeebdPTC0fnBy(s8tIpu0Ik, nz(PqwRSnp2OB));
+            Kmk60nIeebdPTC0fnBy(textBox13, nz(materialCatalog2));
         }
 
         /// <summary>
@@ -112,9 +112,9 @@ namespace ZENRERIX
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void reloadListButton_Click(object h, EventArgs m)
         {
-            string text = (string)bQv7AxIdElVglgkiZds(llXRGoRS0g);
+            string text = (string)bQv7AxIdElVglgkiZds(comboBox1);
             pfUvYRnK2();
-            Kmk60nIeebdPTC0fnBy(llXRGoRS0g, text);
+            Kmk60nIeebdPTC0fnBy(comboBox1, text);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -122,8 +122,8 @@ namespace ZENRERIX
         {
             // The chosen entry is passed to WrWa8YJgl, and its name is then copied into the name
             // box so that saving again reuses that name unless the user edits it.
-            WrWa8YJgl((string)bQv7AxIdElVglgkiZds(llXRGoRS0g));
-            Kmk60nIeebdPTC0fnBy(XpIR2FmJyZ, bQv7AxIdElVglgkiZds(llXRGoRS0g));
+            WrWa8YJgl((string)bQv7AxIdElVglgkiZds(comboBox1));
+            Kmk60nIeebdPTC0fnBy(textBox31, bQv7AxIdElVglgkiZds(comboBox1));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -132,11 +132,11 @@ namespace ZENRERIX
             // Five arguments are built in a fixed order, with the list's current selection third,
             // so the order must not change without the receiving side changing too.
             string[] arguments = new string[5];
-            arguments[0] = SSWwoZkHH;
+            arguments[0] = targetFolder;
             arguments[1] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30814);
-            arguments[2] = (string)bQv7AxIdElVglgkiZds(llXRGoRS0g);
+            arguments[2] = (string)bQv7AxIdElVglgkiZds(comboBox1);
             arguments[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30820);
-            arguments[4] = OcFttJitT;
+            arguments[4] = fileExtension;
             yDjQE3kt6gQymfyCDRU(QwU469IGcwuOLi2DmPW(arguments));
         }
 
@@ -145,46 +145,46 @@ namespace ZENRERIX
         {
             // An empty name is refused, and focus goes back to the name box so the user can type
             // one; nothing is saved in that case.
-            if (!evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(XpIR2FmJyZ), ""))
+            if (!evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox31), ""))
             {
-                lMZFeCUfc((string)bQv7AxIdElVglgkiZds(XpIR2FmJyZ));
+                lMZFeCUfc((string)bQv7AxIdElVglgkiZds(textBox31));
                 // The list is rebuilt after saving so that the new name appears in it, and only
                 // then can the saved name be selected.
                 pfUvYRnK2();
-                Kmk60nIeebdPTC0fnBy(llXRGoRS0g, bQv7AxIdElVglgkiZds(XpIR2FmJyZ));
+                Kmk60nIeebdPTC0fnBy(comboBox1, bQv7AxIdElVglgkiZds(textBox31));
             }
             else
             {
                 GpQoRPI1GyfhjlkSLl7(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30826));
-                no(XpIR2FmJyZ);
+                no(textBox31);
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void imageListComboBox1_SelectedIndexChanged(object h, EventArgs m)
         {
-            // When this check fails, the handler leaves JUoR5G6ueX untouched for every index.
+            // When this check fails, the handler leaves textBox32 untouched for every index.
             if (!HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.uf2RP5Hry(400))
             {
                 return;
             }
             // Only indexes 0 to 3 set a value; any other index, including -1 for no selection,
             // leaves the previous value in place.
-            if (fCkgMokinp49NXZ7RDt(y42RYi3ERA) == 0)
+            if (fCkgMokinp49NXZ7RDt(imageListComboBox1) == 0)
             {
-                Kmk60nIeebdPTC0fnBy(JUoR5G6ueX, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30846));
+                Kmk60nIeebdPTC0fnBy(textBox32, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30846));
             }
-            else if (fCkgMokinp49NXZ7RDt(y42RYi3ERA) == 1)
+            else if (fCkgMokinp49NXZ7RDt(imageListComboBox1) == 1)
             {
-                Kmk60nIeebdPTC0fnBy(JUoR5G6ueX, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30856));
+                Kmk60nIeebdPTC0fnBy(textBox32, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30856));
             }
-            else if (fCkgMokinp49NXZ7RDt(y42RYi3ERA) == 2)
+            else if (fCkgMokinp49NXZ7RDt(imageListComboBox1) == 2)
             {
-                Kmk60nIeebdPTC0fnBy(JUoR5G6ueX, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30866));
+                Kmk60nIeebdPTC0fnBy(textBox32, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30866));
             }
-            else if (fCkgMokinp49NXZ7RDt(y42RYi3ERA) == 3)
+            else if (fCkgMokinp49NXZ7RDt(imageListComboBox1) == 3)
             {
-                Kmk60nIeebdPTC0fnBy(JUoR5G6ueX, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30876));
+                Kmk60nIeebdPTC0fnBy(textBox32, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30876));
             }
         }
 
@@ -192,12 +192,12 @@ namespace ZENRERIX
         private void control_ShowTip(object h, EventArgs m)
         {
             // The tip is taken from whichever control raised the event. The text is then fitted to
-            // the current width of yLwRjTocPG before it is shown in its first item, so a resize
+            // the current width of statusStrip1 before it is shown in its first item, so a resize
             // changes how much of the tip fits.
             string tip = (string)oa(h as Control);
             string text = sQLbyx36g(tip);
-            text = (string)ds6yV17RV2CgWQTN1Cb(yLwRjTocPG, text, mY5CS77UOl1NEt5SSb7(yLwRjTocPG).Width);
-            DYoUMb7p34SR7633QGf(lLW9Bi7aKGOgwumrdSc(B1mnWu7FUNfZ210GPbT(yLwRjTocPG), 0), text);
+            text = (string)ds6yV17RV2CgWQTN1Cb(statusStrip1, text, mY5CS77UOl1NEt5SSb7(statusStrip1).Width);
+            DYoUMb7p34SR7633QGf(lLW9Bi7aKGOgwumrdSc(B1mnWu7FUNfZ210GPbT(statusStrip1), 0), text);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -209,11 +209,11 @@ namespace ZENRERIX
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            // HqqZlcDMN is disposed only on an explicit dispose and when it was created; the base
+            // components is disposed only on an explicit dispose and when it was created; the base
             // class is always called so that the form's own resources are released.
-            if (disposing && HqqZlcDMN != null)
+            if (disposing && components != null)
             {
-                HqqZlcDMN.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

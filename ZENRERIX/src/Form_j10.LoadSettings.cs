@@ -19,76 +19,76 @@ namespace ZENRERIX
 			// the given name, a second separator and a suffix field. Changing the order or count
 			// yields a different file.
 			string[] array = new string[5];
-			array[0] = SSWwoZkHH;
+			array[0] = targetFolder;
 			array[1] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25868);
 			array[2] = name;
 			array[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25874);
-			array[4] = OcFttJitT;
+			array[4] = fileExtension;
 			// An empty or null name still produces a path, since string.Concat treats null as
 			// empty; the read calls then receive that path unchanged.
 			string text = string.Concat(array);
 
 			// Each read passes "" as its third argument, the same for every key, and its result
 			// goes straight into the control's Text, so no parsing or range check happens here.
-			fTT65UlW7.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25880), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25888), "", text);
-			mv.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25922), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25930), "", text);
-			gLKcWQdn3.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25968), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25976), "", text);
-			mu.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26010), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26018), "", text);
-			q2mScDYoX.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26056), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26064), "", text);
-			ms.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26094), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26102), "", text);
-			vdP58muDc.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26132), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26140), "", text);
-			y3SRTJRKxd.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26170), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26178), "", text);
-			nR7RMP7OWi.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26212), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26220), "", text);
-			VQERqsdQ8I.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26258), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26266), "", text);
-			VOlRW7tv3Y.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26300), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26308), "", text);
-			NuyRu0jlOa.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26346), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26354), "", text);
-			pGsRNISHBF.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26384), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26392), "", text);
-			ZYCR8BuQGC.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26422), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26430), "", text);
-			MkRRVB8jws.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26460), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26468), "", text);
-			my.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26500), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26508), "", text);
-			mx.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26544), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26552), "", text);
-			Q6SRREPEZU.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26584), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26592), "", text);
-			fZOzScc1E.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26628), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26636), "", text);
-			s8tIpu0Ik.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26664), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26672), "", text);
-			kRFDtTc9B.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26700), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26708), "", text);
-			CLURO7dtqi.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26736), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26744), "", text);
-			odNRAhSTvn.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26770), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26778), "", text);
-			rgrRmIiZR2.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26802), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26810), "", text);
+			textBox11.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25880), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25888), "", text);
+			textBox10.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25922), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25930), "", text);
+			textBox9.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25968), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(25976), "", text);
+			textBox8.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26010), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26018), "", text);
+			textBox7.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26056), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26064), "", text);
+			textBox6.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26094), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26102), "", text);
+			textBox5.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26132), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26140), "", text);
+			textBox27.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26170), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26178), "", text);
+			textBox26.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26212), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26220), "", text);
+			textBox25.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26258), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26266), "", text);
+			textBox24.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26300), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26308), "", text);
+			textBox23.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26346), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26354), "", text);
+			textBox22.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26384), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26392), "", text);
+			textBox21.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26422), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26430), "", text);
+			textBox18.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26460), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26468), "", text);
+			textBox17.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26500), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26508), "", text);
+			textBox16.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26544), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26552), "", text);
+			textBox15.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26584), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26592), "", text);
+			textBox14.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26628), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26636), "", text);
+			textBox13.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26664), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26672), "", text);
+			textBox12.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26700), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26708), "", text);
+			textBox30.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26736), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26744), "", text);
+			textBox29.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26770), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26778), "", text);
+			textBox28.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26802), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26810), "", text);
 			// The checkbox is set only on an exact, case-sensitive match with one stored token;
 			// any other value, including an empty result, leaves it unchecked.
-			glGR6sV6ZS.Checked = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26834), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26842), "", text) == HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26880);
-			mp.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26892), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26900), "", text);
-			tjqR4BS5mo.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26924), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26932), "", text);
-			YX2smx3BT.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26956), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26964), "", text);
-			Chq3R3yuE.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26988), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26996), "", text);
-			mq.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27020), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27028), "", text);
-			A3JRpD46Et.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27052), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27060), "", text);
-			ne.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27084), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27092), "", text);
+			checkBox1.Checked = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26834), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26842), "", text) == HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26880);
+			textBox33.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26892), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26900), "", text);
+			textBox2.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26924), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26932), "", text);
+			textBox20.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26956), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26964), "", text);
+			textBox1.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26988), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(26996), "", text);
+			textBox4.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27020), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27028), "", text);
+			textBox3.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27052), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27060), "", text);
+			textBox19.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27084), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27092), "", text);
 			// This field must be filled before the chain below, because the selector index is
 			// derived from its text rather than read separately.
-			JUoR5G6ueX.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27116), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27124), "", text);
+			textBox32.Text = rBsHIEI2eNR9dl07ZuE(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27116), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27124), "", text);
 
 			// Maps four exact text values to selector positions 0 to 3, so the tokens and the
 			// selector's item order must stay aligned. If none matches, SelectedIndex keeps its
 			// previous value, so the selector can disagree with the text field after loading.
-			if (JUoR5G6ueX.Text == HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27152))
+			if (textBox32.Text == HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27152))
 			{
 				// Setting SelectedIndex on a Windows Forms selector raises its change event, so
 				// any handler attached to it runs during the load, after all the text fields have
 				// already been filled.
-				y42RYi3ERA.SelectedIndex = 0;
+				imageListComboBox1.SelectedIndex = 0;
 			}
-			else if (JUoR5G6ueX.Text == HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27162))
+			else if (textBox32.Text == HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27162))
 			{
-				y42RYi3ERA.SelectedIndex = 1;
+				imageListComboBox1.SelectedIndex = 1;
 			}
-			else if (JUoR5G6ueX.Text == HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27172))
+			else if (textBox32.Text == HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27172))
 			{
-				y42RYi3ERA.SelectedIndex = 2;
+				imageListComboBox1.SelectedIndex = 2;
 			}
-			else if (JUoR5G6ueX.Text == HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27182))
+			else if (textBox32.Text == HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27182))
 			{
-				y42RYi3ERA.SelectedIndex = 3;
+				imageListComboBox1.SelectedIndex = 3;
 			}
 		}
 	}

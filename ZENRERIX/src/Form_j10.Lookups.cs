@@ -60,14 +60,14 @@ namespace ZENRERIX
 
 		private void FillComboBoxItems()
 		{
-			this.llXRGoRS0g.Items.Clear();
-			// The pattern is built from two parts; the saved settings files in SSWwoZkHH that
+			this.comboBox1.Items.Clear();
+			// The pattern is built from two parts; the saved settings files in targetFolder that
 			// match it become the items.
-			string separator = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28150) + Form_j10.OcFttJitT;
-			string[] array = System.IO.Directory.GetFiles(this.SSWwoZkHH, separator);
+			string separator = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28150) + Form_j10.fileExtension;
+			string[] array = System.IO.Directory.GetFiles(this.targetFolder, separator);
 			foreach (string text in array)
 			{
-				this.llXRGoRS0g.Items.Add(d0Ep2jI8oEFMmNov5Gy(text));
+				this.comboBox1.Items.Add(d0Ep2jI8oEFMmNov5Gy(text));
 			}
 		}
 

@@ -22,12 +22,12 @@ namespace ZENRERIX
         /// </summary>
         static Form_j10()
         {
-            VwyAWv9kX = "";
-            // Built from VwyAWv9kX, so VwyAWv9kX must be assigned first. Moving this above the
+            modelFolderName = "";
+            // Built from modelFolderName, so modelFolderName must be assigned first. Moving this above the
             // previous line would concatenate null, which string concatenation treats as empty.
-            OcFttJitT = VwyAWv9kX + "";
-            // Depends on oo() and on VwyAWv9kX already being set.
-            eaqOgYOOC = oo() + "" + VwyAWv9kX;
+            fileExtension = modelFolderName + "";
+            // Depends on oo() and on modelFolderName already being set.
+            sourceFolder = oo() + "" + modelFolderName;
         }
 
         /// <summary>

@@ -18,211 +18,211 @@ namespace ZENRERIX
             // for that field's string id, then pass the field to no before returning false. Add a
             // new check in the same form and at the place in the sequence where it should be
             // reported.
-            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(fTT65UlW7), ""))
+            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox11), ""))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27192)));
-                no(fTT65UlW7);
+                no(textBox11);
                 return false;
             }
             // Text checks come in two kinds. Some fields only have to be non-empty. Others have to
             // satisfy np, and an empty field counts as a failure only if np rejects it.
-            if (!np(bQv7AxIdElVglgkiZds(mv)))
+            if (!np(bQv7AxIdElVglgkiZds(textBox10)))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27226)));
-                no(mv);
+                no(textBox10);
                 return false;
             }
-            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(gLKcWQdn3), ""))
+            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox9), ""))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27264)));
-                no(gLKcWQdn3);
+                no(textBox9);
                 return false;
             }
-            if (!np(bQv7AxIdElVglgkiZds(mu)))
+            if (!np(bQv7AxIdElVglgkiZds(textBox8)))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27298)));
-                no(mu);
+                no(textBox8);
                 return false;
             }
-            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(q2mScDYoX), ""))
+            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox7), ""))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27336)));
-                no(q2mScDYoX);
+                no(textBox7);
                 return false;
             }
-            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(ms), ""))
+            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox6), ""))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27366)));
-                no(ms);
+                no(textBox6);
                 return false;
             }
-            if (!np(bQv7AxIdElVglgkiZds(vdP58muDc)))
+            if (!np(bQv7AxIdElVglgkiZds(textBox5)))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27396)));
-                no(vdP58muDc);
+                no(textBox5);
                 return false;
             }
-            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(y3SRTJRKxd), ""))
+            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox27), ""))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27426)));
-                no(y3SRTJRKxd);
+                no(textBox27);
                 return false;
             }
-            if (!np(bQv7AxIdElVglgkiZds(nR7RMP7OWi)))
+            if (!np(bQv7AxIdElVglgkiZds(textBox26)))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27460)));
-                no(nR7RMP7OWi);
+                no(textBox26);
                 return false;
             }
-            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(VQERqsdQ8I), ""))
+            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox25), ""))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27498)));
-                no(VQERqsdQ8I);
+                no(textBox25);
                 return false;
             }
-            if (!np(bQv7AxIdElVglgkiZds(VOlRW7tv3Y)))
+            if (!np(bQv7AxIdElVglgkiZds(textBox24)))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27532)));
-                no(VOlRW7tv3Y);
+                no(textBox24);
                 return false;
             }
-            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(NuyRu0jlOa), ""))
+            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox23), ""))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27570)));
-                no(NuyRu0jlOa);
+                no(textBox23);
                 return false;
             }
-            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(pGsRNISHBF), ""))
+            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox22), ""))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27600)));
-                no(pGsRNISHBF);
+                no(textBox22);
                 return false;
             }
-            if (!np(bQv7AxIdElVglgkiZds(ZYCR8BuQGC)))
+            if (!np(bQv7AxIdElVglgkiZds(textBox21)))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27630)));
-                no(ZYCR8BuQGC);
+                no(textBox21);
                 return false;
             }
-            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(MkRRVB8jws), ""))
+            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox18), ""))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27660)));
-                no(MkRRVB8jws);
+                no(textBox18);
                 return false;
             }
-            if (!np(bQv7AxIdElVglgkiZds(my)))
+            if (!np(bQv7AxIdElVglgkiZds(textBox17)))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27692)));
-                no(my);
+                no(textBox17);
                 return false;
             }
-            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(mx), ""))
+            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox16), ""))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27728)));
-                no(mx);
+                no(textBox16);
                 return false;
             }
-            if (!np(bQv7AxIdElVglgkiZds(Q6SRREPEZU)))
+            if (!np(bQv7AxIdElVglgkiZds(textBox15)))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27760)));
-                no(Q6SRREPEZU);
+                no(textBox15);
                 return false;
             }
-            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(fZOzScc1E), ""))
+            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox14), ""))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27796)));
-                no(fZOzScc1E);
+                no(textBox14);
                 return false;
             }
-            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(s8tIpu0Ik), ""))
+            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox13), ""))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27824)));
-                no(s8tIpu0Ik);
+                no(textBox13);
                 return false;
             }
-            if (!np(bQv7AxIdElVglgkiZds(kRFDtTc9B)))
+            if (!np(bQv7AxIdElVglgkiZds(textBox12)))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27852)));
-                no(kRFDtTc9B);
+                no(textBox12);
                 return false;
             }
-            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(CLURO7dtqi), ""))
+            if (evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox30), ""))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27880)));
-                no(CLURO7dtqi);
+                no(textBox30);
                 return false;
             }
             // These three sizes must be strictly positive. A value of zero fails just as a
             // negative value does.
-            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(odNRAhSTvn)) <= 0.0)
+            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(textBox29)) <= 0.0)
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27906)));
-                no(odNRAhSTvn);
+                no(textBox29);
                 return false;
             }
-            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(rgrRmIiZR2)) <= 0.0)
+            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(textBox28)) <= 0.0)
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27930)));
-                no(rgrRmIiZR2);
+                no(textBox28);
                 return false;
             }
-            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(mp)) <= 0.0)
+            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(textBox33)) <= 0.0)
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27954)));
-                no(mp);
+                no(textBox33);
                 return false;
             }
             // Zero is allowed here and passes. Any other value must be at least 500. For example,
             // 0 passes, 500 passes, 499.9 fails and -1 fails. This differs from the list entries
             // below, where zero is rejected.
-            double length = MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(tjqR4BS5mo));
+            double length = MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(textBox2));
             if (length < 0.0 || (length < 500.0 && length > 0.0))
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27984)));
-                no(tjqR4BS5mo);
+                no(textBox2);
                 return false;
             }
             // nq turns the field's text into a list of values, and each entry must be at least
             // 500. An empty list passes, because the loop never runs. The loop counts from 1, so
             // the entry checked each time is values[index - 1]. A change to the loop bounds has to
             // keep that offset.
-            double[] values = (double[]) nq(bQv7AxIdElVglgkiZds(YX2smx3BT));
+            double[] values = (double[]) nq(bQv7AxIdElVglgkiZds(textBox20));
             for (int index = 1; index <= values.Length; index++)
             {
                 if (values[index - 1] < 500.0)
                 {
                     GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28012)));
-                    no(YX2smx3BT);
+                    no(textBox20);
                     return false;
                 }
             }
             // The limit here is exclusive, so the value must be greater than 20. A value of
             // exactly 20.0 fails.
-            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(Chq3R3yuE)) <= 20.0)
+            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(textBox1)) <= 20.0)
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28038)));
-                no(Chq3R3yuE);
+                no(textBox1);
                 return false;
             }
-            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(mq)) <= 20.0)
+            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(textBox4)) <= 20.0)
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28066)));
-                no(mq);
+                no(textBox4);
                 return false;
             }
             // The value must be greater than 40. A value of exactly 40.0 fails. The last two
             // checks use the same limit of 40 as each other, and the two before them share the
             // limit of 20.
-            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(A3JRpD46Et)) <= 40.0)
+            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(textBox3)) <= 40.0)
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28094)));
-                no(A3JRpD46Et);
+                no(textBox3);
                 return false;
             }
-            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(ne)) <= 40.0)
+            if (MsPZMnI6NZShAPiuC4K(bQv7AxIdElVglgkiZds(textBox19)) <= 40.0)
             {
                 GpQoRPI1GyfhjlkSLl7(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28122)));
-                no(ne);
+                no(textBox19);
                 return false;
             }
             return true;
