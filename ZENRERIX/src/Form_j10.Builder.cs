@@ -13,31 +13,8 @@ namespace ZENRERIX
 {
     public partial class Form_j10 : ApplicationFormBase
     {
-        // The obfuscated layer's names for the wrappers of Form_j10.8.cs / Form_j10.9.cs.
-        private static object bQv7AxIdElVglgkiZds(object control) { return GetControlText(control); }
-        private static void Kmk60nIeebdPTC0fnBy(object control, object text) { SetControlText(control, text); }
-        private static bool evKvNAIliAFTq8Tqs6s(object left, object right) { return TextEquals(left, right); }
-        private static DialogResult GpQoRPI1GyfhjlkSLl7(object text) { return ShowMessage(text); }
-        private static void no(object control) { SelectControl(control); }
-        private static bool np(object text) { return IsPositiveInteger(text); }
-        private static double MsPZMnI6NZShAPiuC4K(object text) { return ToNumber(text); }
-        private static object nq(object text) { return ToDoubleArray(text); }
-        private static void ny(object catalog, object profile) { SetSelectedProfile(catalog, profile); }
-        private static object Z293QKkP0D8YDoN8TBo(object catalog) { return GetSelectedProfile(catalog); }
-        private static void HfDit9k8CR3CN8LmpmH(object catalog, object material) { SetSelectedMaterial(catalog, material); }
-        private static object nz(object catalog) { return GetSelectedMaterial(catalog); }
-        private static int fCkgMokinp49NXZ7RDt(object comboBox) { return GetImageComboIndex(comboBox); }
-        private static object oa(object control) { return GetControlName(control); }
-        private static object ds6yV17RV2CgWQTN1Cb(object control, object text, float width) { return WrapText(control, text, width); }
-        private static System.Drawing.Size mY5CS77UOl1NEt5SSb7(object control) { return GetControlSize(control); }
-        private static object B1mnWu7FUNfZ210GPbT(object toolStrip) { return GetToolStripItems(toolStrip); }
-        private static object lLW9Bi7aKGOgwumrdSc(object items, int index) { return GetToolStripItem(items, index); }
-        private static void DYoUMb7p34SR7633QGf(object item, object text) { SetToolStripItemText(item, text); }
-        private static string rBsHIEI2eNR9dl07ZuE(object section, object key, object defaultValue, object file) { return (string)ReadIniValue(section, key, defaultValue, file); }
-        private static object d0Ep2jI8oEFMmNov5Gy(object path) { return GetFileNameWithoutExtension(path); }
-        private static object QwU469IGcwuOLi2DmPW(object values) { return ConcatArray(values); }
-        private static object oo() { return GetStartupPath(); }
-        private static void yDjQE3kt6gQymfyCDRU(object path) { DeleteFile(path); }
+        // INI reads and writes through the proxies of Form_j10.Proxies.cs.
+        private static string ReadIniString(object section, object key, object defaultValue, object file) { return (string)ReadIniValue(section, key, defaultValue, file); }
         private string sQLbyx36g(string name) { return GetSuffixedName(name); }
         private void lMZFeCUfc(string name) { SaveSettings(name); }
         private static void WritePrivateProfileString(string section, string key, string value, string file) { WriteIniValue(section, key, value, file); }

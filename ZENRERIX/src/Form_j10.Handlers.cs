@@ -35,73 +35,73 @@ namespace ZENRERIX
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void profileCatalog1_SelectClicked(object h, EventArgs m)
         {
-            ny(profileCatalog1, bQv7AxIdElVglgkiZds(textBox7));
+            SetSelectedProfile(profileCatalog1, GetControlText(textBox7));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void profileCatalog1_SelectionDone(object h, EventArgs m)
         {
-            Kmk60nIeebdPTC0fnBy(textBox7, Z293QKkP0D8YDoN8TBo(profileCatalog1));
+            SetControlText(textBox7, GetSelectedProfile(profileCatalog1));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void materialCatalog1_SelectClicked(object h, EventArgs m)
         {
-            HfDit9k8CR3CN8LmpmH(materialCatalog1, bQv7AxIdElVglgkiZds(textBox6));
+            SetSelectedMaterial(materialCatalog1, GetControlText(textBox6));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void materialCatalog1_SelectionDone(object h, EventArgs m)
         {
-            Kmk60nIeebdPTC0fnBy(textBox6, nz(materialCatalog1));
+            SetControlText(textBox6, GetSelectedMaterial(materialCatalog1));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void profileCatalog3_SelectClicked(object h, EventArgs m)
         {
-            ny(profileCatalog3, bQv7AxIdElVglgkiZds(textBox23));
+            SetSelectedProfile(profileCatalog3, GetControlText(textBox23));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void profileCatalog3_SelectionDone(object h, EventArgs m)
         {
-            Kmk60nIeebdPTC0fnBy(textBox23, Z293QKkP0D8YDoN8TBo(profileCatalog3));
+            SetControlText(textBox23, GetSelectedProfile(profileCatalog3));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void materialCatalog3_SelectClicked(object h, EventArgs m)
         {
-            HfDit9k8CR3CN8LmpmH(materialCatalog3, bQv7AxIdElVglgkiZds(textBox22));
+            SetSelectedMaterial(materialCatalog3, GetControlText(textBox22));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void materialCatalog3_SelectionDone(object h, EventArgs m)
         {
-            Kmk60nIeebdPTC0fnBy(textBox22, nz(materialCatalog3));
+            SetControlText(textBox22, GetSelectedMaterial(materialCatalog3));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void profileCatalog2_SelectClicked(object h, EventArgs m)
         {
-            ny(profileCatalog2, bQv7AxIdElVglgkiZds(textBox14));
+            SetSelectedProfile(profileCatalog2, GetControlText(textBox14));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void profileCatalog2_SelectionDone(object h, EventArgs m)
         {
-            Kmk60nIeebdPTC0fnBy(textBox14, Z293QKkP0D8YDoN8TBo(profileCatalog2));
+            SetControlText(textBox14, GetSelectedProfile(profileCatalog2));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void materialCatalog2_SelectClicked(object h, EventArgs m)
         {
-            HfDit9k8CR3CN8LmpmH(materialCatalog2, bQv7AxIdElVglgkiZds(textBox13));
+            SetSelectedMaterial(materialCatalog2, GetControlText(textBox13));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void materialCatalog2_SelectionDone(object h, EventArgs m)
         {
-            Kmk60nIeebdPTC0fnBy(textBox13, nz(materialCatalog2));
+            SetControlText(textBox13, GetSelectedMaterial(materialCatalog2));
         }
 
         /// <summary>
@@ -112,9 +112,9 @@ namespace ZENRERIX
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void reloadListButton_Click(object h, EventArgs m)
         {
-            string text = (string)bQv7AxIdElVglgkiZds(comboBox1);
+            string text = (string)GetControlText(comboBox1);
             pfUvYRnK2();
-            Kmk60nIeebdPTC0fnBy(comboBox1, text);
+            SetControlText(comboBox1, text);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -122,8 +122,8 @@ namespace ZENRERIX
         {
             // The chosen entry is passed to WrWa8YJgl, and its name is then copied into the name
             // box so that saving again reuses that name unless the user edits it.
-            WrWa8YJgl((string)bQv7AxIdElVglgkiZds(comboBox1));
-            Kmk60nIeebdPTC0fnBy(textBox31, bQv7AxIdElVglgkiZds(comboBox1));
+            WrWa8YJgl((string)GetControlText(comboBox1));
+            SetControlText(textBox31, GetControlText(comboBox1));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -134,10 +134,10 @@ namespace ZENRERIX
             string[] arguments = new string[5];
             arguments[0] = targetFolder;
             arguments[1] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30814);
-            arguments[2] = (string)bQv7AxIdElVglgkiZds(comboBox1);
+            arguments[2] = (string)GetControlText(comboBox1);
             arguments[3] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30820);
             arguments[4] = fileExtension;
-            yDjQE3kt6gQymfyCDRU(QwU469IGcwuOLi2DmPW(arguments));
+            DeleteFile(ConcatArray(arguments));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -145,18 +145,18 @@ namespace ZENRERIX
         {
             // An empty name is refused, and focus goes back to the name box so the user can type
             // one; nothing is saved in that case.
-            if (!evKvNAIliAFTq8Tqs6s(bQv7AxIdElVglgkiZds(textBox31), ""))
+            if (!TextEquals(GetControlText(textBox31), ""))
             {
-                lMZFeCUfc((string)bQv7AxIdElVglgkiZds(textBox31));
+                lMZFeCUfc((string)GetControlText(textBox31));
                 // The list is rebuilt after saving so that the new name appears in it, and only
                 // then can the saved name be selected.
                 pfUvYRnK2();
-                Kmk60nIeebdPTC0fnBy(comboBox1, bQv7AxIdElVglgkiZds(textBox31));
+                SetControlText(comboBox1, GetControlText(textBox31));
             }
             else
             {
-                GpQoRPI1GyfhjlkSLl7(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30826));
-                no(textBox31);
+                ShowMessage(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30826));
+                SelectControl(textBox31);
             }
         }
 
@@ -170,21 +170,21 @@ namespace ZENRERIX
             }
             // Only indexes 0 to 3 set a value; any other index, including -1 for no selection,
             // leaves the previous value in place.
-            if (fCkgMokinp49NXZ7RDt(imageListComboBox1) == 0)
+            if (GetImageComboIndex(imageListComboBox1) == 0)
             {
-                Kmk60nIeebdPTC0fnBy(textBox32, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30846));
+                SetControlText(textBox32, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30846));
             }
-            else if (fCkgMokinp49NXZ7RDt(imageListComboBox1) == 1)
+            else if (GetImageComboIndex(imageListComboBox1) == 1)
             {
-                Kmk60nIeebdPTC0fnBy(textBox32, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30856));
+                SetControlText(textBox32, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30856));
             }
-            else if (fCkgMokinp49NXZ7RDt(imageListComboBox1) == 2)
+            else if (GetImageComboIndex(imageListComboBox1) == 2)
             {
-                Kmk60nIeebdPTC0fnBy(textBox32, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30866));
+                SetControlText(textBox32, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30866));
             }
-            else if (fCkgMokinp49NXZ7RDt(imageListComboBox1) == 3)
+            else if (GetImageComboIndex(imageListComboBox1) == 3)
             {
-                Kmk60nIeebdPTC0fnBy(textBox32, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30876));
+                SetControlText(textBox32, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30876));
             }
         }
 
@@ -194,10 +194,10 @@ namespace ZENRERIX
             // The tip is taken from whichever control raised the event. The text is then fitted to
             // the current width of statusStrip1 before it is shown in its first item, so a resize
             // changes how much of the tip fits.
-            string tip = (string)oa(h as Control);
+            string tip = (string)GetControlName(h as Control);
             string text = sQLbyx36g(tip);
-            text = (string)ds6yV17RV2CgWQTN1Cb(statusStrip1, text, mY5CS77UOl1NEt5SSb7(statusStrip1).Width);
-            DYoUMb7p34SR7633QGf(lLW9Bi7aKGOgwumrdSc(B1mnWu7FUNfZ210GPbT(statusStrip1), 0), text);
+            text = (string)WrapText(statusStrip1, text, GetControlSize(statusStrip1).Width);
+            SetToolStripItemText(GetToolStripItem(GetToolStripItems(statusStrip1), 0), text);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

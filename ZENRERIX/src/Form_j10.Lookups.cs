@@ -67,7 +67,7 @@ namespace ZENRERIX
 			string[] array = System.IO.Directory.GetFiles(this.targetFolder, separator);
 			foreach (string text in array)
 			{
-				this.comboBox1.Items.Add(d0Ep2jI8oEFMmNov5Gy(text));
+				this.comboBox1.Items.Add(GetFileNameWithoutExtension(text));
 			}
 		}
 

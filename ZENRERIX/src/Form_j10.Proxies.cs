@@ -26,8 +26,8 @@ namespace ZENRERIX
             // Built from modelFolderName, so modelFolderName must be assigned first. Moving this above the
             // previous line would concatenate null, which string concatenation treats as empty.
             fileExtension = modelFolderName + "";
-            // Depends on oo() and on modelFolderName already being set.
-            sourceFolder = oo() + "" + modelFolderName;
+            // Depends on GetStartupPath() and on modelFolderName already being set.
+            sourceFolder = GetStartupPath() + "" + modelFolderName;
         }
 
         /// <summary>
