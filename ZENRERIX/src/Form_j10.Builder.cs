@@ -1,6 +1,5 @@
-// Rest of Form_j10 (the model-building window): what joins the obfuscated layer (Form_j10.2, .3, .4, .6 and the
-// static constructor in Form_j10.8) to the fields and wrappers that exist under readable names, and the builder
-// RoPVkQuDt, whose body was lost.
+// Rest of Form_j10 (the model-building window): two INI helpers under the names the other pieces call, and the
+// builder CreateTieRods, whose body was lost.
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -15,14 +14,11 @@ namespace ZENRERIX
     {
         // INI reads and writes through the proxies of Form_j10.Proxies.cs.
         private static string ReadIniString(object section, object key, object defaultValue, object file) { return (string)ReadIniValue(section, key, defaultValue, file); }
-        private string sQLbyx36g(string name) { return GetSuffixedName(name); }
-        private void lMZFeCUfc(string name) { SaveSettings(name); }
         private static void WritePrivateProfileString(string section, string key, string value, string file) { WriteIniValue(section, key, value, file); }
-        private void pfUvYRnK2() { FillComboBoxItems(); }
 
         /// <summary>
-        /// The builder behind OK. Only the wrappers it called survive (Form_j10.8.cs, GetListCount to CommitChanges,
-        /// in their order); this follows them and the fields the checks in Form_j10.3.cs guard. The picked parts are
+        /// The builder behind OK. Only the wrappers it called survive (Form_j10.Proxies.cs, GetListCount to CommitChanges,
+        /// in their order); this follows them and the fields the checks in Form_j10.Validation.cs guard. The picked parts are
         /// purlins in pick order, tied row by row: three part groups (prefix and start number for part and assembly,
         /// profile, material, class) for the straight tie rods of every bay (group 1), the zigzag diagonal of the last
         /// bay (group 2, a poly-beam) and the struts sleeving the last bay's rods (group 3); the bolt group makes the
@@ -31,7 +27,7 @@ namespace ZENRERIX
         /// rods sit textBox3 below the purlin top and stand out textBox1 and textBox4 at their ends, the diagonal
         /// sits textBox19 below the top. Everything is worked out in the first purlin's coordinate system.
         /// </summary>
-        private void RoPVkQuDt()
+        private void CreateTieRods()
         {
             Model model = new Model();
             ArrayList parts = TS模型.选择多个对象(1, null);

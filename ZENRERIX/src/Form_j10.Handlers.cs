@@ -20,10 +20,10 @@ namespace ZENRERIX
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void okButton_Click(object h, EventArgs m)
         {
-            if (tQxHOZJrb())
+            if (ValidateInput())
             {
-                RoPVkQuDt();
-                lMZFeCUfc(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30806));
+                CreateTieRods();
+                SaveSettings(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(30806));
             }
         }
 
@@ -113,16 +113,16 @@ namespace ZENRERIX
         private void reloadListButton_Click(object h, EventArgs m)
         {
             string text = (string)GetControlText(comboBox1);
-            pfUvYRnK2();
+            FillComboBoxItems();
             SetControlText(comboBox1, text);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void comboBox1_SelectedIndexChanged(object h, EventArgs m)
         {
-            // The chosen entry is passed to WrWa8YJgl, and its name is then copied into the name
+            // The chosen entry is passed to LoadSettings, and its name is then copied into the name
             // box so that saving again reuses that name unless the user edits it.
-            WrWa8YJgl((string)GetControlText(comboBox1));
+            LoadSettings((string)GetControlText(comboBox1));
             SetControlText(textBox31, GetControlText(comboBox1));
         }
 
@@ -147,10 +147,10 @@ namespace ZENRERIX
             // one; nothing is saved in that case.
             if (!TextEquals(GetControlText(textBox31), ""))
             {
-                lMZFeCUfc((string)GetControlText(textBox31));
+                SaveSettings((string)GetControlText(textBox31));
                 // The list is rebuilt after saving so that the new name appears in it, and only
                 // then can the saved name be selected.
-                pfUvYRnK2();
+                FillComboBoxItems();
                 SetControlText(comboBox1, GetControlText(textBox31));
             }
             else
@@ -195,7 +195,7 @@ namespace ZENRERIX
             // the current width of statusStrip1 before it is shown in its first item, so a resize
             // changes how much of the tip fits.
             string tip = (string)GetControlName(h as Control);
-            string text = sQLbyx36g(tip);
+            string text = GetSuffixedName(tip);
             text = (string)WrapText(statusStrip1, text, GetControlSize(statusStrip1).Width);
             SetToolStripItemText(GetToolStripItem(GetToolStripItems(statusStrip1), 0), text);
         }
@@ -203,7 +203,7 @@ namespace ZENRERIX
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void applyButton_Click(object h, EventArgs m)
         {
-            tQxHOZJrb();
+            ValidateInput();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -13,7 +13,7 @@ namespace ZENRERIX
 		/// typed but not saved are lost on reload.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void WrWa8YJgl(string name)
+		private void LoadSettings(string name)
 		{
 			// The path is built from five pieces in a fixed order: a prefix field, a separator,
 			// the given name, a second separator and a suffix field. Changing the order or count

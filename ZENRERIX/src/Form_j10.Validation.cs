@@ -12,7 +12,7 @@ namespace ZENRERIX
         /// passes, so the order of the checks decides which field the user is sent to first.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool tQxHOZJrb()
+        private bool ValidateInput()
         {
             // Each field check runs the same three steps: test the field's text, show the message
             // for that field's string id, then pass the field to SelectControl before returning false. Add a
@@ -20,7 +20,7 @@ namespace ZENRERIX
             // reported.
             if (TextEquals(GetControlText(textBox11), ""))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27192)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27192)));
                 SelectControl(textBox11);
                 return false;
             }
@@ -28,127 +28,127 @@ namespace ZENRERIX
             // satisfy IsPositiveInteger, and an empty field counts as a failure only if IsPositiveInteger rejects it.
             if (!IsPositiveInteger(GetControlText(textBox10)))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27226)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27226)));
                 SelectControl(textBox10);
                 return false;
             }
             if (TextEquals(GetControlText(textBox9), ""))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27264)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27264)));
                 SelectControl(textBox9);
                 return false;
             }
             if (!IsPositiveInteger(GetControlText(textBox8)))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27298)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27298)));
                 SelectControl(textBox8);
                 return false;
             }
             if (TextEquals(GetControlText(textBox7), ""))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27336)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27336)));
                 SelectControl(textBox7);
                 return false;
             }
             if (TextEquals(GetControlText(textBox6), ""))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27366)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27366)));
                 SelectControl(textBox6);
                 return false;
             }
             if (!IsPositiveInteger(GetControlText(textBox5)))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27396)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27396)));
                 SelectControl(textBox5);
                 return false;
             }
             if (TextEquals(GetControlText(textBox27), ""))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27426)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27426)));
                 SelectControl(textBox27);
                 return false;
             }
             if (!IsPositiveInteger(GetControlText(textBox26)))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27460)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27460)));
                 SelectControl(textBox26);
                 return false;
             }
             if (TextEquals(GetControlText(textBox25), ""))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27498)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27498)));
                 SelectControl(textBox25);
                 return false;
             }
             if (!IsPositiveInteger(GetControlText(textBox24)))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27532)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27532)));
                 SelectControl(textBox24);
                 return false;
             }
             if (TextEquals(GetControlText(textBox23), ""))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27570)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27570)));
                 SelectControl(textBox23);
                 return false;
             }
             if (TextEquals(GetControlText(textBox22), ""))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27600)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27600)));
                 SelectControl(textBox22);
                 return false;
             }
             if (!IsPositiveInteger(GetControlText(textBox21)))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27630)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27630)));
                 SelectControl(textBox21);
                 return false;
             }
             if (TextEquals(GetControlText(textBox18), ""))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27660)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27660)));
                 SelectControl(textBox18);
                 return false;
             }
             if (!IsPositiveInteger(GetControlText(textBox17)))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27692)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27692)));
                 SelectControl(textBox17);
                 return false;
             }
             if (TextEquals(GetControlText(textBox16), ""))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27728)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27728)));
                 SelectControl(textBox16);
                 return false;
             }
             if (!IsPositiveInteger(GetControlText(textBox15)))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27760)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27760)));
                 SelectControl(textBox15);
                 return false;
             }
             if (TextEquals(GetControlText(textBox14), ""))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27796)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27796)));
                 SelectControl(textBox14);
                 return false;
             }
             if (TextEquals(GetControlText(textBox13), ""))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27824)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27824)));
                 SelectControl(textBox13);
                 return false;
             }
             if (!IsPositiveInteger(GetControlText(textBox12)))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27852)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27852)));
                 SelectControl(textBox12);
                 return false;
             }
             if (TextEquals(GetControlText(textBox30), ""))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27880)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27880)));
                 SelectControl(textBox30);
                 return false;
             }
@@ -156,19 +156,19 @@ namespace ZENRERIX
             // negative value does.
             if (ToNumber(GetControlText(textBox29)) <= 0.0)
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27906)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27906)));
                 SelectControl(textBox29);
                 return false;
             }
             if (ToNumber(GetControlText(textBox28)) <= 0.0)
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27930)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27930)));
                 SelectControl(textBox28);
                 return false;
             }
             if (ToNumber(GetControlText(textBox33)) <= 0.0)
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27954)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27954)));
                 SelectControl(textBox33);
                 return false;
             }
@@ -178,7 +178,7 @@ namespace ZENRERIX
             double length = ToNumber(GetControlText(textBox2));
             if (length < 0.0 || (length < 500.0 && length > 0.0))
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27984)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(27984)));
                 SelectControl(textBox2);
                 return false;
             }
@@ -191,7 +191,7 @@ namespace ZENRERIX
             {
                 if (values[index - 1] < 500.0)
                 {
-                    ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28012)));
+                    ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28012)));
                     SelectControl(textBox20);
                     return false;
                 }
@@ -200,13 +200,13 @@ namespace ZENRERIX
             // exactly 20.0 fails.
             if (ToNumber(GetControlText(textBox1)) <= 20.0)
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28038)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28038)));
                 SelectControl(textBox1);
                 return false;
             }
             if (ToNumber(GetControlText(textBox4)) <= 20.0)
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28066)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28066)));
                 SelectControl(textBox4);
                 return false;
             }
@@ -215,13 +215,13 @@ namespace ZENRERIX
             // limit of 20.
             if (ToNumber(GetControlText(textBox3)) <= 40.0)
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28094)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28094)));
                 SelectControl(textBox3);
                 return false;
             }
             if (ToNumber(GetControlText(textBox19)) <= 40.0)
             {
-                ShowMessage(sQLbyx36g(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28122)));
+                ShowMessage(GetSuffixedName(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(28122)));
                 SelectControl(textBox19);
                 return false;
             }
