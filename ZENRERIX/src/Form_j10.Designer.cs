@@ -1,6 +1,6 @@
 // Designer half of Form_j10 (the model-building window). Its InitializeComponent was lost: it is rebuilt here from
-// the controls Form_j10.cs declares, the designer wrappers of Form_j10.9.cs (what it set) and the handlers of
-// Form_j10.6.cs (what it wired). Captions and control names were hidden texts: controls are named after their
+// the controls Form_j10.cs declares, the designer wrappers of Form_j10.LayoutProxies.cs (what it set) and the handlers of
+// Form_j10.Handlers.cs (what it wired). Captions and control names were hidden texts: controls are named after their
 // fields. The images are blank placeholders in Form_j10.resx (Mono cannot serialize an ImageListStreamer, so the
 // image list takes its four images one by one).
 using System.Windows.Forms;

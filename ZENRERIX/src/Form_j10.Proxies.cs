@@ -116,9 +116,9 @@ namespace ZENRERIX
             return ((Control)control).Text;
         }
 
-        internal static bool WriteIniValue(object file, object section, object key, object value)
+        internal static bool WriteIniValue(object section, object key, object value, object file)
         {
-            return INI文件.写配置项((string)file, (string)section, (string)key, (string)value);
+            return INI文件.写配置项((string)section, (string)key, (string)value, (string)file);
         }
 
         internal static bool IsChecked(object checkBox)
@@ -126,9 +126,9 @@ namespace ZENRERIX
             return ((System.Windows.Forms.CheckBox)checkBox).Checked;
         }
 
-        internal static object ReadIniValue(object file, object section, object key, object defaultValue)
+        internal static object ReadIniValue(object section, object key, object defaultValue, object file)
         {
-            return INI文件.读配置项((string)file, (string)section, (string)key, (string)defaultValue);
+            return INI文件.读配置项((string)section, (string)key, (string)defaultValue, (string)file);
         }
 
         internal static void SetControlText(object control, object text)
