@@ -46,7 +46,7 @@ namespace ZENRERIX
 
         public Form_j11()
         {
-            OVfBqOxyEEH8hOBlkrC(this);
+            ShowControl(this);
             InitializeComponent();
 
             Tekla.Structures.Model.Model 模型 = new Tekla.Structures.Model.Model();
@@ -71,9 +71,9 @@ namespace ZENRERIX
         /// Shows the window, as the twin call at the end of Form_j7's constructor does
         /// (abFO6Y9jqDdmvqZE8iD, Form_j7.6.cs).
         /// </summary>
-        internal static void OVfBqOxyEEH8hOBlkrC(object h)
+        internal static void ShowControl(object control)
         {
-            ((Control)h).Show();
+            ((Control)control).Show();
         }
 
         private void 复制默认配置()
