@@ -136,7 +136,7 @@ namespace ZENRERIX.Tests
                 AcadEntity text = ms.Add(new AcadTextClass("H300"));
                 cad.SelectQueue.Enqueue(new object[] { line, poly, text });
                 C<Button>(form, "btnExtraLarge").PerformClick();   // through the designer's wiring
-                Assert.Equal(2, C<ArrayList>(form, "YX2smx3BT").Count);   // the text is filtered out
+                Assert.Equal(2, C<ArrayList>(form, "cadLines").Count);   // the text is filtered out
                 Assert.True(((AcadEntityClass)line).Highlighted);
                 // The bottom button's caption, as the selection left it, switches the highlight off.
                 C<Button>(form, "btnExtraBottom").PerformClick();
@@ -147,7 +147,7 @@ namespace ZENRERIX.Tests
                 Assert.Equal((0.0, 5000.0), (beam.StartPoint.Y, beam.EndPoint.Y));
                 Assert.Equal(3, Assert.Single(Parts<PolyBeam>()).Contour.ContourPoints.Count);
                 Assert.Equal("完成", C<Label>(form, "lblExtra").Text);
-                Assert.Empty(C<ArrayList>(form, "YX2smx3BT"));
+                Assert.Empty(C<ArrayList>(form, "cadLines"));
                 Assert.Equal(new[] { "没有可用的线段！" }, TestKit.Dialogs(() => Run(form, "rbOption5")));
             }
             finally
@@ -224,7 +224,7 @@ namespace ZENRERIX.Tests
         [Fact]
         public void Opening_copies_the_default_sets_into_the_model_without_overwriting()
         {
-            string defaults = TestKit.Get<string>(typeof(Form_j12), "SSWwoZkHH");
+            string defaults = TestKit.Get<string>(typeof(Form_j12), "defaultSettingsFolder");
             string target = Path.Combine(model, "插件", "14162");
             Directory.CreateDirectory(defaults);
             Directory.CreateDirectory(target);

@@ -52,13 +52,13 @@ namespace ZENRERIX
         private void FillFileList()
         {
             // Clearing first keeps repeated calls from adding the same files twice.
-            Chq3R3yuE.Items.Clear();
-            string[] files = (string[])rLBYaWgV47Ir8nXlYNW(DivB751JI, fm("", eaqOgYOOC));
+            cbSettingsFile.Items.Clear();
+            string[] files = (string[])rLBYaWgV47Ir8nXlYNW(settingsFolder, fm("", settingsExtension));
             foreach (string file in files)
             {
                 // Each path is converted before it is added, so the list does not hold the raw
                 // paths.
-                Chq3R3yuE.Items.Add(AaBW2ugyysMk1sLmC97(file));
+                cbSettingsFile.Items.Add(AaBW2ugyysMk1sLmC97(file));
             }
         }
 
@@ -68,11 +68,11 @@ namespace ZENRERIX
             {
                 // The counter runs from 1 to Count and is read as i - 1, so every item from index
                 // 0 is visited. An item that is not an AcadEntity is passed as null.
-                for (int i = 1; i <= YX2smx3BT.Count; i++)
+                for (int i = 1; i <= cadLines.Count; i++)
                 {
-                    r2umUDgK8t2IvyO6CQL(YX2smx3BT[i - 1] as AcadEntity, true);
+                    r2umUDgK8t2IvyO6CQL(cadLines[i - 1] as AcadEntity, true);
                     // Only the enabling branch makes this second call for each entity.
-                    ft(YX2smx3BT[i - 1] as AcadEntity);
+                    ft(cadLines[i - 1] as AcadEntity);
                     // The caption is set inside the loop, so it changes only when at least one
                     // item is selected.
                     fg.Text = "";
@@ -80,9 +80,9 @@ namespace ZENRERIX
             }
             else
             {
-                for (int i = 1; i <= YX2smx3BT.Count; i++)
+                for (int i = 1; i <= cadLines.Count; i++)
                 {
-                    r2umUDgK8t2IvyO6CQL(YX2smx3BT[i - 1] as AcadEntity, false);
+                    r2umUDgK8t2IvyO6CQL(cadLines[i - 1] as AcadEntity, false);
                     fg.Text = "";
                 }
             }
@@ -94,17 +94,17 @@ namespace ZENRERIX
         {
             if (enable)
             {
-                for (int i = 1; i <= YX2smx3BT.Count; i++)
+                for (int i = 1; i <= cadLines.Count; i++)
                 {
-                    WNWetRgqYlLe9v9618b(YX2smx3BT[i - 1] as AcadEntity, true);
+                    WNWetRgqYlLe9v9618b(cadLines[i - 1] as AcadEntity, true);
                     JEFRZhHO7E.Text = "";
                 }
             }
             else
             {
-                for (int i = 1; i <= YX2smx3BT.Count; i++)
+                for (int i = 1; i <= cadLines.Count; i++)
                 {
-                    WNWetRgqYlLe9v9618b(YX2smx3BT[i - 1] as AcadEntity, false);
+                    WNWetRgqYlLe9v9618b(cadLines[i - 1] as AcadEntity, false);
                     JEFRZhHO7E.Text = "";
                 }
             }

@@ -15,13 +15,13 @@ namespace ZENRERIX
         private void VwyAWv9kX()
         {
             InitializeComponent();
-            myeG5RyV6 = txtSaveAs; Chq3R3yuE = cbSettings; vdP58muDc = tabControl; E6n0bWWI6 = dgvList;
-            LXSRURRBf3 = txtRow1A; fZOzScc1E = txtRow1B; kRFDtTc9B = txtRow2A; ez = txtRow2B;
-            fTT65UlW7 = txtProfile; gZwK22DSe = txtMaterial; qnwj0flQ9 = txtRow5;
-            VOlRW7tv3Y = cbOption1; nR7RMP7OWi = txtOption1; fc = cbOption2; fd = txtOption2; NuyRu0jlOa = cbOption3; VQERqsdQ8I = txtOption3;
-            NbsRHtSj8V = cbFilter; uOURaVZPiH = chkFilterA; VVZRvCJVDE = chkFilterB;
-            A3JRpD46Et = rbOption1; EuvRdLKqt8 = rbOption2; XpIR2FmJyZ = rbOption3; MkRRVB8jws = rbOption4; rgrRmIiZR2 = rbOption5;
-            CLURO7dtqi = gbExtra; fg = btnExtraTop; JEFRZhHO7E = btnExtraBottom; EkYRsoYdcN = lblExtra; ujgRg3ddvu = statusStrip;
+            txtSettingsName = txtSaveAs; cbSettingsFile = cbSettings; tabMain = tabControl; dgvPresets = dgvList;
+            txtPartPrefix = txtRow1A; txtPartStart = txtRow1B; txtAssemblyPrefix = txtRow2A; txtAssemblyStart = txtRow2B;
+            txtBeamProfile = txtProfile; txtBeamMaterial = txtMaterial; txtClass = txtRow5;
+            cbPlane = cbOption1; txtPlaneOffset = txtOption1; cbRotation = cbOption2; txtRotationOffset = txtOption2; cbDepth = cbOption3; txtDepthOffset = txtOption3;
+            cbPreset = cbFilter; chkCopyPrefix = chkFilterA; chkCopyMaterial = chkFilterB;
+            rbPickLine = rbOption1; rbPickPolygon = rbOption2; rbPickClosed = rbOption3; rbCadPoints = rbOption4; rbCadLines = rbOption5;
+            gbCadLines = gbExtra; fg = btnExtraTop; JEFRZhHO7E = btnExtraBottom; lblCadLines = lblExtra; statusBar = statusStrip;
         }
 
         private void Control_MouseEnter(object h, EventArgs m) { xLe8fnEYI(h, m); }
@@ -30,19 +30,19 @@ namespace ZENRERIX
         /// and keys; mode and checkbox tokens; table rows as comma-separated triples).</summary>
         private void tQxHOZJrb(string name)
         {
-            string path = DivB751JI + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(8588) + name + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(8594) + eaqOgYOOC;
-            Control[] texts = { LXSRURRBf3, fZOzScc1E, kRFDtTc9B, ez, fTT65UlW7, gZwK22DSe, qnwj0flQ9, VOlRW7tv3Y, fc, NuyRu0jlOa, nR7RMP7OWi, fd, VQERqsdQ8I };
+            string path = settingsFolder + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(8588) + name + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(8594) + settingsExtension;
+            Control[] texts = { txtPartPrefix, txtPartStart, txtAssemblyPrefix, txtAssemblyStart, txtBeamProfile, txtBeamMaterial, txtClass, cbPlane, cbRotation, cbDepth, txtPlaneOffset, txtRotationOffset, txtDepthOffset };
             int[] keys = { 8600, 8608, 8636, 8644, 8676, 8684, 8712, 8720, 8752, 8760, 8784, 8792, 8816, 8824, 8848, 8856, 8882, 8890, 8916, 8924, 8950, 8958, 8982, 8990, 9014, 9022 };
             for (int i = 0; i < texts.Length; i++)
             {
                 WriteIniValue(S(keys[2 * i]), S(keys[2 * i + 1]), texts[i].Text, path);
             }
-            string mode = A3JRpD46Et.Checked ? S(9066) : EuvRdLKqt8.Checked ? S(9088) : XpIR2FmJyZ.Checked ? S(9110) : rgrRmIiZR2.Checked ? S(9132) : MkRRVB8jws.Checked ? S(9150) : "";
+            string mode = rbPickLine.Checked ? S(9066) : rbPickPolygon.Checked ? S(9088) : rbPickClosed.Checked ? S(9110) : rbCadLines.Checked ? S(9132) : rbCadPoints.Checked ? S(9150) : "";
             WriteIniValue(S(9046), S(9054), mode, path);
-            WriteIniValue(S(9168), S(9176), uOURaVZPiH.Checked ? S(9210) : "", path);
-            WriteIniValue(S(9222), S(9230), VVZRvCJVDE.Checked ? S(9260) : "", path);
+            WriteIniValue(S(9168), S(9176), chkCopyPrefix.Checked ? S(9210) : "", path);
+            WriteIniValue(S(9222), S(9230), chkCopyMaterial.Checked ? S(9260) : "", path);
             ArrayList cells = new ArrayList();
-            foreach (DataGridViewRow row in E6n0bWWI6.Rows)
+            foreach (DataGridViewRow row in dgvPresets.Rows)
             {
                 for (int i = 0; i < 3; i++)
                 {
@@ -58,7 +58,7 @@ namespace ZENRERIX
         private ArrayList selItems() { return (ArrayList)SelectLines(); }
 
         /// <summary>Picks a CAD text and rebuilds it into a profile with Form_j15's rule.</summary>
-        private object APrgUaLvDeGn6YDSbUj() { return GetRecombinedProfile(PickText(), HqqZlcDMN); }
+        private object APrgUaLvDeGn6YDSbUj() { return GetRecombinedProfile(PickText(), ruleFolder); }
 
         // Call names of the logic files -> the proxies that hold the same calls.
         private static object NgVmchgS2G5moKMxi8o(object h) { return CreateDirectory(h); }

@@ -6,9 +6,9 @@ namespace ZENRERIX
 		static Form_j12()
 		{
 			Form_j12.InitializeRuntime();
-			Form_j12.OcFttJitT = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(14162);
-			Form_j12.eaqOgYOOC = (string)Form_j12.Concat2(Form_j12.OcFttJitT, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(14172));
-			Form_j12.SSWwoZkHH = (string)Form_j12.Concat3(Form_j12.GetStartupPath(), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(14180), Form_j12.OcFttJitT);
+			Form_j12.settingsCategory = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(14162);
+			Form_j12.settingsExtension = (string)Form_j12.Concat2(Form_j12.settingsCategory, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(14172));
+			Form_j12.defaultSettingsFolder = (string)Form_j12.Concat3(Form_j12.GetStartupPath(), HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(14180), Form_j12.settingsCategory);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

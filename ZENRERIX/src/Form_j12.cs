@@ -19,76 +19,76 @@ namespace ZENRERIX
 {
     public partial class Form_j12 : Form
     {
-        private static string OcFttJitT;
-        private static string eaqOgYOOC;
-        private static string SSWwoZkHH;
-        private string HqqZlcDMN = "";
-        private string DivB751JI = "";
+        private static string settingsCategory;
+        private static string settingsExtension;
+        private static string defaultSettingsFolder;
+        private string ruleFolder = "";
+        private string settingsFolder = "";
         public bool 连接状态 = false;
-        private ArrayList YX2smx3BT = new ArrayList();
-        private IContainer es = null;
+        private ArrayList cadLines = new ArrayList();
+        private IContainer components = null;
         private Label Bu3Pcs9eA;
-        private TextBox myeG5RyV6;
+        private TextBox txtSettingsName;
         private Button et;
-        private ComboBox Chq3R3yuE;
+        private ComboBox cbSettingsFile;
         private Button TxsombitY;
-        private TabControl vdP58muDc;
+        private TabControl tabMain;
         private TabPage eu;
         private Button ev;
-        private DataGridView E6n0bWWI6;
+        private DataGridView dgvPresets;
         private TabPage q2mScDYoX;
         private GroupBox ew;
         private MaterialCatalog ex;
         private ProfileCatalog gLKcWQdn3;
-        private TextBox qnwj0flQ9;
+        private TextBox txtClass;
         private Label or3CuG5r3;
-        private TextBox gZwK22DSe;
+        private TextBox txtBeamMaterial;
         private Label ey;
-        private TextBox fTT65UlW7;
+        private TextBox txtBeamProfile;
         private Label MtpLCdiXu;
-        private TextBox ez;
-        private TextBox kRFDtTc9B;
+        private TextBox txtAssemblyStart;
+        private TextBox txtAssemblyPrefix;
         private Label kARxI0OSF;
         private Label s8tIpu0Ik;
         private Label IKyXqa6QS;
-        private TextBox fZOzScc1E;
-        private TextBox LXSRURRBf3;
+        private TextBox txtPartStart;
+        private TextBox txtPartPrefix;
         private Label Q6SRREPEZU;
         private GroupBox fa;
-        private CheckBox uOURaVZPiH;
-        private ComboBox NbsRHtSj8V;
-        private CheckBox VVZRvCJVDE;
+        private CheckBox chkCopyPrefix;
+        private ComboBox cbPreset;
+        private CheckBox chkCopyMaterial;
         private GroupBox fb;
-        private RadioButton MkRRVB8jws;
-        private RadioButton EuvRdLKqt8;
-        private RadioButton A3JRpD46Et;
+        private RadioButton rbCadPoints;
+        private RadioButton rbPickPolygon;
+        private RadioButton rbPickLine;
         private Button tjqR4BS5mo;
-        private StatusStrip ujgRg3ddvu;
+        private StatusStrip statusBar;
         private ToolStripStatusLabel ZYCR8BuQGC;
         private Button DQsReatRaX;
         private Button pGsRNISHBF;
         private Button ojRR1gwb2K;
-        private ComboBox NuyRu0jlOa;
-        private ComboBox fc;
-        private ComboBox VOlRW7tv3Y;
-        private TextBox VQERqsdQ8I;
+        private ComboBox cbDepth;
+        private ComboBox cbRotation;
+        private ComboBox cbPlane;
+        private TextBox txtDepthOffset;
         private Label kfyR712hIC;
-        private TextBox fd;
+        private TextBox txtRotationOffset;
         private Label SqnRnE4ZsF;
-        private TextBox nR7RMP7OWi;
+        private TextBox txtPlaneOffset;
         private Label y3SRTJRKxd;
         private Button FNtRQRjF1w;
         private Button KrDRyouKTt;
-        private RadioButton rgrRmIiZR2;
+        private RadioButton rbCadLines;
         private DataGridViewTextBoxColumn HiJRlWpniM;
         private DataGridViewTextBoxColumn odNRAhSTvn;
         private DataGridViewTextBoxColumn fe;
-        private GroupBox CLURO7dtqi;
+        private GroupBox gbCadLines;
         private Button ff;
         private Button JEFRZhHO7E;
         private Button fg;
-        private Label EkYRsoYdcN;
-        private RadioButton XpIR2FmJyZ;
+        private Label lblCadLines;
+        private RadioButton rbPickClosed;
 
         public Form_j12()
         {
@@ -107,10 +107,10 @@ namespace ZENRERIX
                 //读取模型路径
                 string mod = model.GetInfo().ModelPath;
 
-                HqqZlcDMN = mod + @"\standard\bom\mysql";
-                DivB751JI = mod + @"\插件\" + OcFttJitT;
-                NgVmchgS2G5moKMxi8o(DivB751JI);
-                NgVmchgS2G5moKMxi8o(SSWwoZkHH);
+                ruleFolder = mod + @"\standard\bom\mysql";
+                settingsFolder = mod + @"\插件\" + settingsCategory;
+                NgVmchgS2G5moKMxi8o(settingsFolder);
+                NgVmchgS2G5moKMxi8o(defaultSettingsFolder);
                 WrWa8YJgl();
             }
             else
@@ -120,10 +120,10 @@ namespace ZENRERIX
 
             // Selecting defaults by index assumes these combo boxes already hold at least 2 and 3
             // items.
-            vdP58muDc.SelectedIndex = 1;
-            VOlRW7tv3Y.SelectedIndex = 0;
-            fc.SelectedIndex = 1;
-            NuyRu0jlOa.SelectedIndex = 2;
+            tabMain.SelectedIndex = 1;
+            cbPlane.SelectedIndex = 0;
+            cbRotation.SelectedIndex = 1;
+            cbDepth.SelectedIndex = 2;
         }
 
         //按所选方式选择点并绘制梁
@@ -133,7 +133,7 @@ namespace ZENRERIX
             // is checked, nothing is picked and nothing is created.
             List<Point> to_Point;
 
-            if (A3JRpD46Et.Checked)
+            if (rbPickLine.Checked)
             {
                 // Picking repeats until the returned list is empty, so each round creates a beam
                 // and the user ends the loop by returning no points.
@@ -149,7 +149,7 @@ namespace ZENRERIX
                     lMZFeCUfc(to_Point);
                 }
             }
-            else if (EuvRdLKqt8.Checked)
+            else if (rbPickPolygon.Checked)
             {
                 while (true)
                 {
@@ -161,7 +161,7 @@ namespace ZENRERIX
                     lMZFeCUfc(to_Point);
                 }
             }
-            else if (XpIR2FmJyZ.Checked)
+            else if (rbPickClosed.Checked)
             {
                 while (true)
                 {
@@ -175,7 +175,7 @@ namespace ZENRERIX
                     lMZFeCUfc(to_Point);
                 }
             }
-            else if (MkRRVB8jws.Checked)
+            else if (rbCadPoints.Checked)
             {
                 oAB95UgCrOLLPRFYMTh("请在CAD中选择点");
                 // This CAD mode runs once rather than looping; fewer than two points only shows a
@@ -183,15 +183,15 @@ namespace ZENRERIX
                 to_Point = UPoint.ToTPoint(CAD操作.选择点(1, null));
                 lMZFeCUfc(to_Point);
             }
-            else if (rgrRmIiZR2.Checked)
+            else if (rbCadLines.Checked)
             {
-                if (YX2smx3BT.Count == 0)
+                if (cadLines.Count == 0)
                 {
                     DXV0m2gvRFluOf3Updg("没有可用的线段！");
                 }
                 else
                 {
-                    List<ULine> ULineBegainEnd = ULine.FromArrayList(YX2smx3BT);
+                    List<ULine> ULineBegainEnd = ULine.FromArrayList(cadLines);
                     // The loop is 1-based and indexes with k - 1, so every stored line is visited
                     // once from first to last.
                     for (int k = 1; k <= ULineBegainEnd.Count; k++)
@@ -200,8 +200,8 @@ namespace ZENRERIX
                     }
                     // Clearing after creation stops the same lines from being placed twice on the
                     // next run; a failed insert still clears them.
-                    YX2smx3BT.Clear();
-                    EkYRsoYdcN.Text = "完成";
+                    cadLines.Clear();
+                    lblCadLines.Text = "完成";
                 }
             }
         }
@@ -217,40 +217,40 @@ namespace ZENRERIX
             {
                 Beam beam = new Beam();
                 //直梁型材
-                beam.Profile.ProfileString = fTT65UlW7.Text;
+                beam.Profile.ProfileString = txtBeamProfile.Text;
                 //直梁材质
-                beam.Material.MaterialString = gZwK22DSe.Text;
+                beam.Material.MaterialString = txtBeamMaterial.Text;
                 //分类属性
-                beam.Class = qnwj0flQ9.Text;
+                beam.Class = txtClass.Text;
                 //构件编号
-                beam.PartNumber = new NumberingSeries(LXSRURRBf3.Text, 文本操作.到整数(fZOzScc1E.Text));
+                beam.PartNumber = new NumberingSeries(txtPartPrefix.Text, 文本操作.到整数(txtPartStart.Text));
                 //装配号
-                beam.AssemblyNumber = new NumberingSeries(kRFDtTc9B.Text, 文本操作.到整数(ez.Text));
+                beam.AssemblyNumber = new NumberingSeries(txtAssemblyPrefix.Text, 文本操作.到整数(txtAssemblyStart.Text));
                 //首点
                 beam.StartPoint = T点集[0];
                 //终点
                 beam.EndPoint = T点集[1];
                 //f放置面
-                beam.Position.PlaneOffset = 文本操作.到数值(nR7RMP7OWi.Text);
+                beam.Position.PlaneOffset = 文本操作.到数值(txtPlaneOffset.Text);
                 //旋转角度
-                beam.Position.RotationOffset = 文本操作.到数值(fd.Text);
+                beam.Position.RotationOffset = 文本操作.到数值(txtRotationOffset.Text);
                 //顶高
-                beam.Position.DepthOffset = 文本操作.到数值(VQERqsdQ8I.Text);
+                beam.Position.DepthOffset = 文本操作.到数值(txtDepthOffset.Text);
 
                 //构件放置面值
-                if (VOlRW7tv3Y.Text == "面右下") { beam.Position.Plane = Position.PlaneEnum.RIGHT; }
-                else if (VOlRW7tv3Y.Text == "面左上") { beam.Position.Plane = Position.PlaneEnum.LEFT; }
+                if (cbPlane.Text == "面右下") { beam.Position.Plane = Position.PlaneEnum.RIGHT; }
+                else if (cbPlane.Text == "面左上") { beam.Position.Plane = Position.PlaneEnum.LEFT; }
                 else { beam.Position.Plane = Position.PlaneEnum.MIDDLE; }
 
                 //构件放置
-                if (fc.Text == "前中放置") { beam.Position.Rotation = Position.RotationEnum.FRONT; }
-                else if (fc.Text == "下中放置") { beam.Position.Rotation = Position.RotationEnum.BELOW; }
-                else if (fc.Text == "后中放置") { beam.Position.Rotation = Position.RotationEnum.BACK; }
+                if (cbRotation.Text == "前中放置") { beam.Position.Rotation = Position.RotationEnum.FRONT; }
+                else if (cbRotation.Text == "下中放置") { beam.Position.Rotation = Position.RotationEnum.BELOW; }
+                else if (cbRotation.Text == "后中放置") { beam.Position.Rotation = Position.RotationEnum.BACK; }
                 else { beam.Position.Rotation = Position.RotationEnum.TOP; }
 
                 //构件放置深度
-                if (NuyRu0jlOa.Text == "中间") { beam.Position.Depth = Position.DepthEnum.MIDDLE; }
-                else if (NuyRu0jlOa.Text == "前侧") { beam.Position.Depth = Position.DepthEnum.FRONT; }
+                if (cbDepth.Text == "中间") { beam.Position.Depth = Position.DepthEnum.MIDDLE; }
+                else if (cbDepth.Text == "前侧") { beam.Position.Depth = Position.DepthEnum.FRONT; }
                 else { beam.Position.Depth = Position.DepthEnum.BEHIND; }
 
                 //显示直梁
@@ -270,36 +270,36 @@ namespace ZENRERIX
                 // field must be added in both branches.
                 PolyBeam polybeam = new PolyBeam();
                 //多段线梁型材
-                polybeam.Profile.ProfileString = fTT65UlW7.Text;
+                polybeam.Profile.ProfileString = txtBeamProfile.Text;
                 //多段线梁材质
-                polybeam.Material.MaterialString = gZwK22DSe.Text;
+                polybeam.Material.MaterialString = txtBeamMaterial.Text;
                 //多段线梁分类属性
-                polybeam.Class = qnwj0flQ9.Text;
+                polybeam.Class = txtClass.Text;
                 //构件编号
-                polybeam.PartNumber = new NumberingSeries(LXSRURRBf3.Text, 文本操作.到整数(fZOzScc1E.Text));
+                polybeam.PartNumber = new NumberingSeries(txtPartPrefix.Text, 文本操作.到整数(txtPartStart.Text));
                 //装配号
-                polybeam.AssemblyNumber = new NumberingSeries(kRFDtTc9B.Text, 文本操作.到整数(ez.Text));
+                polybeam.AssemblyNumber = new NumberingSeries(txtAssemblyPrefix.Text, 文本操作.到整数(txtAssemblyStart.Text));
                 //f放置面
-                polybeam.Position.PlaneOffset = 文本操作.到数值(nR7RMP7OWi.Text);
+                polybeam.Position.PlaneOffset = 文本操作.到数值(txtPlaneOffset.Text);
                 //旋转角度
-                polybeam.Position.RotationOffset = 文本操作.到数值(fd.Text);
+                polybeam.Position.RotationOffset = 文本操作.到数值(txtRotationOffset.Text);
                 //顶高
-                polybeam.Position.DepthOffset = 文本操作.到数值(VQERqsdQ8I.Text);
+                polybeam.Position.DepthOffset = 文本操作.到数值(txtDepthOffset.Text);
 
                 //构件放置面值
-                if (VOlRW7tv3Y.Text == "面右下") { polybeam.Position.Plane = Position.PlaneEnum.RIGHT; }
-                else if (VOlRW7tv3Y.Text == "面左上") { polybeam.Position.Plane = Position.PlaneEnum.LEFT; }
+                if (cbPlane.Text == "面右下") { polybeam.Position.Plane = Position.PlaneEnum.RIGHT; }
+                else if (cbPlane.Text == "面左上") { polybeam.Position.Plane = Position.PlaneEnum.LEFT; }
                 else { polybeam.Position.Plane = Position.PlaneEnum.MIDDLE; }
 
                 //构件放置
-                if (fc.Text == "前中放置") { polybeam.Position.Rotation = Position.RotationEnum.FRONT; }
-                else if (fc.Text == "下中放置") { polybeam.Position.Rotation = Position.RotationEnum.BELOW; }
-                else if (fc.Text == "后中放置") { polybeam.Position.Rotation = Position.RotationEnum.BACK; }
+                if (cbRotation.Text == "前中放置") { polybeam.Position.Rotation = Position.RotationEnum.FRONT; }
+                else if (cbRotation.Text == "下中放置") { polybeam.Position.Rotation = Position.RotationEnum.BELOW; }
+                else if (cbRotation.Text == "后中放置") { polybeam.Position.Rotation = Position.RotationEnum.BACK; }
                 else { polybeam.Position.Rotation = Position.RotationEnum.TOP; }
 
                 //构件放置深度
-                if (NuyRu0jlOa.Text == "中间") { polybeam.Position.Depth = Position.DepthEnum.MIDDLE; }
-                else if (NuyRu0jlOa.Text == "前侧") { polybeam.Position.Depth = Position.DepthEnum.FRONT; }
+                if (cbDepth.Text == "中间") { polybeam.Position.Depth = Position.DepthEnum.MIDDLE; }
+                else if (cbDepth.Text == "前侧") { polybeam.Position.Depth = Position.DepthEnum.FRONT; }
                 else { polybeam.Position.Depth = Position.DepthEnum.BEHIND; }
 
                 //添加多段线梁点
@@ -324,15 +324,15 @@ namespace ZENRERIX
         private void WrWa8YJgl()
         {
             // The default settings files in the program's folder, each copied into the model folder.
-            string[] caption = (string[])rLBYaWgV47Ir8nXlYNW(SSWwoZkHH, fm("*", eaqOgYOOC));
+            string[] caption = (string[])rLBYaWgV47Ir8nXlYNW(defaultSettingsFolder, fm("*", settingsExtension));
             for (int i = 0; i < caption.Length; i++)
             {
                 string a = caption[i];
                 // Each entry is only written by Kr3TCggNLUoFRNleUfn when fo rejects the value
                 // built for it, so existing values are kept.
-                if (!fo(tFWMvygBKuDtqcKeMEt(a, SSWwoZkHH, DivB751JI)))
+                if (!fo(tFWMvygBKuDtqcKeMEt(a, defaultSettingsFolder, settingsFolder)))
                 {
-                    Kr3TCggNLUoFRNleUfn(a, tFWMvygBKuDtqcKeMEt(a, SSWwoZkHH, DivB751JI));
+                    Kr3TCggNLUoFRNleUfn(a, tFWMvygBKuDtqcKeMEt(a, defaultSettingsFolder, settingsFolder));
                 }
             }
         }
