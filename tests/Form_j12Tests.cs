@@ -161,7 +161,7 @@ namespace ZENRERIX.Tests
         {
             Form_j12 form = Window();
             DataGridView list = C<DataGridView>(form, "dgvList");
-            Assert.Equal(new[] { "请先选择一行数据" }, TestKit.Dialogs(() => TestKit.Call(form, "fj")));
+            Assert.Equal(new[] { "请先选择一行数据" }, TestKit.Dialogs(() => TestKit.Call(form, "PickProfile_Click")));
             // The rule file (Form_j15's, placeholder name "5623642374") lies under the model's bom folder.
             string rules = Path.Combine(model, "standard", "bom", "mysql", "rules");
             Directory.CreateDirectory(rules);
@@ -172,7 +172,7 @@ namespace ZENRERIX.Tests
             list.Rows.Add("A1", "", "Q235B");
             list.CurrentCell = list.Rows[0].Cells[1];
             cad.SelectQueue.Enqueue(new object[] { new AcadTextClass("h300*200") });
-            TestKit.Call(form, "fj");
+            TestKit.Call(form, "PickProfile_Click");
             Assert.Equal("300x200", list.Rows[0].Cells[1].Value);
         }
 
@@ -181,19 +181,19 @@ namespace ZENRERIX.Tests
         {
             Form_j12 form = Window();
             DataGridView list = C<DataGridView>(form, "dgvList");
-            TestKit.Call(form, "fi");
-            TestKit.Call(form, "fi");
+            TestKit.Call(form, "InsertRow_Click");
+            TestKit.Call(form, "InsertRow_Click");
             list.Rows[0].SetValues("A1", "H300*150", "Q235B");
             list.Rows[1].SetValues("B2", "H400*200", "Q345B");
             list.CurrentCell = list.Rows[0].Cells[0];
-            TestKit.Call(form, "fi");                      // inserted below the current row
+            TestKit.Call(form, "InsertRow_Click");   // inserted below the current row
             list.Rows[1].SetValues("X", "PL10", "Q235B");
-            TestKit.Call(form, "q2fNcn6AM");               // deletes the current row
+            TestKit.Call(form, "DeleteRow_Click");   // deletes the current row
             Assert.Equal(new[] { "X,PL10,Q235B", "B2,H400*200,Q345B" }, Rows(list));
 
             C<CheckBox>(form, "chkFilterA").Checked = true;
             C<TextBox>(form, "txtSaveAs").Text = "set1";
-            TestKit.Call(form, "PUWudNgZs");
+            TestKit.Call(form, "SaveAs_Click");
 
             var next = new Form_j12();
             TestKit.Call(next, "LoadSettings", "set1");
@@ -203,11 +203,11 @@ namespace ZENRERIX.Tests
 
             // Choosing a preset copies its profile, and its prefix and material where their boxes are ticked.
             ComboBox filter = C<ComboBox>(next, "cbFilter");
-            TestKit.Call(next, "pNMqmynCT");
+            TestKit.Call(next, "Preset_DropDown");
             Assert.Equal(3, filter.Items.Count);
             C<CheckBox>(next, "chkFilterB").Checked = false;
             filter.SelectedIndex = 2;
-            TestKit.Call(next, "J6p7XSrJ5");
+            TestKit.Call(next, "Preset_SelectionChangeCommitted");
             Assert.Equal(("B2", "H400*200", "Q235B"), (C<TextBox>(next, "txtRow2A").Text, C<TextBox>(next, "txtProfile").Text, C<TextBox>(next, "txtMaterial").Text));
         }
 
@@ -215,7 +215,7 @@ namespace ZENRERIX.Tests
         public void The_rule_button_opens_the_designation_rule_editor_over_the_window()
         {
             Form_j12 form = Window();
-            TestKit.Call(form, "pMCMCIhUj");
+            TestKit.Call(form, "ShowRuleForm_Click");
             Form editor = Assert.Single(form.OwnedForms);
             Assert.True(editor is Form_j15 && editor.Visible);
             editor.Close();

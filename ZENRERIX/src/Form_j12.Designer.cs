@@ -184,7 +184,7 @@ namespace ZENRERIX
             this.btnLoad.TabIndex = 64;
             this.btnLoad.Text = "btnLoad";
             this.btnLoad.UseVisualStyleBackColor = true;
-            this.btnLoad.Click += this.iW911bXMP;
+            this.btnLoad.Click += this.DeleteSettings_Click;
             this.btnLoad.MouseEnter += this.Control_MouseEnter;
             // 
             // cbSettings
@@ -195,8 +195,8 @@ namespace ZENRERIX
             this.cbSettings.Name = "cbSettings";
             this.cbSettings.Size = new Size(155, 20);
             this.cbSettings.TabIndex = 61;
-            this.cbSettings.DropDown += this.cYPkToMoc;
-            this.cbSettings.SelectedIndexChanged += this.TxkWbNObV;
+            this.cbSettings.DropDown += this.Settings_DropDown;
+            this.cbSettings.SelectedIndexChanged += this.Settings_SelectedIndexChanged;
             this.cbSettings.MouseEnter += this.Control_MouseEnter;
             // 
             // btnSaveAs
@@ -207,7 +207,7 @@ namespace ZENRERIX
             this.btnSaveAs.TabIndex = 62;
             this.btnSaveAs.Text = "btnSaveAs";
             this.btnSaveAs.UseVisualStyleBackColor = true;
-            this.btnSaveAs.Click += this.PUWudNgZs;
+            this.btnSaveAs.Click += this.SaveAs_Click;
             this.btnSaveAs.MouseEnter += this.Control_MouseEnter;
             // 
             // tabControl
@@ -242,7 +242,7 @@ namespace ZENRERIX
             this.btnListRight.TabIndex = 13;
             this.btnListRight.Text = "btnListRight";
             this.btnListRight.UseVisualStyleBackColor = true;
-            this.btnListRight.Click += this.fj;
+            this.btnListRight.Click += this.PickProfile_Click;
             this.btnListRight.MouseEnter += this.Control_MouseEnter;
             // 
             // btnListMiddle
@@ -253,7 +253,7 @@ namespace ZENRERIX
             this.btnListMiddle.TabIndex = 12;
             this.btnListMiddle.Text = "btnListMiddle";
             this.btnListMiddle.UseVisualStyleBackColor = true;
-            this.btnListMiddle.Click += this.q2fNcn6AM;
+            this.btnListMiddle.Click += this.DeleteRow_Click;
             this.btnListMiddle.MouseEnter += this.Control_MouseEnter;
             // 
             // btnListLeft
@@ -264,7 +264,7 @@ namespace ZENRERIX
             this.btnListLeft.TabIndex = 10;
             this.btnListLeft.Text = "btnListLeft";
             this.btnListLeft.UseVisualStyleBackColor = true;
-            this.btnListLeft.Click += this.fi;
+            this.btnListLeft.Click += this.InsertRow_Click;
             this.btnListLeft.MouseEnter += this.Control_MouseEnter;
             // 
             // dgvList
@@ -369,7 +369,7 @@ namespace ZENRERIX
             this.btnExtraLarge.TabIndex = 46;
             this.btnExtraLarge.Text = "btnExtraLarge";
             this.btnExtraLarge.UseVisualStyleBackColor = true;
-            this.btnExtraLarge.Click += this.yoZTDkQ9A;
+            this.btnExtraLarge.Click += this.SelectCadLines_Click;
             this.btnExtraLarge.MouseEnter += this.Control_MouseEnter;
             // 
             // btnLowerLeft
@@ -380,7 +380,7 @@ namespace ZENRERIX
             this.btnLowerLeft.TabIndex = 36;
             this.btnLowerLeft.Text = "btnLowerLeft";
             this.btnLowerLeft.UseVisualStyleBackColor = true;
-            this.btnLowerLeft.Click += this.fl;
+            this.btnLowerLeft.Click += this.Check_Click;
             this.btnLowerLeft.MouseEnter += this.Control_MouseEnter;
             // 
             // gbOptions
@@ -417,7 +417,7 @@ namespace ZENRERIX
             this.rbOption5.TabIndex = 44;
             this.rbOption5.Text = "rbOption5";
             this.rbOption5.UseVisualStyleBackColor = true;
-            this.rbOption5.CheckedChanged += this.EIxmUwtfK;
+            this.rbOption5.CheckedChanged += this.CadLines_CheckedChanged;
             this.rbOption5.MouseEnter += this.Control_MouseEnter;
             // 
             // rbOption4
@@ -511,7 +511,7 @@ namespace ZENRERIX
             this.btnParamB.TabIndex = 45;
             this.btnParamB.Text = "btnParamB";
             this.btnParamB.UseVisualStyleBackColor = true;
-            this.btnParamB.Click += this.pMCMCIhUj;
+            this.btnParamB.Click += this.ShowRuleForm_Click;
             this.btnParamB.MouseEnter += this.Control_MouseEnter;
             // 
             // btnParamA
@@ -669,8 +669,8 @@ namespace ZENRERIX
             this.cbFilter.Name = "cbFilter";
             this.cbFilter.Size = new Size(231, 20);
             this.cbFilter.TabIndex = 34;
-            this.cbFilter.DropDown += this.pNMqmynCT;
-            this.cbFilter.SelectionChangeCommitted += this.J6p7XSrJ5;
+            this.cbFilter.DropDown += this.Preset_DropDown;
+            this.cbFilter.SelectionChangeCommitted += this.Preset_SelectionChangeCommitted;
             this.cbFilter.MouseEnter += this.Control_MouseEnter;
             // 
             // materialCatalog

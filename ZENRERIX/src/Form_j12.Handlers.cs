@@ -17,7 +17,7 @@ namespace ZENRERIX
 	public partial class Form_j12: Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void xLe8fnEYI(object h, EventArgs m)
+		private void ShowHint(object h, EventArgs m)
 		{
 			string text6=(string)(h as Control).Tag;
 			string text9=this.RoPVkQuDt(text6);
@@ -26,7 +26,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void fi(object h, EventArgs m)
+		private void InsertRow_Click(object h, EventArgs m)
 		{
 			bool flag=this.dgvPresets.CurrentRow == null;
 			if (flag)
@@ -42,7 +42,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void q2fNcn6AM(object h, EventArgs m)
+		private void DeleteRow_Click(object h, EventArgs m)
 		{
 			bool flag=this.dgvPresets.CurrentRow == null;
 			if (!flag)
@@ -53,7 +53,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void iW911bXMP(object h, EventArgs m)
+		private void DeleteSettings_Click(object h, EventArgs m)
 		{
 			string[] item3=new string[5];
 			item3[0] = this.settingsFolder;
@@ -65,7 +65,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void PUWudNgZs(object h, EventArgs m)
+		private void SaveAs_Click(object h, EventArgs m)
 		{
 			// An empty text shows a message and selects the text so it can be retyped; nothing
 			// else changes.
@@ -84,7 +84,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void cYPkToMoc(object h, EventArgs m)
+		private void Settings_DropDown(object h, EventArgs m)
 		{
 			// The text is saved before getExpert and restored afterwards, so the refresh does not
 			// lose what the user entered.
@@ -94,14 +94,14 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void TxkWbNObV(object h, EventArgs m)
+		private void Settings_SelectedIndexChanged(object h, EventArgs m)
 		{
 			this.removeSameExper(this.cbSettingsFile.Text);
 			this.txtSettingsName.Text = this.cbSettingsFile.Text;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void pNMqmynCT(object h, EventArgs m)
+		private void Preset_DropDown(object h, EventArgs m)
 		{
 			this.cbPreset.Items.Clear();
 			// The first entry has no commas, so choosing it splits into one field and fills
@@ -142,7 +142,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void J6p7XSrJ5(object h, EventArgs m)
+		private void Preset_SelectionChangeCommitted(object h, EventArgs m)
 		{
 			string[] array=this.cbPreset.Text.Split(new char[] { ',' }, StringSplitOptions.None);
 			// Fewer than three fields leaves every linked field unchanged; with more than three,
@@ -166,7 +166,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void fj(object h, EventArgs m)
+		private void PickProfile_Click(object h, EventArgs m)
 		{
 			bool flag=this.dgvPresets.CurrentRow != null;
 			if (flag)
@@ -186,7 +186,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void pMCMCIhUj(object h, EventArgs m)
+		private void ShowRuleForm_Click(object h, EventArgs m)
 		{
 			Form_j15 form_j=new Form_j15();
 			form_j.Owner = this;
@@ -194,7 +194,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void yoZTDkQ9A(object h, EventArgs m)
+		private void SelectCadLines_Click(object h, EventArgs m)
 		{
 			oAB95UgCrOLLPRFYMTh("专家确认：");
 			this.cadLines = this.selItems();
@@ -243,13 +243,13 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void EIxmUwtfK(object h, EventArgs m)
+		private void CadLines_CheckedChanged(object h, EventArgs m)
 		{
 			this.gbCadLines.Visible = this.rbCadLines.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void fl(object h, EventArgs m)
+		private void Check_Click(object h, EventArgs m)
 		{
 			this.sQLbyx36g();
 		}

@@ -24,7 +24,7 @@ namespace ZENRERIX
             gbCadLines = gbExtra; fg = btnExtraTop; JEFRZhHO7E = btnExtraBottom; lblCadLines = lblExtra; statusBar = statusStrip;
         }
 
-        private void Control_MouseEnter(object h, EventArgs m) { xLe8fnEYI(h, m); }
+        private void Control_MouseEnter(object h, EventArgs m) { ShowHint(h, m); }
 
         /// <summary>Saves the settings under a name, as LoadSettings reads them back (same file, sections
         /// and keys; mode and checkbox tokens; table rows as comma-separated triples).</summary>
