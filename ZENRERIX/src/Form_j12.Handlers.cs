@@ -20,8 +20,8 @@ namespace ZENRERIX
 		private void ShowHint(object h, EventArgs m)
 		{
 			string text6=(string)(h as Control).Tag;
-			string text9=this.RoPVkQuDt(text6);
-			text9=(string)YAwy0Eg8WbmE9TS0kf5(this.statusBar, text9, this.statusBar.Size.Width);
+			string text9=this.ConvertName(text6);
+			text9=(string)WrapText(this.statusBar, text9, this.statusBar.Size.Width);
 			this.statusBar.Items[0].Text=text9;
 		}
 		
@@ -61,7 +61,7 @@ namespace ZENRERIX
 			item3[2] = this.cbSettingsFile.Text;
 			item3[3] = "";
 			item3[4] = Form_j12.settingsExtension;
-			fy(String.Concat(item3));
+			DeleteFile(String.Concat(item3));
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -72,8 +72,8 @@ namespace ZENRERIX
 			bool flag=!(this.txtSettingsName.Text == "");
 			if (flag)
 			{
-				this.tQxHOZJrb(this.txtSettingsName.Text);
-				this.getExpert();
+				this.SaveSettings(this.txtSettingsName.Text);
+				this.FillFileList();
 				this.cbSettingsFile.Text = this.txtSettingsName.Text;
 			}
 			else
@@ -86,17 +86,17 @@ namespace ZENRERIX
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Settings_DropDown(object h, EventArgs m)
 		{
-			// The text is saved before getExpert and restored afterwards, so the refresh does not
+			// The text is saved before FillFileList and restored afterwards, so the refresh does not
 			// lose what the user entered.
 			string text=this.cbSettingsFile.Text;
-			this.getExpert();
+			this.FillFileList();
 			this.cbSettingsFile.Text = text;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Settings_SelectedIndexChanged(object h, EventArgs m)
 		{
-			this.removeSameExper(this.cbSettingsFile.Text);
+			this.LoadSettings(this.cbSettingsFile.Text);
 			this.txtSettingsName.Text = this.cbSettingsFile.Text;
 		}
 		
@@ -171,7 +171,7 @@ namespace ZENRERIX
 			bool flag=this.dgvPresets.CurrentRow != null;
 			if (flag)
 			{
-				nOYQFVgdOjWLBC87IIn(iCCbmiLpTwUoFPFYZwN(this.dgvPresets), APrgUaLvDeGn6YDSbUj());
+				SetCellValue(GetCurrentCell(this.dgvPresets), PickRecombinedProfile());
 			}
 			else
 			{
@@ -196,8 +196,8 @@ namespace ZENRERIX
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SelectCadLines_Click(object h, EventArgs m)
 		{
-			oAB95UgCrOLLPRFYMTh("专家确认：");
-			this.cadLines = this.selItems();
+			SetPrompt("专家确认：");
+			this.cadLines = this.SelectCadLines();
 			this.lblCadLines.Text = "专家确认：" + this.cadLines.Count.ToString() + " 次";
 			this.fg.Text = "第3步：确认专家";
 			this.JEFRZhHO7E.Text = "第4步：生成评分表";
@@ -212,14 +212,14 @@ namespace ZENRERIX
 			bool flag=!this.fg.Text.Equals("第4步：生成评分表");
 			if (!flag)
 			{
-				this.LGDp6t7t0(true);
+				this.SetOtherSide(true);
 			}
 			else
 			{
 				flag = !this.fg.Text.Equals("第2步：选择专家");
 				if (!flag)
 				{
-					this.LGDp6t7t0(false);
+					this.SetOtherSide(false);
 				}
 			}
 		}
@@ -230,14 +230,14 @@ namespace ZENRERIX
 			bool flag=!this.JEFRZhHO7E.Text.Equals("第2步：选择专家");
 			if (!flag)
 			{
-				this.wCh49bxpY(true);
+				this.SetBottomRow(true);
 			}
 			else
 			{
 				flag = !this.JEFRZhHO7E.Text.Equals("第4步：生成评分表");
 				if (!flag)
 				{
-					this.wCh49bxpY(false);
+					this.SetBottomRow(false);
 				}
 			}
 		}
@@ -251,7 +251,7 @@ namespace ZENRERIX
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Check_Click(object h, EventArgs m)
 		{
-			this.sQLbyx36g();
+			this.ValidateInput();
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]

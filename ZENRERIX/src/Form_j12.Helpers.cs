@@ -53,12 +53,12 @@ namespace ZENRERIX
         {
             // Clearing first keeps repeated calls from adding the same files twice.
             cbSettingsFile.Items.Clear();
-            string[] files = (string[])rLBYaWgV47Ir8nXlYNW(settingsFolder, fm("", settingsExtension));
+            string[] files = (string[])GetFiles(settingsFolder, fm("", settingsExtension));
             foreach (string file in files)
             {
                 // Each path is converted before it is added, so the list does not hold the raw
                 // paths.
-                cbSettingsFile.Items.Add(AaBW2ugyysMk1sLmC97(file));
+                cbSettingsFile.Items.Add(GetFileNameWithoutExtension(file));
             }
         }
 
@@ -70,9 +70,9 @@ namespace ZENRERIX
                 // 0 is visited. An item that is not an AcadEntity is passed as null.
                 for (int i = 1; i <= cadLines.Count; i++)
                 {
-                    r2umUDgK8t2IvyO6CQL(cadLines[i - 1] as AcadEntity, true);
+                    SetEntityVisible(cadLines[i - 1] as AcadEntity, true);
                     // Only the enabling branch makes this second call for each entity.
-                    ft(cadLines[i - 1] as AcadEntity);
+                    UpdateEntity(cadLines[i - 1] as AcadEntity);
                     // The caption is set inside the loop, so it changes only when at least one
                     // item is selected.
                     fg.Text = "";
@@ -82,12 +82,12 @@ namespace ZENRERIX
             {
                 for (int i = 1; i <= cadLines.Count; i++)
                 {
-                    r2umUDgK8t2IvyO6CQL(cadLines[i - 1] as AcadEntity, false);
+                    SetEntityVisible(cadLines[i - 1] as AcadEntity, false);
                     fg.Text = "";
                 }
             }
             // This runs after either branch, even when nothing is selected.
-            LCeqiMgjepocXuNhiOM();
+            UpdateCad();
         }
 
         private void SetBottomRow(bool enable)
@@ -96,7 +96,7 @@ namespace ZENRERIX
             {
                 for (int i = 1; i <= cadLines.Count; i++)
                 {
-                    WNWetRgqYlLe9v9618b(cadLines[i - 1] as AcadEntity, true);
+                    HighlightEntity(cadLines[i - 1] as AcadEntity, true);
                     JEFRZhHO7E.Text = "";
                 }
             }
@@ -104,22 +104,22 @@ namespace ZENRERIX
             {
                 for (int i = 1; i <= cadLines.Count; i++)
                 {
-                    WNWetRgqYlLe9v9618b(cadLines[i - 1] as AcadEntity, false);
+                    HighlightEntity(cadLines[i - 1] as AcadEntity, false);
                     JEFRZhHO7E.Text = "";
                 }
             }
             // This runs after either branch, even when nothing is selected.
-            LCeqiMgjepocXuNhiOM();
+            UpdateCad();
         }
 
         private void Run_Click(object sender, EventArgs e)
         {
             // The two steps below run only when this check returns true. Otherwise the click does
             // nothing.
-            if (sQLbyx36g())
+            if (ValidateInput())
             {
-                uf2RP5Hry();
-                tQxHOZJrb("");
+                PickAndCreateBeams();
+                SaveSettings("");
             }
         }
     }

@@ -6,13 +6,12 @@ namespace ZENRERIX
 {
     public partial class Form_j12 : Form
     {
-        // Joins the logic files (obfuscated names) to the designer body in Form_j12.6.cs (readable names)
-        // and to the proxies in Form_j12.Designer.cs / Form_j12.general.cs, which hold the same calls
-        // under readable names.
+        // Joins the logic files to the designer body in Form_j12.Designer.cs and to the proxies in
+        // Form_j12.Proxies.cs / Form_j12.LayoutProxies.cs.
 
-        /// <summary>The obfuscated InitializeComponent: builds the designer's controls and points the
-        /// logic's field names at them (only the fields the logic reads).</summary>
-        private void VwyAWv9kX()
+        /// <summary>Builds the designer's controls and points the logic's fields at them (only the
+        /// fields the logic reads).</summary>
+        private void InitializeControls()
         {
             InitializeComponent();
             txtSettingsName = txtSaveAs; cbSettingsFile = cbSettings; tabMain = tabControl; dgvPresets = dgvList;
@@ -28,7 +27,7 @@ namespace ZENRERIX
 
         /// <summary>Saves the settings under a name, as LoadSettings reads them back (same file, sections
         /// and keys; mode and checkbox tokens; table rows as comma-separated triples).</summary>
-        private void tQxHOZJrb(string name)
+        private void SaveSettings(string name)
         {
             string path = settingsFolder + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(8588) + name + HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(8594) + settingsExtension;
             Control[] texts = { txtPartPrefix, txtPartStart, txtAssemblyPrefix, txtAssemblyStart, txtBeamProfile, txtBeamMaterial, txtClass, cbPlane, cbRotation, cbDepth, txtPlaneOffset, txtRotationOffset, txtDepthOffset };
@@ -55,39 +54,17 @@ namespace ZENRERIX
         private static string S(int id) { return HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(id); }
 
         /// <summary>The AutoCAD line selection (CAD操作.选择线).</summary>
-        private ArrayList selItems() { return (ArrayList)SelectLines(); }
+        private ArrayList SelectCadLines() { return (ArrayList)SelectLines(); }
 
         /// <summary>Picks a CAD text and rebuilds it into a profile with Form_j15's rule.</summary>
-        private object APrgUaLvDeGn6YDSbUj() { return GetRecombinedProfile(PickText(), ruleFolder); }
+        private object PickRecombinedProfile() { return GetRecombinedProfile(PickText(), ruleFolder); }
 
-        // Call names of the logic files -> the proxies that hold the same calls.
-        private static object NgVmchgS2G5moKMxi8o(object h) { return CreateDirectory(h); }
-        private static DialogResult DXV0m2gvRFluOf3Updg(object h) { return ShowMessage(h); }
-        private static void oAB95UgCrOLLPRFYMTh(object h) { SetPrompt(h); }
-        private static bool fo(object h) { return FileExists(h); }
-        private static object tFWMvygBKuDtqcKeMEt(object h, object m, object n) { return ReplaceText(h, m, n); }
-        private static void Kr3TCggNLUoFRNleUfn(object h, object m) { CopyFile(h, m); }
+        // Other names the logic files call the proxies by.
         private static object ReadIni(object h, object m, object n, object o) { return ReadIniValue(h, m, n, o); }
         private string Localize(string name) { return ConvertName(name); }
-        private string RoPVkQuDt(string name) { return ConvertName(name); }
         private static bool IsNumber(object h) { return IsPositiveInteger(h); }
         private static bool IsValidNumber(object h) { return IsNumeric(h); }
         private static bool fq(object h, object m) { return StringEquals(h, m); }
         private static object fm(object h, object m) { return Concat2(h, m); }
-        private static object rLBYaWgV47Ir8nXlYNW(object h, object m) { return GetFiles(h, m); }
-        private static object AaBW2ugyysMk1sLmC97(object h) { return GetFileNameWithoutExtension(h); }
-        private static void r2umUDgK8t2IvyO6CQL(object h, bool m) { SetEntityVisible(h, m); }
-        private static void WNWetRgqYlLe9v9618b(object h, bool m) { HighlightEntity(h, m); }
-        private static void ft(object h) { UpdateEntity(h); }
-        private static void LCeqiMgjepocXuNhiOM() { UpdateCad(); }
-        private static object YAwy0Eg8WbmE9TS0kf5(object h, object m, float n) { return WrapText(h, m, n); }
-        private static void fy(object h) { DeleteFile(h); }
-        private static void nOYQFVgdOjWLBC87IIn(object h, object m) { SetCellValue(h, m); }
-        private static object iCCbmiLpTwUoFPFYZwN(object h) { return GetCurrentCell(h); }
-        private void LGDp6t7t0(bool enable) { SetOtherSide(enable); }
-        private void wCh49bxpY(bool enable) { SetBottomRow(enable); }
-        private bool sQLbyx36g() { return ValidateInput(); }
-        private void getExpert() { FillFileList(); }
-        private void removeSameExper(string name) { LoadSettings(name); }
     }
 }

@@ -94,7 +94,7 @@ namespace ZENRERIX
         {
             // Controls must exist before the connection check and the default selections below
             // touch them.
-            VwyAWv9kX();
+            InitializeControls();
 
             Model model = new Model();
 
@@ -109,13 +109,13 @@ namespace ZENRERIX
 
                 ruleFolder = mod + @"\standard\bom\mysql";
                 settingsFolder = mod + @"\插件\" + settingsCategory;
-                NgVmchgS2G5moKMxi8o(settingsFolder);
-                NgVmchgS2G5moKMxi8o(defaultSettingsFolder);
-                WrWa8YJgl();
+                CreateDirectory(settingsFolder);
+                CreateDirectory(defaultSettingsFolder);
+                CopyDefaultSettings();
             }
             else
             {
-                DXV0m2gvRFluOf3Updg("未连接到模型！");
+                ShowMessage("未连接到模型！");
             }
 
             // Selecting defaults by index assumes these combo boxes already hold at least 2 and 3
@@ -127,7 +127,7 @@ namespace ZENRERIX
         }
 
         //按所选方式选择点并绘制梁
-        private void uf2RP5Hry()
+        private void PickAndCreateBeams()
         {
             // Point picking and beam creation for whichever placement option is checked; if none
             // is checked, nothing is picked and nothing is created.
@@ -146,7 +146,7 @@ namespace ZENRERIX
                     {
                         break;
                     }
-                    lMZFeCUfc(to_Point);
+                    CreateBeam(to_Point);
                 }
             }
             else if (rbPickPolygon.Checked)
@@ -158,7 +158,7 @@ namespace ZENRERIX
                     {
                         break;
                     }
-                    lMZFeCUfc(to_Point);
+                    CreateBeam(to_Point);
                 }
             }
             else if (rbPickClosed.Checked)
@@ -172,22 +172,22 @@ namespace ZENRERIX
                     }
                     //闭合
                     to_Point.Add(to_Point[0]);
-                    lMZFeCUfc(to_Point);
+                    CreateBeam(to_Point);
                 }
             }
             else if (rbCadPoints.Checked)
             {
-                oAB95UgCrOLLPRFYMTh("请在CAD中选择点");
+                SetPrompt("请在CAD中选择点");
                 // This CAD mode runs once rather than looping; fewer than two points only shows a
                 // prompt.
                 to_Point = UPoint.ToTPoint(CAD操作.选择点(1, null));
-                lMZFeCUfc(to_Point);
+                CreateBeam(to_Point);
             }
             else if (rbCadLines.Checked)
             {
                 if (cadLines.Count == 0)
                 {
-                    DXV0m2gvRFluOf3Updg("没有可用的线段！");
+                    ShowMessage("没有可用的线段！");
                 }
                 else
                 {
@@ -196,7 +196,7 @@ namespace ZENRERIX
                     // once from first to last.
                     for (int k = 1; k <= ULineBegainEnd.Count; k++)
                     {
-                        lMZFeCUfc(ULineBegainEnd[k - 1].GetTPoint());
+                        CreateBeam(ULineBegainEnd[k - 1].GetTPoint());
                     }
                     // Clearing after creation stops the same lines from being placed twice on the
                     // next run; a failed insert still clears them.
@@ -207,7 +207,7 @@ namespace ZENRERIX
         }
 
         //绘制直梁或多段线梁
-        private void lMZFeCUfc(List<Point> T点集)
+        private void CreateBeam(List<Point> T点集)
         {
             if (T点集.Count < 2)
             {
@@ -321,18 +321,18 @@ namespace ZENRERIX
         }
 
         //初始化下拉框
-        private void WrWa8YJgl()
+        private void CopyDefaultSettings()
         {
             // The default settings files in the program's folder, each copied into the model folder.
-            string[] caption = (string[])rLBYaWgV47Ir8nXlYNW(defaultSettingsFolder, fm("*", settingsExtension));
+            string[] caption = (string[])GetFiles(defaultSettingsFolder, fm("*", settingsExtension));
             for (int i = 0; i < caption.Length; i++)
             {
                 string a = caption[i];
-                // Each entry is only written by Kr3TCggNLUoFRNleUfn when fo rejects the value
+                // Each entry is only written by CopyFile when FileExists rejects the value
                 // built for it, so existing values are kept.
-                if (!fo(tFWMvygBKuDtqcKeMEt(a, defaultSettingsFolder, settingsFolder)))
+                if (!FileExists(ReplaceText(a, defaultSettingsFolder, settingsFolder)))
                 {
-                    Kr3TCggNLUoFRNleUfn(a, tFWMvygBKuDtqcKeMEt(a, defaultSettingsFolder, settingsFolder));
+                    CopyFile(a, ReplaceText(a, defaultSettingsFolder, settingsFolder));
                 }
             }
         }
