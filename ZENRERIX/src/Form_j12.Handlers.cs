@@ -17,16 +17,16 @@ namespace ZENRERIX
 	public partial class Form_j12: Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ShowHint(object h, EventArgs m)
+		private void ShowHint(object sender, EventArgs e)
 		{
-			string text6=(string)(h as Control).Tag;
+			string text6=(string)(sender as Control).Tag;
 			string text9=this.ConvertName(text6);
 			text9=(string)WrapText(this.statusBar, text9, this.statusBar.Size.Width);
 			this.statusBar.Items[0].Text=text9;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void InsertRow_Click(object h, EventArgs m)
+		private void InsertRow_Click(object sender, EventArgs e)
 		{
 			bool flag=this.dgvPresets.CurrentRow == null;
 			if (flag)
@@ -42,7 +42,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void DeleteRow_Click(object h, EventArgs m)
+		private void DeleteRow_Click(object sender, EventArgs e)
 		{
 			bool flag=this.dgvPresets.CurrentRow == null;
 			if (!flag)
@@ -53,7 +53,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void DeleteSettings_Click(object h, EventArgs m)
+		private void DeleteSettings_Click(object sender, EventArgs e)
 		{
 			string[] item3=new string[5];
 			item3[0] = this.settingsFolder;
@@ -65,7 +65,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void SaveAs_Click(object h, EventArgs m)
+		private void SaveAs_Click(object sender, EventArgs e)
 		{
 			// An empty text shows a message and selects the text so it can be retyped; nothing
 			// else changes.
@@ -84,7 +84,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void Settings_DropDown(object h, EventArgs m)
+		private void Settings_DropDown(object sender, EventArgs e)
 		{
 			// The text is saved before FillFileList and restored afterwards, so the refresh does not
 			// lose what the user entered.
@@ -94,14 +94,14 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void Settings_SelectedIndexChanged(object h, EventArgs m)
+		private void Settings_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.LoadSettings(this.cbSettingsFile.Text);
 			this.txtSettingsName.Text = this.cbSettingsFile.Text;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void Preset_DropDown(object h, EventArgs m)
+		private void Preset_DropDown(object sender, EventArgs e)
 		{
 			this.cbPreset.Items.Clear();
 			// The first entry has no commas, so choosing it splits into one field and fills
@@ -142,7 +142,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void Preset_SelectionChangeCommitted(object h, EventArgs m)
+		private void Preset_SelectionChangeCommitted(object sender, EventArgs e)
 		{
 			string[] array=this.cbPreset.Text.Split(new char[] { ',' }, StringSplitOptions.None);
 			// Fewer than three fields leaves every linked field unchanged; with more than three,
@@ -166,7 +166,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void PickProfile_Click(object h, EventArgs m)
+		private void PickProfile_Click(object sender, EventArgs e)
 		{
 			bool flag=this.dgvPresets.CurrentRow != null;
 			if (flag)
@@ -180,13 +180,13 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void bOqnGuc5l(object h, EventArgs m)
+		private void bOqnGuc5l(object sender, EventArgs e)
 		{
 			this.txtBeamProfile.Text = String.Concat(this.txtBeamProfile.Text, this.ruleFolder);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ShowRuleForm_Click(object h, EventArgs m)
+		private void ShowRuleForm_Click(object sender, EventArgs e)
 		{
 			Form_j15 form_j=new Form_j15();
 			form_j.Owner = this;
@@ -194,7 +194,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void SelectCadLines_Click(object h, EventArgs m)
+		private void SelectCadLines_Click(object sender, EventArgs e)
 		{
 			SetPrompt("专家确认：");
 			this.cadLines = this.SelectCadLines();
@@ -204,7 +204,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void XT6QRnioJ(object h, EventArgs m)
+		private void XT6QRnioJ(object sender, EventArgs e)
 		{
 			// Step is detected by comparing the label text, so changing these strings here or in
 			// the confirm handler breaks the toggling; any other text leaves the controls as they
@@ -225,7 +225,7 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void fk(object h, EventArgs m)
+		private void fk(object sender, EventArgs e)
 		{
 			bool flag=!this.JEFRZhHO7E.Text.Equals("第2步：选择专家");
 			if (!flag)
@@ -243,13 +243,13 @@ namespace ZENRERIX
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void CadLines_CheckedChanged(object h, EventArgs m)
+		private void CadLines_CheckedChanged(object sender, EventArgs e)
 		{
 			this.gbCadLines.Visible = this.rbCadLines.Checked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void Check_Click(object h, EventArgs m)
+		private void Check_Click(object sender, EventArgs e)
 		{
 			this.ValidateInput();
 		}

@@ -23,7 +23,7 @@ namespace ZENRERIX
             gbCadLines = gbExtra; fg = btnExtraTop; JEFRZhHO7E = btnExtraBottom; lblCadLines = lblExtra; statusBar = statusStrip;
         }
 
-        private void Control_MouseEnter(object h, EventArgs m) { ShowHint(h, m); }
+        private void Control_MouseEnter(object sender, EventArgs e) { ShowHint(sender, e); }
 
         /// <summary>Saves the settings under a name, as LoadSettings reads them back (same file, sections
         /// and keys; mode and checkbox tokens; table rows as comma-separated triples).</summary>
@@ -60,10 +60,10 @@ namespace ZENRERIX
         private object PickRecombinedProfile() { return GetRecombinedProfile(PickText(), ruleFolder); }
 
         // Other names the logic files call the proxies by.
-        private static object ReadIni(object h, object m, object n, object o) { return ReadIniValue(h, m, n, o); }
+        private static object ReadIni(object section, object key, object defaultValue, object file) { return ReadIniValue(section, key, defaultValue, file); }
         private string Localize(string name) { return ConvertName(name); }
-        private static bool IsNumber(object h) { return IsPositiveInteger(h); }
-        private static bool IsValidNumber(object h) { return IsNumeric(h); }
+        private static bool IsNumber(object text) { return IsPositiveInteger(text); }
+        private static bool IsValidNumber(object text) { return IsNumeric(text); }
         private static bool fq(object h, object m) { return StringEquals(h, m); }
         private static object fm(object h, object m) { return Concat2(h, m); }
     }
