@@ -13,38 +13,38 @@ namespace ZENRERIX
         /// </summary>
         private string ConvertName(string name)
         {
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
-            if (fq(name, "")) return (string)fm(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
+            if (StringEquals(name, "")) return (string)Concat2(name, "");
             // Text that matches no check maps to an empty result rather than null.
             return "";
         }
@@ -53,7 +53,7 @@ namespace ZENRERIX
         {
             // Clearing first keeps repeated calls from adding the same files twice.
             cbSettingsFile.Items.Clear();
-            string[] files = (string[])GetFiles(settingsFolder, fm("", settingsExtension));
+            string[] files = (string[])GetFiles(settingsFolder, Concat2("", settingsExtension));
             foreach (string file in files)
             {
                 // Each path is converted before it is added, so the list does not hold the raw

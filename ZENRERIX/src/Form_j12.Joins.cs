@@ -64,7 +64,5 @@ namespace ZENRERIX
         private string Localize(string name) { return ConvertName(name); }
         private static bool IsNumber(object text) { return IsPositiveInteger(text); }
         private static bool IsValidNumber(object text) { return IsNumeric(text); }
-        private static bool fq(object h, object m) { return StringEquals(h, m); }
-        private static object fm(object h, object m) { return Concat2(h, m); }
     }
 }

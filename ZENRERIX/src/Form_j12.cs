@@ -324,7 +324,7 @@ namespace ZENRERIX
         private void CopyDefaultSettings()
         {
             // The default settings files in the program's folder, each copied into the model folder.
-            string[] caption = (string[])GetFiles(defaultSettingsFolder, fm("*", settingsExtension));
+            string[] caption = (string[])GetFiles(defaultSettingsFolder, Concat2("*", settingsExtension));
             for (int i = 0; i < caption.Length; i++)
             {
                 string a = caption[i];
