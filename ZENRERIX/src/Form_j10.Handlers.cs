@@ -18,7 +18,7 @@ namespace ZENRERIX
         /// so a failed apply leaves the dialog in its current state.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void okButton_Click(object h, EventArgs m)
+        private void okButton_Click(object sender, EventArgs e)
         {
             if (ValidateInput())
             {
@@ -33,73 +33,73 @@ namespace ZENRERIX
         /// chosen value back into the field.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void profileCatalog1_SelectClicked(object h, EventArgs m)
+        private void profileCatalog1_SelectClicked(object sender, EventArgs e)
         {
             SetSelectedProfile(profileCatalog1, GetControlText(textBox7));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void profileCatalog1_SelectionDone(object h, EventArgs m)
+        private void profileCatalog1_SelectionDone(object sender, EventArgs e)
         {
             SetControlText(textBox7, GetSelectedProfile(profileCatalog1));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void materialCatalog1_SelectClicked(object h, EventArgs m)
+        private void materialCatalog1_SelectClicked(object sender, EventArgs e)
         {
             SetSelectedMaterial(materialCatalog1, GetControlText(textBox6));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void materialCatalog1_SelectionDone(object h, EventArgs m)
+        private void materialCatalog1_SelectionDone(object sender, EventArgs e)
         {
             SetControlText(textBox6, GetSelectedMaterial(materialCatalog1));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void profileCatalog3_SelectClicked(object h, EventArgs m)
+        private void profileCatalog3_SelectClicked(object sender, EventArgs e)
         {
             SetSelectedProfile(profileCatalog3, GetControlText(textBox23));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void profileCatalog3_SelectionDone(object h, EventArgs m)
+        private void profileCatalog3_SelectionDone(object sender, EventArgs e)
         {
             SetControlText(textBox23, GetSelectedProfile(profileCatalog3));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void materialCatalog3_SelectClicked(object h, EventArgs m)
+        private void materialCatalog3_SelectClicked(object sender, EventArgs e)
         {
             SetSelectedMaterial(materialCatalog3, GetControlText(textBox22));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void materialCatalog3_SelectionDone(object h, EventArgs m)
+        private void materialCatalog3_SelectionDone(object sender, EventArgs e)
         {
             SetControlText(textBox22, GetSelectedMaterial(materialCatalog3));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void profileCatalog2_SelectClicked(object h, EventArgs m)
+        private void profileCatalog2_SelectClicked(object sender, EventArgs e)
         {
             SetSelectedProfile(profileCatalog2, GetControlText(textBox14));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void profileCatalog2_SelectionDone(object h, EventArgs m)
+        private void profileCatalog2_SelectionDone(object sender, EventArgs e)
         {
             SetControlText(textBox14, GetSelectedProfile(profileCatalog2));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void materialCatalog2_SelectClicked(object h, EventArgs m)
+        private void materialCatalog2_SelectClicked(object sender, EventArgs e)
         {
             SetSelectedMaterial(materialCatalog2, GetControlText(textBox13));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void materialCatalog2_SelectionDone(object h, EventArgs m)
+        private void materialCatalog2_SelectionDone(object sender, EventArgs e)
         {
             SetControlText(textBox13, GetSelectedMaterial(materialCatalog2));
         }
@@ -110,7 +110,7 @@ namespace ZENRERIX
         /// none, selected.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void reloadListButton_Click(object h, EventArgs m)
+        private void reloadListButton_Click(object sender, EventArgs e)
         {
             string text = (string)GetControlText(comboBox1);
             FillComboBoxItems();
@@ -118,7 +118,7 @@ namespace ZENRERIX
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void comboBox1_SelectedIndexChanged(object h, EventArgs m)
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The chosen entry is passed to LoadSettings, and its name is then copied into the name
             // box so that saving again reuses that name unless the user edits it.
@@ -127,7 +127,7 @@ namespace ZENRERIX
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void launchButton_Click(object h, EventArgs m)
+        private void launchButton_Click(object sender, EventArgs e)
         {
             // Five arguments are built in a fixed order, with the list's current selection third,
             // so the order must not change without the receiving side changing too.
@@ -141,7 +141,7 @@ namespace ZENRERIX
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void saveNameButton_Click(object h, EventArgs m)
+        private void saveNameButton_Click(object sender, EventArgs e)
         {
             // An empty name is refused, and focus goes back to the name box so the user can type
             // one; nothing is saved in that case.
@@ -161,7 +161,7 @@ namespace ZENRERIX
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void imageListComboBox1_SelectedIndexChanged(object h, EventArgs m)
+        private void imageListComboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             // When this check fails, the handler leaves textBox32 untouched for every index.
             if (!HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.uf2RP5Hry(400))
@@ -189,19 +189,19 @@ namespace ZENRERIX
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void control_ShowTip(object h, EventArgs m)
+        private void control_ShowTip(object sender, EventArgs e)
         {
             // The tip is taken from whichever control raised the event. The text is then fitted to
             // the current width of statusStrip1 before it is shown in its first item, so a resize
             // changes how much of the tip fits.
-            string tip = (string)GetControlName(h as Control);
+            string tip = (string)GetControlName(sender as Control);
             string text = GetSuffixedName(tip);
             text = (string)WrapText(statusStrip1, text, GetControlSize(statusStrip1).Width);
             SetToolStripItemText(GetToolStripItem(GetToolStripItems(statusStrip1), 0), text);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void applyButton_Click(object h, EventArgs m)
+        private void applyButton_Click(object sender, EventArgs e)
         {
             ValidateInput();
         }
