@@ -8,7 +8,7 @@ namespace ZENRERIX
     public partial class Form_j17 : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool aau(object h, object m, object n, double o)
+        private static bool FilletCircleAndLine(object h, object m, object n, double o)
         {
             var facePoints = (ArrayList)XytiLHjSrk8dQmQMAGR(DCIgunjT1ey6JxjB2Vl(h), abl(h), LKLCVgjEWuYhgDSQBR7(h));
             var offsetFace = (ArrayList)LXw9Q1jgZ52G0x0Zbx0(wygYhj6IWmaf7K8AOVq(facePoints, 0) as Point, wygYhj6IWmaf7K8AOVq(facePoints, 1) as Point, wygYhj6IWmaf7K8AOVq(facePoints, 2) as Point, o);
@@ -46,7 +46,7 @@ namespace ZENRERIX
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool EIxmUwtfK(object h, object m, object n, object o)
+        private static bool CreateCircleTangentToThreeLines(object h, object m, object n, object o)
         {
             var cornerA = (Point)e0q8PxjRDa6qdZLaB4X(JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(h)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(h)), JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(m)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(m)));
             // Each pair of lines must give a crossing; any missing corner ends the check.
@@ -98,7 +98,7 @@ namespace ZENRERIX
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool aav(object h, object m)
+        private static bool CreateLineBetweenPoints(object h, object m)
         {
             // False only when wrBtCwjQHgpWgVVPw6Y gives null for h and m.
             var filter = wrBtCwjQHgpWgVVPw6Y(h, m) == null;
@@ -108,7 +108,7 @@ namespace ZENRERIX
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool VwyAWv9kX(object h, object m)
+        private static bool CreatePerpendicularLine(object h, object m)
         {
             var projected = (Point)Cj9jO1jpVP2FXMlYMgT(JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(h)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(h)), m);
             // A point lying within 1 unit of its projection is rejected, so the call below only
@@ -121,7 +121,7 @@ namespace ZENRERIX
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool OcFttJitT(object h, object m, int n)
+        private static bool CreateDividedLine(object h, object m, int n)
         {
             // Points under 1 unit apart are rejected before the step is built.
             if (Oo40ZtjaF1jGnX2mP38(h, m) < 1d)
@@ -143,7 +143,7 @@ namespace ZENRERIX
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool eaqOgYOOC(object h, object m, double n = 1000d)
+        private static bool CreateTangentLine(object h, object m, double n = 1000d)
         {
             // A zero or negative n is rejected before any geometry is built, so the ratio below
             // never uses n of zero.

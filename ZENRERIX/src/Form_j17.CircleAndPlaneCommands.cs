@@ -3,7 +3,7 @@ namespace ZENRERIX
 	public partial class Form_j17 : global::System.Windows.Forms.Form
 	{
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private bool q2fNcn6AM()
+		private bool CreateQuarterArc()
 		{
 			if (HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.uf2RP5Hry(1308))
 			{
@@ -23,7 +23,7 @@ namespace ZENRERIX
 				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54100));
 				return false;
 			}
-			if (S0GIw46uZA04LEO6yjT(firstPoints, wygYhj6IWmaf7K8AOVq(secondPoints, 0) as global::Tekla.Structures.Geometry3d.Point))
+			if (BuildQuarterArc(firstPoints, wygYhj6IWmaf7K8AOVq(secondPoints, 0) as global::Tekla.Structures.Geometry3d.Point))
 			{
 				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54120));
 				return true;
@@ -33,7 +33,7 @@ namespace ZENRERIX
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private bool iW911bXMP()
+		private bool CreateFillet()
 		{
 			if (HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.uf2RP5Hry(1312))
 			{
@@ -80,19 +80,19 @@ namespace ZENRERIX
 			bool succeeded = false;
 			if (firstObject is global::Tekla.Structures.Model.ControlLine && secondObject is global::Tekla.Structures.Model.ControlLine)
 			{
-				succeeded = abj(firstObject as global::Tekla.Structures.Model.ControlLine, secondObject as global::Tekla.Structures.Model.ControlLine, pickedPoint, distance);
+				succeeded = BuildFilletBetweenLines(firstObject as global::Tekla.Structures.Model.ControlLine, secondObject as global::Tekla.Structures.Model.ControlLine, pickedPoint, distance);
 			}
 			else if (firstObject is global::Tekla.Structures.Model.ControlCircle && secondObject is global::Tekla.Structures.Model.ControlCircle)
 			{
-				succeeded = QTtDNV6dHfdDiJ30Wpp(firstObject as global::Tekla.Structures.Model.ControlCircle, secondObject as global::Tekla.Structures.Model.ControlCircle, pickedPoint, distance);
+				succeeded = BuildFilletBetweenCircles(firstObject as global::Tekla.Structures.Model.ControlCircle, secondObject as global::Tekla.Structures.Model.ControlCircle, pickedPoint, distance);
 			}
 			else if (firstObject is global::Tekla.Structures.Model.ControlLine && secondObject is global::Tekla.Structures.Model.ControlCircle)
 			{
-				succeeded = UVpaC16boaQKhdpFw99(secondObject as global::Tekla.Structures.Model.ControlCircle, firstObject as global::Tekla.Structures.Model.ControlLine, pickedPoint, distance);
+				succeeded = BuildFilletBetweenCircleAndLine(secondObject as global::Tekla.Structures.Model.ControlCircle, firstObject as global::Tekla.Structures.Model.ControlLine, pickedPoint, distance);
 			}
 			else if (firstObject is global::Tekla.Structures.Model.ControlCircle && secondObject is global::Tekla.Structures.Model.ControlLine)
 			{
-				succeeded = UVpaC16boaQKhdpFw99(firstObject as global::Tekla.Structures.Model.ControlCircle, secondObject as global::Tekla.Structures.Model.ControlLine, pickedPoint, distance);
+				succeeded = BuildFilletBetweenCircleAndLine(firstObject as global::Tekla.Structures.Model.ControlCircle, secondObject as global::Tekla.Structures.Model.ControlLine, pickedPoint, distance);
 			}
 			// Only the four line and circle pairings are possible at this point, because both
 			// picks were rejected above unless they were a control line or a control circle.
@@ -106,7 +106,7 @@ namespace ZENRERIX
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private bool PUWudNgZs()
+		private bool CreateTangentCircle()
 		{
 			if (HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.uf2RP5Hry(1316))
 			{
@@ -153,7 +153,7 @@ namespace ZENRERIX
 				return false;
 			}
 			global::Tekla.Structures.Geometry3d.Point pickedPoint = wygYhj6IWmaf7K8AOVq(points, 0) as global::Tekla.Structures.Geometry3d.Point;
-			if (!e52DIN63XIJcsYaFGOm(firstObject as global::Tekla.Structures.Model.ControlLine, secondObject as global::Tekla.Structures.Model.ControlLine, thirdObject as global::Tekla.Structures.Model.ControlLine, pickedPoint))
+			if (!BuildTangentCircle(firstObject as global::Tekla.Structures.Model.ControlLine, secondObject as global::Tekla.Structures.Model.ControlLine, thirdObject as global::Tekla.Structures.Model.ControlLine, pickedPoint))
 			{
 				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54718));
 				return false;
@@ -163,7 +163,7 @@ namespace ZENRERIX
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private bool cYPkToMoc()
+		private bool CreatePlaneByThreePoints()
 		{
 			if (!HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.uf2RP5Hry(1320))
 			{
@@ -175,7 +175,7 @@ namespace ZENRERIX
 					uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54818));
 					return false;
 				}
-				if (!sm2G8Y62ku6WapUDg6W(wygYhj6IWmaf7K8AOVq(points, 0) as global::Tekla.Structures.Geometry3d.Point, wygYhj6IWmaf7K8AOVq(points, 1) as global::Tekla.Structures.Geometry3d.Point, wygYhj6IWmaf7K8AOVq(points, 2) as global::Tekla.Structures.Geometry3d.Point))
+				if (!BuildPlaneByThreePoints(wygYhj6IWmaf7K8AOVq(points, 0) as global::Tekla.Structures.Geometry3d.Point, wygYhj6IWmaf7K8AOVq(points, 1) as global::Tekla.Structures.Geometry3d.Point, wygYhj6IWmaf7K8AOVq(points, 2) as global::Tekla.Structures.Geometry3d.Point))
 				{
 					uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54854));
 					return false;

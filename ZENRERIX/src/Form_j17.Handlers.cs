@@ -167,7 +167,7 @@ namespace ZENRERIX
 
         private void 事件03(object sender, EventArgs e)
         {
-            q2fNcn6AM();
+            CreateQuarterArc();
         }
 
         private void 事件04(object sender, EventArgs e)
@@ -207,7 +207,7 @@ namespace ZENRERIX
 
         private void 事件10(object sender, EventArgs e)
         {
-            iW911bXMP();
+            CreateFillet();
         }
 
         private void 控件_MouseEnter(object sender, EventArgs e)
@@ -225,7 +225,7 @@ namespace ZENRERIX
 
         private void 事件11(object sender, EventArgs e)
         {
-            PUWudNgZs();
+            CreateTangentCircle();
         }
 
         private void 事件12(object sender, EventArgs e)
@@ -275,7 +275,7 @@ namespace ZENRERIX
 
         private void 事件21(object sender, EventArgs e)
         {
-            cYPkToMoc();
+            CreatePlaneByThreePoints();
         }
 
         private void 事件22(object sender, EventArgs e)

@@ -49,7 +49,7 @@ namespace ZENRERIX
         private static bool BuildFromTwoPoints(object h, object m) => Check01(h, m);
         private static bool BuildFromControlLine(object h, object m) => Check02(h, m);
         private static bool BuildFromTwoPointsAndCount(object h, object m, int n) => Check03(h, m, n);
-        private static bool BuildFromControlCircle(object h, object m, double n) => eaqOgYOOC(h, m, n);
+        private static bool BuildFromControlCircle(object h, object m, double n) => CreateTangentLine(h, m, n);
         private static bool BuildFromPointGroup(object h, object m) => Check04(h, m);
         private static bool BuildFromControlPlane(object h, object m) => Check05(h, m);
         private static bool BuildFromPoints(object h, bool m) => Check06(h, m);
@@ -61,17 +61,17 @@ namespace ZENRERIX
         private static bool BuildBesideLine(object h, object m) => Check12(h, m);
 
         // Builders called by the commands of .3 and .4.
-        private static bool S0GIw46uZA04LEO6yjT(object h, object m) => Check13(h, m);
-        private static bool abj(object h, object m, object n, double o) => Check14(h, m, n, o);
-        private static bool QTtDNV6dHfdDiJ30Wpp(object h, object m, object n, double o) => Check15(h, m, n, o);
-        private static bool UVpaC16boaQKhdpFw99(object h, object m, object n, double o) => Check16(h, m, n, o);
-        private static bool e52DIN63XIJcsYaFGOm(object h, object m, object n, object o) => Check17(h, m, n, o);
-        private static bool sm2G8Y62ku6WapUDg6W(object h, object m, object n) => Check18(h, m, n);
-        private static bool E6n0bWWI6(object h, object m, double n) => 创建方框((ControlLine)h, (Point)m, n);
-        private static bool BHrVNh6lQmR0Wb6H2K5(object h) => Check19(h);
-        private static bool WMSBg66K61nO2gkSpWY(object h) => Check20(h);
-        private static bool rIh2La661temvvnL4u0(object h, object m, object n) => Check21(h, m, n);
-        private static bool abk(object h, object m, object n) => Check22(h, m, n);
+        private static bool BuildQuarterArc(object h, object m) => Check13(h, m);
+        private static bool BuildFilletBetweenLines(object h, object m, object n, double o) => Check14(h, m, n, o);
+        private static bool BuildFilletBetweenCircles(object h, object m, object n, double o) => Check15(h, m, n, o);
+        private static bool BuildFilletBetweenCircleAndLine(object h, object m, object n, double o) => Check16(h, m, n, o);
+        private static bool BuildTangentCircle(object h, object m, object n, object o) => Check17(h, m, n, o);
+        private static bool BuildPlaneByThreePoints(object h, object m, object n) => Check18(h, m, n);
+        private static bool BuildSquareFrame(object h, object m, double n) => 创建方框((ControlLine)h, (Point)m, n);
+        private static bool ConvertCadObjectToTekla(object h) => Check19(h);
+        private static bool ConvertTeklaObjectToCad(object h) => Check20(h);
+        private static bool ExtendLineToFace(object h, object m, object n) => Check21(h, m, n);
+        private static bool ExtendLineToControlPlane(object h, object m, object n) => Check22(h, m, n);
 
         // .7's helper names.
         private static object CreateLine(object h, object m) => CreateControlLine(h, m);

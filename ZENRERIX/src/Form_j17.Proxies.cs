@@ -37,12 +37,12 @@ namespace ZENRERIX
         
         internal static bool Check01(object h, object m)
         {
-            return aav(h, m);
+            return CreateLineBetweenPoints(h, m);
         }
         
         internal static bool Check02(object h, object m)
         {
-            return VwyAWv9kX(h, m);
+            return CreatePerpendicularLine(h, m);
         }
         
         internal static object GetToolStripItemText(object h)
@@ -57,7 +57,7 @@ namespace ZENRERIX
         
         internal static bool Check03(object h, object m, int n)
         {
-            return OcFttJitT(h, m, n);
+            return CreateDividedLine(h, m, n);
         }
         
         internal static double ParseNumber(object h)
@@ -127,12 +127,12 @@ namespace ZENRERIX
         
         internal static bool Check16(object h, object m, object n, double o)
         {
-            return aau(h, m, n, o);
+            return FilletCircleAndLine(h, m, n, o);
         }
         
         internal static bool Check17(object h, object m, object n, object o)
         {
-            return EIxmUwtfK(h, m, n, o);
+            return CreateCircleTangentToThreeLines(h, m, n, o);
         }
         
         internal static bool Check18(object h, object m, object n)

@@ -62,7 +62,7 @@ namespace ZENRERIX
 
             // Only the first picked point is passed on; any further points the pick returns are
             // ignored.
-            if (!E6n0bWWI6(selected as ControlLine, wygYhj6IWmaf7K8AOVq(points, 0) as Tekla.Structures.Geometry3d.Point, value))
+            if (!BuildSquareFrame(selected as ControlLine, wygYhj6IWmaf7K8AOVq(points, 0) as Tekla.Structures.Geometry3d.Point, value))
             {
                 uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55114));
                 return false;
@@ -81,7 +81,7 @@ namespace ZENRERIX
             // from 0 to count-1 is checked once; an empty list gives 0 passed and 0 failed.
             for (int index = 1; index <= nw8FpY6hL5DngnclxHd(objects); index++)
             {
-                if (BHrVNh6lQmR0Wb6H2K5(wygYhj6IWmaf7K8AOVq(objects, index - 1)))
+                if (ConvertCadObjectToTekla(wygYhj6IWmaf7K8AOVq(objects, index - 1)))
                 {
                     passed++;
                 }
@@ -118,7 +118,7 @@ namespace ZENRERIX
             int passed = 0;
             for (int index = 1; index <= nw8FpY6hL5DngnclxHd(objects); index++)
             {
-                if (WMSBg66K61nO2gkSpWY(wygYhj6IWmaf7K8AOVq(objects, index - 1)))
+                if (ConvertTeklaObjectToCad(wygYhj6IWmaf7K8AOVq(objects, index - 1)))
                 {
                     passed++;
                 }
@@ -168,7 +168,7 @@ namespace ZENRERIX
                     return;
                 }
 
-                rIh2La661temvvnL4u0(selected as ControlLine, basePoints, wygYhj6IWmaf7K8AOVq(points, 0) as Tekla.Structures.Geometry3d.Point);
+                ExtendLineToFace(selected as ControlLine, basePoints, wygYhj6IWmaf7K8AOVq(points, 0) as Tekla.Structures.Geometry3d.Point);
             }
         }
 
@@ -216,7 +216,7 @@ namespace ZENRERIX
                     return;
                 }
 
-                abk(line as ControlLine, plane as ControlPlane, wygYhj6IWmaf7K8AOVq(points, 0) as Tekla.Structures.Geometry3d.Point);
+                ExtendLineToControlPlane(line as ControlLine, plane as ControlPlane, wygYhj6IWmaf7K8AOVq(points, 0) as Tekla.Structures.Geometry3d.Point);
             }
         }
 
