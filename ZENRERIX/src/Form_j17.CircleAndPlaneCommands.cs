@@ -40,7 +40,7 @@ namespace ZENRERIX
 				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54346));
 				return false;
 			}
-			double distance = I8vYC26MWx72yTAM41C(PmoR8V6JxmV4O9D5HfO(aan));
+			double distance = I8vYC26MWx72yTAM41C(PmoR8V6JxmV4O9D5HfO(toolStripTextBox3));
 			// Zero and negative distances are rejected before any picking starts, so the user is
 			// not asked for objects that cannot be used.
 			if (distance <= 0.0)

@@ -157,12 +157,12 @@ namespace ZENRERIX
 
         private void 事件01(object sender, EventArgs e)
         {
-            RoPVkQuDt(true);
+            BuildFromPickedPoints(true);
         }
 
         private void 事件02(object sender, EventArgs e)
         {
-            RoPVkQuDt(false);
+            BuildFromPickedPoints(false);
         }
 
         private void 事件03(object sender, EventArgs e)
@@ -172,37 +172,37 @@ namespace ZENRERIX
 
         private void 事件04(object sender, EventArgs e)
         {
-            aas();
+            CreateByTwoPoints();
         }
 
         private void 事件05(object sender, EventArgs e)
         {
-            y9KgNBBm5();
+            CreateByControlLine();
         }
 
         private void 事件06(object sender, EventArgs e)
         {
-            xLe8fnEYI();
+            CreateByTwoPointsAndCount();
         }
 
         private void 事件07(object sender, EventArgs e)
         {
-            aar();
+            CreateByControlCircle();
         }
 
         private void 事件08(object sender, EventArgs e)
         {
-            wCh49bxpY();
+            CreateByPointGroup();
         }
 
         private void 事件09(object sender, EventArgs e)
         {
-            LGDp6t7t0();
+            CreateByControlPlane();
         }
 
         private void 控件_MouseLeave(object sender, EventArgs e)
         {
-            DQsReatRaX.Items[0].Text = "";
+            statusStrip1.Items[0].Text = "";
         }
 
         private void 事件10(object sender, EventArgs e)
@@ -216,10 +216,10 @@ namespace ZENRERIX
             Control control = sender as Control;
             if (control != null)
             {
-                string text = pMCMCIhUj(control.Text);
+                string text = ExtractMatchedValue(control.Text);
                 // The hint is fitted to the strip width before it is shown.
-                text = 文本操作.自动换行(DQsReatRaX, text, DQsReatRaX.Size.Width);
-                DQsReatRaX.Items[0].Text = text;
+                text = 文本操作.自动换行(statusStrip1, text, statusStrip1.Size.Width);
+                statusStrip1.Items[0].Text = text;
             }
         }
 
@@ -230,47 +230,47 @@ namespace ZENRERIX
 
         private void 事件12(object sender, EventArgs e)
         {
-            uf2RP5Hry();
+            BuildFromPickedLine();
         }
 
         private void 事件13(object sender, EventArgs e)
         {
-            lMZFeCUfc();
+            BuildFromPickedSegmentByFirstCount();
         }
 
         private void 事件14(object sender, EventArgs e)
         {
-            WrWa8YJgl();
+            BuildFromPickedSegmentBySecondCount();
         }
 
         private void 事件15(object sender, EventArgs e)
         {
-            tQxHOZJrb();
+            BuildFromPickedLineOffset();
         }
 
         private void 事件16(object sender, EventArgs e)
         {
-            pNMqmynCT();
+            BuildFromPickedPolygon();
         }
 
         private void 事件17(object sender, EventArgs e)
         {
-            J6p7XSrJ5();
+            BuildFromPickedLineSide();
         }
 
         private void 事件18(object sender, EventArgs e)
         {
-            pfUvYRnK2();
+            ApplyValueToControlLine();
         }
 
         private void 事件19(object sender, EventArgs e)
         {
-            aat();
+            ReportSelectedObjectCheck();
         }
 
         private void 事件20(object sender, EventArgs e)
         {
-            bOqnGuc5l();
+            ReportControlObjectCheck();
         }
 
         private void 事件21(object sender, EventArgs e)
@@ -280,21 +280,21 @@ namespace ZENRERIX
 
         private void 事件22(object sender, EventArgs e)
         {
-            TxkWbNObV();
+            ProcessPointsWithControlLine();
         }
 
         private void 事件23(object sender, EventArgs e)
         {
-            sQLbyx36g();
+            ProcessControlPlaneAndLine();
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && ZYCR8BuQGC != null)
+            if (disposing && components != null)
             {
                 // The field is disposed before the base form so that it is released along with the
                 // dialog.
-                ZYCR8BuQGC.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

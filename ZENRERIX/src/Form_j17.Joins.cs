@@ -15,36 +15,6 @@ namespace ZENRERIX
     /// </summary>
     public partial class Form_j17
     {
-        // Fields: the obfuscated spellings of the designer's controls.
-        private StatusStrip DQsReatRaX => statusStrip1;
-        private IContainer ZYCR8BuQGC => components;
-        private ToolStripTextBox odNRAhSTvn => toolStripTextBox1;
-        private ToolStripTextBox aam => toolStripTextBox2;
-        private ToolStripTextBox aan => toolStripTextBox3;
-        private ToolStripTextBox OcPRDwNJjo => toolStripTextBox6;
-
-        // Commands: the tool bar's handlers (事件NN) under the readable names. Only 事件01/02/03/10/11/21
-        // name their command in the code; the other 17 are paired in the order of the files (README).
-        private bool RoPVkQuDt(bool closed) => BuildFromPickedPoints(closed);
-        private bool aas() => CreateByTwoPoints();
-        private bool y9KgNBBm5() => CreateByControlLine();
-        private bool xLe8fnEYI() => CreateByTwoPointsAndCount();
-        private bool aar() => CreateByControlCircle();
-        private bool wCh49bxpY() => CreateByPointGroup();
-        private bool LGDp6t7t0() => CreateByControlPlane();
-        private bool uf2RP5Hry() => BuildFromPickedLine();
-        private bool lMZFeCUfc() => BuildFromPickedSegmentByFirstCount();
-        private bool WrWa8YJgl() => BuildFromPickedSegmentBySecondCount();
-        private bool tQxHOZJrb() => BuildFromPickedLineOffset();
-        private bool pNMqmynCT() => BuildFromPickedPolygon();
-        private bool J6p7XSrJ5() => BuildFromPickedLineSide();
-        private bool pfUvYRnK2() => ApplyValueToControlLine();
-        private void aat() => ReportSelectedObjectCheck();
-        private void bOqnGuc5l() => ReportControlObjectCheck();
-        private void TxkWbNObV() => ProcessPointsWithControlLine();
-        private void sQLbyx36g() => ProcessControlPlaneAndLine();
-        private string pMCMCIhUj(string text) => ExtractMatchedValue(text);
-
         // Builders called by the commands of .cs and .2.
         private static bool BuildFromTwoPoints(object h, object m) => Check01(h, m);
         private static bool BuildFromControlLine(object h, object m) => Check02(h, m);

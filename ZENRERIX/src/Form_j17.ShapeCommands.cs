@@ -69,7 +69,7 @@ namespace ZENRERIX
 		{
 			// Conversions.ToInteger throws on text that is not numeric, so a bad toolbar entry
 			// raises an exception instead of showing the message below.
-			int count = Conversions.ToInteger(this.odNRAhSTvn.Text);
+			int count = Conversions.ToInteger(this.toolStripTextBox1.Text);
 			// Counts below 3 are refused before any picking, so the user is not asked for points
 			// that would be thrown away.
 			if (count < 3)
@@ -105,7 +105,7 @@ namespace ZENRERIX
 		{
 			// Same rule as the first-count command, but the count is read from a different toolbar
 			// field.
-			int count = Conversions.ToInteger(this.aam.Text);
+			int count = Conversions.ToInteger(this.toolStripTextBox2.Text);
 			if (count < 3)
 			{
 				MessageBox.Show(WindowLanguage.GetString(53616));

@@ -26,7 +26,7 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool ApplyValueToControlLine()
         {
-            double value = I8vYC26MWx72yTAM41C(PmoR8V6JxmV4O9D5HfO(OcPRDwNJjo));
+            double value = I8vYC26MWx72yTAM41C(PmoR8V6JxmV4O9D5HfO(toolStripTextBox6));
             // Values of 100 or less are rejected before any picking starts, so the user is never
             // asked to pick anything for an out-of-range value.
             if (value <= 100.0)
