@@ -10,37 +10,37 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool FilletCircleAndLine(object h, object m, object n, double o)
         {
-            var facePoints = (ArrayList)XytiLHjSrk8dQmQMAGR(DCIgunjT1ey6JxjB2Vl(h), abl(h), LKLCVgjEWuYhgDSQBR7(h));
-            var offsetFace = (ArrayList)LXw9Q1jgZ52G0x0Zbx0(wygYhj6IWmaf7K8AOVq(facePoints, 0) as Point, wygYhj6IWmaf7K8AOVq(facePoints, 1) as Point, wygYhj6IWmaf7K8AOVq(facePoints, 2) as Point, o);
-            var upperLine = (ArrayList)ZF3gOsjUpj4IKUJG4rU(JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(m)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(m)), o, DCIgunjT1ey6JxjB2Vl(h));
-            var lowerLine = (ArrayList)ZF3gOsjUpj4IKUJG4rU(JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(m)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(m)), -o, DCIgunjT1ey6JxjB2Vl(h));
-            var firstHits = (ArrayList)gEwpEMjxtIK3u7KyWIL(wygYhj6IWmaf7K8AOVq(offsetFace, 0) as Point, wygYhj6IWmaf7K8AOVq(offsetFace, 1) as Point, wygYhj6IWmaf7K8AOVq(offsetFace, 2) as Point, wygYhj6IWmaf7K8AOVq(upperLine, 0) as Point, wygYhj6IWmaf7K8AOVq(upperLine, 1) as Point);
-            var secondHits = (ArrayList)gEwpEMjxtIK3u7KyWIL(wygYhj6IWmaf7K8AOVq(offsetFace, 0) as Point, wygYhj6IWmaf7K8AOVq(offsetFace, 1) as Point, wygYhj6IWmaf7K8AOVq(offsetFace, 2) as Point, wygYhj6IWmaf7K8AOVq(lowerLine, 0) as Point, wygYhj6IWmaf7K8AOVq(lowerLine, 1) as Point);
+            var facePoints = (ArrayList)GetPointOnCircle(GetCirclePoint1(h), GetCirclePoint2(h), GetCirclePoint3(h));
+            var offsetFace = (ArrayList)OffsetCircle(GetListItem(facePoints, 0) as Point, GetListItem(facePoints, 1) as Point, GetListItem(facePoints, 2) as Point, o);
+            var upperLine = (ArrayList)GetParallelLine(GetSegmentStart(GetControlLineSegment(m)), GetSegmentEnd(GetControlLineSegment(m)), o, GetCirclePoint1(h));
+            var lowerLine = (ArrayList)GetParallelLine(GetSegmentStart(GetControlLineSegment(m)), GetSegmentEnd(GetControlLineSegment(m)), -o, GetCirclePoint1(h));
+            var firstHits = (ArrayList)GetLineCircleIntersections(GetListItem(offsetFace, 0) as Point, GetListItem(offsetFace, 1) as Point, GetListItem(offsetFace, 2) as Point, GetListItem(upperLine, 0) as Point, GetListItem(upperLine, 1) as Point);
+            var secondHits = (ArrayList)GetLineCircleIntersections(GetListItem(offsetFace, 0) as Point, GetListItem(offsetFace, 1) as Point, GetListItem(offsetFace, 2) as Point, GetListItem(lowerLine, 0) as Point, GetListItem(lowerLine, 1) as Point);
             var hits = new ArrayList();
-            if (!(nw8FpY6hL5DngnclxHd(firstHits) == 0))
-                abm(hits, firstHits);
-            if (!(nw8FpY6hL5DngnclxHd(secondHits) == 0))
-                abm(hits, secondHits);
+            if (!(GetListCount(firstHits) == 0))
+                AddListRange(hits, firstHits);
+            if (!(GetListCount(secondHits) == 0))
+                AddListRange(hits, secondHits);
             // Both hit lists empty means there is nothing to pick from, so the nearest point below
             // is only searched when at least one hit exists.
-            if (nw8FpY6hL5DngnclxHd(hits) == 0)
+            if (GetListCount(hits) == 0)
                 return false;
 
             Point nearest = null;
             var minDistance = double.MaxValue;
             // The counter is 1-based and the list is 0-based, hence i - 1.
-            for (int i = 1; i <= nw8FpY6hL5DngnclxHd(hits); i++)
+            for (int i = 1; i <= GetListCount(hits); i++)
             {
-                var distance = Oo40ZtjaF1jGnX2mP38(wygYhj6IWmaf7K8AOVq(hits, i - 1) as Point, n);
+                var distance = GetPointDistance(GetListItem(hits, i - 1) as Point, n);
                 // The strict comparison keeps the earliest of equally near hits.
                 if (!(distance < minDistance))
                     continue;
-                nearest = wygYhj6IWmaf7K8AOVq(hits, i - 1) as Point;
+                nearest = GetListItem(hits, i - 1) as Point;
                 minDistance = distance;
             }
 
-            var check = (ArrayList)qKNKrBjDW1pFgabGVva(nearest, o, JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(m)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(m)));
-            if (ahADYMjWLG78LDDc7ud(wygYhj6IWmaf7K8AOVq(check, 0) as Point, wygYhj6IWmaf7K8AOVq(check, 1) as Point, wygYhj6IWmaf7K8AOVq(check, 2) as Point) == null)
+            var check = (ArrayList)GetPointOnCircleByRadius(nearest, o, GetSegmentStart(GetControlLineSegment(m)), GetSegmentEnd(GetControlLineSegment(m)));
+            if (CreateControlCircle(GetListItem(check, 0) as Point, GetListItem(check, 1) as Point, GetListItem(check, 2) as Point) == null)
                 return false;
             return true;
         }
@@ -48,51 +48,51 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool CreateCircleTangentToThreeLines(object h, object m, object n, object o)
         {
-            var cornerA = (Point)e0q8PxjRDa6qdZLaB4X(JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(h)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(h)), JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(m)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(m)));
+            var cornerA = (Point)GetLineIntersection(GetSegmentStart(GetControlLineSegment(h)), GetSegmentEnd(GetControlLineSegment(h)), GetSegmentStart(GetControlLineSegment(m)), GetSegmentEnd(GetControlLineSegment(m)));
             // Each pair of lines must give a crossing; any missing corner ends the check.
-            if (mYdMUjjFK6d3UKJHgDg(cornerA, null))
+            if (PointsEqual(cornerA, null))
                 return false;
-            var cornerB = (Point)e0q8PxjRDa6qdZLaB4X(JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(m)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(m)), JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(n)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(n)));
-            if (mYdMUjjFK6d3UKJHgDg(cornerB, null))
+            var cornerB = (Point)GetLineIntersection(GetSegmentStart(GetControlLineSegment(m)), GetSegmentEnd(GetControlLineSegment(m)), GetSegmentStart(GetControlLineSegment(n)), GetSegmentEnd(GetControlLineSegment(n)));
+            if (PointsEqual(cornerB, null))
                 return false;
-            var cornerC = (Point)e0q8PxjRDa6qdZLaB4X(JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(n)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(n)), JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(h)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(h)));
-            if (mYdMUjjFK6d3UKJHgDg(cornerC, null))
+            var cornerC = (Point)GetLineIntersection(GetSegmentStart(GetControlLineSegment(n)), GetSegmentEnd(GetControlLineSegment(n)), GetSegmentStart(GetControlLineSegment(h)), GetSegmentEnd(GetControlLineSegment(h)));
+            if (PointsEqual(cornerC, null))
                 return false;
             // The three corners are tested together before the five derived points are built from
             // them.
-            if (RJuscM6tR4kjO426Tke(cornerA, cornerB, cornerC))
+            if (ArePointsCollinear(cornerA, cornerB, cornerC))
                 return false;
 
-            var pointAB = (Point)uGguTIjoflAjv0IFrJC(cornerA, cornerB, cornerC);
-            var pointAC = (Point)uGguTIjoflAjv0IFrJC(cornerA, cornerB, Vha5M4jvLDv2pj2D3uL(cornerC, cornerA));
-            var pointBA = (Point)uGguTIjoflAjv0IFrJC(cornerB, cornerA, cornerC);
-            var pointBC = (Point)uGguTIjoflAjv0IFrJC(cornerB, cornerC, Vha5M4jvLDv2pj2D3uL(cornerA, cornerB));
-            var pointCA = (Point)uGguTIjoflAjv0IFrJC(cornerC, cornerA, Vha5M4jvLDv2pj2D3uL(cornerB, cornerC));
+            var pointAB = (Point)GetAngleBisector(cornerA, cornerB, cornerC);
+            var pointAC = (Point)GetAngleBisector(cornerA, cornerB, GetMirrorPoint(cornerC, cornerA));
+            var pointBA = (Point)GetAngleBisector(cornerB, cornerA, cornerC);
+            var pointBC = (Point)GetAngleBisector(cornerB, cornerC, GetMirrorPoint(cornerA, cornerB));
+            var pointCA = (Point)GetAngleBisector(cornerC, cornerA, GetMirrorPoint(cornerB, cornerC));
 
             var candidates = new ArrayList();
-            ffGYpajrLD49TQk4RS9(candidates, e0q8PxjRDa6qdZLaB4X(cornerA, pointAB, cornerB, pointBA));
-            ffGYpajrLD49TQk4RS9(candidates, e0q8PxjRDa6qdZLaB4X(cornerA, pointAC, cornerB, pointBC));
-            ffGYpajrLD49TQk4RS9(candidates, e0q8PxjRDa6qdZLaB4X(cornerB, pointBC, cornerC, pointCA));
-            ffGYpajrLD49TQk4RS9(candidates, e0q8PxjRDa6qdZLaB4X(cornerC, pointCA, cornerA, pointAC));
+            AddListItem(candidates, GetLineIntersection(cornerA, pointAB, cornerB, pointBA));
+            AddListItem(candidates, GetLineIntersection(cornerA, pointAC, cornerB, pointBC));
+            AddListItem(candidates, GetLineIntersection(cornerB, pointBC, cornerC, pointCA));
+            AddListItem(candidates, GetLineIntersection(cornerC, pointCA, cornerA, pointAC));
 
             // Of the four candidates, the one nearest o is taken; on ties the earlier candidate
             // wins.
             Point nearest = null;
             var minDistance = double.MaxValue;
-            for (int i = 1; i <= nw8FpY6hL5DngnclxHd(candidates); i++)
+            for (int i = 1; i <= GetListCount(candidates); i++)
             {
-                var distance = Oo40ZtjaF1jGnX2mP38(wygYhj6IWmaf7K8AOVq(candidates, i - 1) as Point, o);
+                var distance = GetPointDistance(GetListItem(candidates, i - 1) as Point, o);
                 if (!(distance < minDistance))
                     continue;
-                nearest = wygYhj6IWmaf7K8AOVq(candidates, i - 1) as Point;
+                nearest = GetListItem(candidates, i - 1) as Point;
                 minDistance = distance;
             }
 
-            var offset = RgEKomjZ3Kc4EHSiSlF(JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(h)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(h)), nearest);
+            var offset = GetPointToLineDistance(GetSegmentStart(GetControlLineSegment(h)), GetSegmentEnd(GetControlLineSegment(h)), nearest);
             // The found point must still pass the three-point test with the offset taken from h's
             // line.
-            var check = (ArrayList)qKNKrBjDW1pFgabGVva(nearest, offset, JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(h)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(h)));
-            if (ahADYMjWLG78LDDc7ud(wygYhj6IWmaf7K8AOVq(check, 0) as Point, wygYhj6IWmaf7K8AOVq(check, 1) as Point, wygYhj6IWmaf7K8AOVq(check, 2) as Point) == null)
+            var check = (ArrayList)GetPointOnCircleByRadius(nearest, offset, GetSegmentStart(GetControlLineSegment(h)), GetSegmentEnd(GetControlLineSegment(h)));
+            if (CreateControlCircle(GetListItem(check, 0) as Point, GetListItem(check, 1) as Point, GetListItem(check, 2) as Point) == null)
                 return false;
             return true;
         }
@@ -100,8 +100,8 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool CreateLineBetweenPoints(object h, object m)
         {
-            // False only when wrBtCwjQHgpWgVVPw6Y gives null for h and m.
-            var filter = wrBtCwjQHgpWgVVPw6Y(h, m) == null;
+            // False only when CreateControlLine gives null for h and m.
+            var filter = CreateControlLine(h, m) == null;
             if (filter)
                 return false;
             return true;
@@ -110,12 +110,12 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool CreatePerpendicularLine(object h, object m)
         {
-            var projected = (Point)Cj9jO1jpVP2FXMlYMgT(JCrchC68kTrZ4RLjUTi(dGCtnJ6PtbCBspHQnWx(h)), FqMAJc6HSf7IhGqCGs4(dGCtnJ6PtbCBspHQnWx(h)), m);
+            var projected = (Point)ProjectPointOnLine(GetSegmentStart(GetControlLineSegment(h)), GetSegmentEnd(GetControlLineSegment(h)), m);
             // A point lying within 1 unit of its projection is rejected, so the call below only
             // gets segments at least 1 long.
-            if (Oo40ZtjaF1jGnX2mP38(m, projected) < 1d)
+            if (GetPointDistance(m, projected) < 1d)
                 return false;
-            if (wrBtCwjQHgpWgVVPw6Y(m, projected) == null)
+            if (CreateControlLine(m, projected) == null)
                 return false;
             return true;
         }
@@ -124,7 +124,7 @@ namespace ZENRERIX
         private static bool CreateDividedLine(object h, object m, int n)
         {
             // Points under 1 unit apart are rejected before the step is built.
-            if (Oo40ZtjaF1jGnX2mP38(h, m) < 1d)
+            if (GetPointDistance(h, m) < 1d)
                 return false;
             var start = (Point)h;
             var end = (Point)m;
@@ -135,9 +135,9 @@ namespace ZENRERIX
             // result of each call is not used.
             for (int i = 1; i <= n; i++)
             {
-                var from = (Point)abn(h, VQsKiSjV63XZJakxWYo(step, i - 1));
-                var to = (Point)abn(h, VQsKiSjV63XZJakxWYo(step, i));
-                wrBtCwjQHgpWgVVPw6Y(from, to);
+                var from = (Point)AddPoints(h, ScaleVector(step, i - 1));
+                var to = (Point)AddPoints(h, ScaleVector(step, i));
+                CreateControlLine(from, to);
             }
             return true;
         }
@@ -149,21 +149,21 @@ namespace ZENRERIX
             // never uses n of zero.
             if (n <= 0d)
                 return false;
-            var corners = (ArrayList)XytiLHjSrk8dQmQMAGR(DCIgunjT1ey6JxjB2Vl(h), abl(h), LKLCVgjEWuYhgDSQBR7(h));
+            var corners = (ArrayList)GetPointOnCircle(GetCirclePoint1(h), GetCirclePoint2(h), GetCirclePoint3(h));
             Point reference;
-            // Corner 0 is the reference unless RJuscM6tR4kjO426Tke holds for it with the first
+            // Corner 0 is the reference unless ArePointsCollinear holds for it with the first
             // point of h and m; then corner 1 is used.
-            if (RJuscM6tR4kjO426Tke(DCIgunjT1ey6JxjB2Vl(h), m, wygYhj6IWmaf7K8AOVq(corners, 0) as Point))
-                reference = wygYhj6IWmaf7K8AOVq(corners, 1) as Point;
+            if (ArePointsCollinear(GetCirclePoint1(h), m, GetListItem(corners, 0) as Point))
+                reference = GetListItem(corners, 1) as Point;
             else
-                reference = wygYhj6IWmaf7K8AOVq(corners, 0) as Point;
-            Point point = 三维图形.取垂线上点((Point)DCIgunjT1ey6JxjB2Vl(h), (Point)m, (Point)m, reference);
+                reference = GetListItem(corners, 0) as Point;
+            Point point = 三维图形.取垂线上点((Point)GetCirclePoint1(h), (Point)m, (Point)m, reference);
             // This is a ratio, not a length: with n = 1000 and point 250 from m, 1000 / 2 / 250
             // gives 2.
-            var distance = n / 2d / Oo40ZtjaF1jGnX2mP38(m, point);
-            point = (Point)abn(m, VQsKiSjV63XZJakxWYo(new Vector((Point)dePFsvjhK12J1Gl8MuF(point, m)), distance));
-            var mirrored = (Point)Vha5M4jvLDv2pj2D3uL(point, m);
-            if (wrBtCwjQHgpWgVVPw6Y(point, mirrored) == null)
+            var distance = n / 2d / GetPointDistance(m, point);
+            point = (Point)AddPoints(m, ScaleVector(new Vector((Point)SubtractPoints(point, m)), distance));
+            var mirrored = (Point)GetMirrorPoint(point, m);
+            if (CreateControlLine(point, mirrored) == null)
                 return false;
             return true;
         }

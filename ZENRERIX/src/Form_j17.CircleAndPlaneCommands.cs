@@ -12,23 +12,23 @@ namespace ZENRERIX
 			global::System.Collections.ArrayList firstPoints = TS模型.选择点(1, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54046));
 			// The first pick must give at least two points, and the second must give at least one.
 			// Only the first point of the second pick is used.
-			if (nw8FpY6hL5DngnclxHd(firstPoints) < 2)
+			if (GetListCount(firstPoints) < 2)
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54066));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54066));
 				return false;
 			}
 			global::System.Collections.ArrayList secondPoints = TS模型.选择点(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54080));
-			if (nw8FpY6hL5DngnclxHd(secondPoints) == 0)
+			if (GetListCount(secondPoints) == 0)
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54100));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54100));
 				return false;
 			}
-			if (BuildQuarterArc(firstPoints, wygYhj6IWmaf7K8AOVq(secondPoints, 0) as global::Tekla.Structures.Geometry3d.Point))
+			if (BuildQuarterArc(firstPoints, GetListItem(secondPoints, 0) as global::Tekla.Structures.Geometry3d.Point))
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54120));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54120));
 				return true;
 			}
-			uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54134));
+			SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54134));
 			return false;
 		}
 
@@ -37,46 +37,46 @@ namespace ZENRERIX
 		{
 			if (HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.uf2RP5Hry(1312))
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54346));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54346));
 				return false;
 			}
-			double distance = I8vYC26MWx72yTAM41C(PmoR8V6JxmV4O9D5HfO(toolStripTextBox3));
+			double distance = ParseNumber(GetToolStripItemText(toolStripTextBox3));
 			// Zero and negative distances are rejected before any picking starts, so the user is
 			// not asked for objects that cannot be used.
 			if (distance <= 0.0)
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54148));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54148));
 				return false;
 			}
 			global::Tekla.Structures.Model.ModelObject firstObject = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54166));
 			if (firstObject == null)
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54192));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54192));
 				return false;
 			}
 			if (!(firstObject is global::Tekla.Structures.Model.ControlCircle) && !(firstObject is global::Tekla.Structures.Model.ControlLine))
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54218));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54218));
 				return false;
 			}
 			global::Tekla.Structures.Model.ModelObject secondObject = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54248));
 			if (secondObject == null)
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54274));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54274));
 				return false;
 			}
 			if (!(secondObject is global::Tekla.Structures.Model.ControlCircle) && !(secondObject is global::Tekla.Structures.Model.ControlLine))
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54300));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54300));
 				return false;
 			}
 			global::System.Collections.ArrayList points = TS模型.选择点(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54330));
-			if (nw8FpY6hL5DngnclxHd(points) == 0)
+			if (GetListCount(points) == 0)
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54346));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54346));
 				return false;
 			}
-			global::Tekla.Structures.Geometry3d.Point pickedPoint = wygYhj6IWmaf7K8AOVq(points, 0) as global::Tekla.Structures.Geometry3d.Point;
+			global::Tekla.Structures.Geometry3d.Point pickedPoint = GetListItem(points, 0) as global::Tekla.Structures.Geometry3d.Point;
 			bool succeeded = false;
 			if (firstObject is global::Tekla.Structures.Model.ControlLine && secondObject is global::Tekla.Structures.Model.ControlLine)
 			{
@@ -98,10 +98,10 @@ namespace ZENRERIX
 			// picks were rejected above unless they were a control line or a control circle.
 			if (!succeeded)
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54378));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54378));
 				return false;
 			}
-			uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54362));
+			SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54362));
 			return true;
 		}
 
@@ -110,55 +110,55 @@ namespace ZENRERIX
 		{
 			if (HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.uf2RP5Hry(1316))
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54624));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54624));
 				return false;
 			}
 			global::Tekla.Structures.Model.ModelObject firstObject = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54462));
 			if (firstObject == null)
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54484));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54484));
 				return false;
 			}
 			if (!(firstObject is global::Tekla.Structures.Model.ControlLine))
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54506));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54506));
 				return false;
 			}
 			global::Tekla.Structures.Model.ModelObject secondObject = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54532));
 			if (secondObject == null)
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54554));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54554));
 				return false;
 			}
 			if (!(secondObject is global::Tekla.Structures.Model.ControlLine))
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54576));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54576));
 				return false;
 			}
 			global::Tekla.Structures.Model.ModelObject thirdObject = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54602));
 			if (thirdObject == null)
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54624));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54624));
 				return false;
 			}
 			if (!(thirdObject is global::Tekla.Structures.Model.ControlLine))
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54646));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54646));
 				return false;
 			}
 			global::System.Collections.ArrayList points = TS模型.选择点(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54672));
-			if (nw8FpY6hL5DngnclxHd(points) == 0)
+			if (GetListCount(points) == 0)
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54688));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54688));
 				return false;
 			}
-			global::Tekla.Structures.Geometry3d.Point pickedPoint = wygYhj6IWmaf7K8AOVq(points, 0) as global::Tekla.Structures.Geometry3d.Point;
+			global::Tekla.Structures.Geometry3d.Point pickedPoint = GetListItem(points, 0) as global::Tekla.Structures.Geometry3d.Point;
 			if (!BuildTangentCircle(firstObject as global::Tekla.Structures.Model.ControlLine, secondObject as global::Tekla.Structures.Model.ControlLine, thirdObject as global::Tekla.Structures.Model.ControlLine, pickedPoint))
 			{
-				uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54718));
+				SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54718));
 				return false;
 			}
-			uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54704));
+			SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54704));
 			return true;
 		}
 
@@ -170,18 +170,18 @@ namespace ZENRERIX
 				global::System.Collections.ArrayList points = TS模型.选择点(2, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54802));
 				// Fewer than three points stops the method before any of them is read, so the
 				// indexes 0 to 2 below stay in range.
-				if (nw8FpY6hL5DngnclxHd(points) < 3)
+				if (GetListCount(points) < 3)
 				{
-					uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54818));
+					SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54818));
 					return false;
 				}
-				if (!BuildPlaneByThreePoints(wygYhj6IWmaf7K8AOVq(points, 0) as global::Tekla.Structures.Geometry3d.Point, wygYhj6IWmaf7K8AOVq(points, 1) as global::Tekla.Structures.Geometry3d.Point, wygYhj6IWmaf7K8AOVq(points, 2) as global::Tekla.Structures.Geometry3d.Point))
+				if (!BuildPlaneByThreePoints(GetListItem(points, 0) as global::Tekla.Structures.Geometry3d.Point, GetListItem(points, 1) as global::Tekla.Structures.Geometry3d.Point, GetListItem(points, 2) as global::Tekla.Structures.Geometry3d.Point))
 				{
-					uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54854));
+					SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54854));
 					return false;
 				}
 			}
-			uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54834));
+			SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54834));
 			return true;
 		}
 	}

@@ -25,72 +25,72 @@ namespace ZENRERIX
         /// </summary>
         static bool ConnectAtNearestOffsetCorner(object firstPart, object secondPart, object referencePoint, double offset)
         {
-            var firstLine = dGCtnJ6PtbCBspHQnWx(firstPart);
-            var secondLine = dGCtnJ6PtbCBspHQnWx(secondPart);
-            var firstStart = JCrchC68kTrZ4RLjUTi(firstLine);
-            var firstEnd = FqMAJc6HSf7IhGqCGs4(firstLine);
-            var secondStart = JCrchC68kTrZ4RLjUTi(secondLine);
-            var secondEnd = FqMAJc6HSf7IhGqCGs4(secondLine);
+            var firstLine = GetControlLineSegment(firstPart);
+            var secondLine = GetControlLineSegment(secondPart);
+            var firstStart = GetSegmentStart(firstLine);
+            var firstEnd = GetSegmentEnd(firstLine);
+            var secondStart = GetSegmentStart(secondLine);
+            var secondEnd = GetSegmentEnd(secondLine);
 
             // The guards need both ends of the second line. If both ends lie on the first line the
             // members are collinear and no corner exists. Otherwise the second end must lie in the
             // plane spanned by the first line and secondStart, or the offset lines would never
             // meet.
-            if (RJuscM6tR4kjO426Tke(firstStart, firstEnd, secondStart))
+            if (ArePointsCollinear(firstStart, firstEnd, secondStart))
             {
-                if (RJuscM6tR4kjO426Tke(firstStart, firstEnd, secondEnd))
+                if (ArePointsCollinear(firstStart, firstEnd, secondEnd))
                     return false;
             }
             else
             {
-                ArrayList plane = (ArrayList)mm0TwP6iDjM5XArAJaK(firstStart, firstEnd, secondStart);
-                if (!HSlvM56zkPHi5moGjJG(secondEnd, plane))
+                ArrayList plane = (ArrayList)CreatePlanePoints(firstStart, firstEnd, secondStart);
+                if (!IsPointOnPlane(secondEnd, plane))
                     return false;
             }
 
             // The offset is taken on the side given by a point of the other member. If secondStart
             // yields null, for example because it lies on the first line, secondEnd is tried. The
             // guards above ensure at least one of them is off the line.
-            ArrayList firstPositive = (ArrayList)ZF3gOsjUpj4IKUJG4rU(firstStart, firstEnd, offset, secondStart);
+            ArrayList firstPositive = (ArrayList)GetParallelLine(firstStart, firstEnd, offset, secondStart);
             if (firstPositive == null)
-                firstPositive = (ArrayList)ZF3gOsjUpj4IKUJG4rU(firstStart, firstEnd, offset, secondEnd);
+                firstPositive = (ArrayList)GetParallelLine(firstStart, firstEnd, offset, secondEnd);
             // The negated offset gives the opposite side, so each member gets two parallel offset
             // lines.
-            ArrayList firstNegative = (ArrayList)ZF3gOsjUpj4IKUJG4rU(firstStart, firstEnd, -offset, secondStart);
+            ArrayList firstNegative = (ArrayList)GetParallelLine(firstStart, firstEnd, -offset, secondStart);
             if (firstNegative == null)
-                firstNegative = (ArrayList)ZF3gOsjUpj4IKUJG4rU(firstStart, firstEnd, -offset, secondEnd);
-            ArrayList secondPositive = (ArrayList)ZF3gOsjUpj4IKUJG4rU(secondStart, secondEnd, offset, firstStart);
+                firstNegative = (ArrayList)GetParallelLine(firstStart, firstEnd, -offset, secondEnd);
+            ArrayList secondPositive = (ArrayList)GetParallelLine(secondStart, secondEnd, offset, firstStart);
             if (secondPositive == null)
-                secondPositive = (ArrayList)ZF3gOsjUpj4IKUJG4rU(secondStart, secondEnd, offset, firstEnd);
-            ArrayList secondNegative = (ArrayList)ZF3gOsjUpj4IKUJG4rU(secondStart, secondEnd, -offset, firstStart);
+                secondPositive = (ArrayList)GetParallelLine(secondStart, secondEnd, offset, firstEnd);
+            ArrayList secondNegative = (ArrayList)GetParallelLine(secondStart, secondEnd, -offset, firstStart);
             if (secondNegative == null)
-                secondNegative = (ArrayList)ZF3gOsjUpj4IKUJG4rU(secondStart, secondEnd, -offset, firstEnd);
+                secondNegative = (ArrayList)GetParallelLine(secondStart, secondEnd, -offset, firstEnd);
 
             // Each corner pairs one offset of the first member with one offset of the second: ++,
             // +-, -+ and --.
-            TSG.Point corner1 = (TSG.Point)e0q8PxjRDa6qdZLaB4X(
-                wygYhj6IWmaf7K8AOVq(firstPositive, 0) as TSG.Point, wygYhj6IWmaf7K8AOVq(firstPositive, 1) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(secondPositive, 0) as TSG.Point, wygYhj6IWmaf7K8AOVq(secondPositive, 1) as TSG.Point);
-            TSG.Point corner2 = (TSG.Point)e0q8PxjRDa6qdZLaB4X(
-                wygYhj6IWmaf7K8AOVq(firstPositive, 0) as TSG.Point, wygYhj6IWmaf7K8AOVq(firstPositive, 1) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(secondNegative, 0) as TSG.Point, wygYhj6IWmaf7K8AOVq(secondNegative, 1) as TSG.Point);
-            TSG.Point corner3 = (TSG.Point)e0q8PxjRDa6qdZLaB4X(
-                wygYhj6IWmaf7K8AOVq(firstNegative, 0) as TSG.Point, wygYhj6IWmaf7K8AOVq(firstNegative, 1) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(secondPositive, 0) as TSG.Point, wygYhj6IWmaf7K8AOVq(secondPositive, 1) as TSG.Point);
-            TSG.Point corner4 = (TSG.Point)e0q8PxjRDa6qdZLaB4X(
-                wygYhj6IWmaf7K8AOVq(firstNegative, 0) as TSG.Point, wygYhj6IWmaf7K8AOVq(firstNegative, 1) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(secondNegative, 0) as TSG.Point, wygYhj6IWmaf7K8AOVq(secondNegative, 1) as TSG.Point);
+            TSG.Point corner1 = (TSG.Point)GetLineIntersection(
+                GetListItem(firstPositive, 0) as TSG.Point, GetListItem(firstPositive, 1) as TSG.Point,
+                GetListItem(secondPositive, 0) as TSG.Point, GetListItem(secondPositive, 1) as TSG.Point);
+            TSG.Point corner2 = (TSG.Point)GetLineIntersection(
+                GetListItem(firstPositive, 0) as TSG.Point, GetListItem(firstPositive, 1) as TSG.Point,
+                GetListItem(secondNegative, 0) as TSG.Point, GetListItem(secondNegative, 1) as TSG.Point);
+            TSG.Point corner3 = (TSG.Point)GetLineIntersection(
+                GetListItem(firstNegative, 0) as TSG.Point, GetListItem(firstNegative, 1) as TSG.Point,
+                GetListItem(secondPositive, 0) as TSG.Point, GetListItem(secondPositive, 1) as TSG.Point);
+            TSG.Point corner4 = (TSG.Point)GetLineIntersection(
+                GetListItem(firstNegative, 0) as TSG.Point, GetListItem(firstNegative, 1) as TSG.Point,
+                GetListItem(secondNegative, 0) as TSG.Point, GetListItem(secondNegative, 1) as TSG.Point);
 
             // All four corners must exist before the nearest one is chosen. A single missing
             // intersection fails the whole connection, even if the nearest corner exists.
-            if (mYdMUjjFK6d3UKJHgDg(corner1, null) || mYdMUjjFK6d3UKJHgDg(corner2, null)
-                || mYdMUjjFK6d3UKJHgDg(corner3, null) || mYdMUjjFK6d3UKJHgDg(corner4, null))
+            if (PointsEqual(corner1, null) || PointsEqual(corner2, null)
+                || PointsEqual(corner3, null) || PointsEqual(corner4, null))
                 return false;
 
-            double distance1 = Oo40ZtjaF1jGnX2mP38(corner1, referencePoint);
-            double distance2 = Oo40ZtjaF1jGnX2mP38(corner2, referencePoint);
-            double distance3 = Oo40ZtjaF1jGnX2mP38(corner3, referencePoint);
-            double distance4 = Oo40ZtjaF1jGnX2mP38(corner4, referencePoint);
+            double distance1 = GetPointDistance(corner1, referencePoint);
+            double distance2 = GetPointDistance(corner2, referencePoint);
+            double distance3 = GetPointDistance(corner3, referencePoint);
+            double distance4 = GetPointDistance(corner4, referencePoint);
             List<double> distances = new List<double>();
             distances.Add(distance1);
             distances.Add(distance2);
@@ -109,12 +109,12 @@ namespace ZENRERIX
             else
                 nearest = corner4;
 
-            TSG.Point firstProjection = (TSG.Point)Cj9jO1jpVP2FXMlYMgT(firstStart, firstEnd, nearest);
-            TSG.Point secondProjection = (TSG.Point)Cj9jO1jpVP2FXMlYMgT(secondStart, secondEnd, nearest);
+            TSG.Point firstProjection = (TSG.Point)ProjectPointOnLine(firstStart, firstEnd, nearest);
+            TSG.Point secondProjection = (TSG.Point)ProjectPointOnLine(secondStart, secondEnd, nearest);
             // The corner point is derived from the first projection and the chosen corner. The fit
             // then uses both projections with it.
-            TSG.Point cornerPoint = (TSG.Point)Vha5M4jvLDv2pj2D3uL(firstProjection, nearest);
-            if (ahADYMjWLG78LDDc7ud(firstProjection, secondProjection, cornerPoint) == null)
+            TSG.Point cornerPoint = (TSG.Point)GetMirrorPoint(firstProjection, nearest);
+            if (CreateControlCircle(firstProjection, secondProjection, cornerPoint) == null)
                 return false;
             return true;
         }
@@ -126,48 +126,48 @@ namespace ZENRERIX
         /// </summary>
         static bool ConnectAtOffsetPlaneIntersection(object firstPart, object secondPart, object referencePoint, double offset)
         {
-            ArrayList firstPoints = (ArrayList)XytiLHjSrk8dQmQMAGR(DCIgunjT1ey6JxjB2Vl(firstPart), abl(firstPart), LKLCVgjEWuYhgDSQBR7(firstPart));
-            ArrayList firstPlane = (ArrayList)LXw9Q1jgZ52G0x0Zbx0(
-                wygYhj6IWmaf7K8AOVq(firstPoints, 0) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(firstPoints, 1) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(firstPoints, 2) as TSG.Point, offset);
+            ArrayList firstPoints = (ArrayList)GetPointOnCircle(GetCirclePoint1(firstPart), GetCirclePoint2(firstPart), GetCirclePoint3(firstPart));
+            ArrayList firstPlane = (ArrayList)OffsetCircle(
+                GetListItem(firstPoints, 0) as TSG.Point,
+                GetListItem(firstPoints, 1) as TSG.Point,
+                GetListItem(firstPoints, 2) as TSG.Point, offset);
             // A null plane means the three points could not define one, for example when they are
             // collinear.
             if (firstPlane == null)
                 return false;
 
-            ArrayList secondPoints = (ArrayList)XytiLHjSrk8dQmQMAGR(DCIgunjT1ey6JxjB2Vl(secondPart), abl(secondPart), LKLCVgjEWuYhgDSQBR7(secondPart));
-            ArrayList secondPlane = (ArrayList)LXw9Q1jgZ52G0x0Zbx0(
-                wygYhj6IWmaf7K8AOVq(secondPoints, 0) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(secondPoints, 1) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(secondPoints, 2) as TSG.Point, offset);
+            ArrayList secondPoints = (ArrayList)GetPointOnCircle(GetCirclePoint1(secondPart), GetCirclePoint2(secondPart), GetCirclePoint3(secondPart));
+            ArrayList secondPlane = (ArrayList)OffsetCircle(
+                GetListItem(secondPoints, 0) as TSG.Point,
+                GetListItem(secondPoints, 1) as TSG.Point,
+                GetListItem(secondPoints, 2) as TSG.Point, offset);
             if (secondPlane == null)
                 return false;
 
-            ArrayList intersection = (ArrayList)V5vJZKjLvZHohpaSdwO(
-                wygYhj6IWmaf7K8AOVq(firstPlane, 0) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(firstPlane, 1) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(firstPlane, 2) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(secondPlane, 0) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(secondPlane, 1) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(secondPlane, 2) as TSG.Point);
+            ArrayList intersection = (ArrayList)GetCircleIntersections(
+                GetListItem(firstPlane, 0) as TSG.Point,
+                GetListItem(firstPlane, 1) as TSG.Point,
+                GetListItem(firstPlane, 2) as TSG.Point,
+                GetListItem(secondPlane, 0) as TSG.Point,
+                GetListItem(secondPlane, 1) as TSG.Point,
+                GetListItem(secondPlane, 2) as TSG.Point);
 
             TSG.Point basePoint;
             // The intersection comes back as a point count. One point is used directly, two are
             // resolved by nearness to referencePoint, and any other count fails.
-            if (nw8FpY6hL5DngnclxHd(intersection) == 1)
+            if (GetListCount(intersection) == 1)
             {
-                basePoint = wygYhj6IWmaf7K8AOVq(intersection, 0) as TSG.Point;
+                basePoint = GetListItem(intersection, 0) as TSG.Point;
             }
-            else if (nw8FpY6hL5DngnclxHd(intersection) == 2)
+            else if (GetListCount(intersection) == 2)
             {
                 // A strict less-than means that when the two points are equally far away, the
                 // second point is chosen.
-                if (Oo40ZtjaF1jGnX2mP38(wygYhj6IWmaf7K8AOVq(intersection, 0) as TSG.Point, referencePoint)
-                    < Oo40ZtjaF1jGnX2mP38(wygYhj6IWmaf7K8AOVq(intersection, 1) as TSG.Point, referencePoint))
-                    basePoint = wygYhj6IWmaf7K8AOVq(intersection, 0) as TSG.Point;
+                if (GetPointDistance(GetListItem(intersection, 0) as TSG.Point, referencePoint)
+                    < GetPointDistance(GetListItem(intersection, 1) as TSG.Point, referencePoint))
+                    basePoint = GetListItem(intersection, 0) as TSG.Point;
                 else
-                    basePoint = wygYhj6IWmaf7K8AOVq(intersection, 1) as TSG.Point;
+                    basePoint = GetListItem(intersection, 1) as TSG.Point;
             }
             else
             {
@@ -176,13 +176,13 @@ namespace ZENRERIX
 
             // Only the first part's first and third points steer the fit here; the second part
             // contributes only through the intersection.
-            ArrayList fitPoints = (ArrayList)qKNKrBjDW1pFgabGVva(basePoint, offset,
-                wygYhj6IWmaf7K8AOVq(firstPoints, 0) as TSG.Point,
-                wygYhj6IWmaf7K8AOVq(firstPoints, 2) as TSG.Point);
-            if (ahADYMjWLG78LDDc7ud(
-                    wygYhj6IWmaf7K8AOVq(fitPoints, 0) as TSG.Point,
-                    wygYhj6IWmaf7K8AOVq(fitPoints, 1) as TSG.Point,
-                    wygYhj6IWmaf7K8AOVq(fitPoints, 2) as TSG.Point) == null)
+            ArrayList fitPoints = (ArrayList)GetPointOnCircleByRadius(basePoint, offset,
+                GetListItem(firstPoints, 0) as TSG.Point,
+                GetListItem(firstPoints, 2) as TSG.Point);
+            if (CreateControlCircle(
+                    GetListItem(fitPoints, 0) as TSG.Point,
+                    GetListItem(fitPoints, 1) as TSG.Point,
+                    GetListItem(fitPoints, 2) as TSG.Point) == null)
                 return false;
             return true;
         }

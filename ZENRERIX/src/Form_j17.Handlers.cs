@@ -102,14 +102,14 @@ namespace ZENRERIX
 
             // The cross product gives a direction perpendicular to both the line and the side
             // direction, so the frame plane is square to the line.
-            Point normal = (Point)abn(foot, Vector.Cross(new Vector(side - foot), new Vector(h.Line.Point2 - h.Line.Point1)));
+            Point normal = (Point)AddPoints(foot, Vector.Cross(new Vector(side - foot), new Vector(h.Line.Point2 - h.Line.Point1)));
             // The corner moves half the size away from the side, then half away from the normal.
             // With n = 1000 that is 500 each way, which centres the frame on the foot.
-            Point corner = (Point)abn(foot, n / 2d / Distance.PointToPoint(foot, side) * new Vector(foot - side));
-            corner = (Point)abn(corner, n / 2d / Distance.PointToPoint(foot, normal) * new Vector(foot - normal));
+            Point corner = (Point)AddPoints(foot, n / 2d / Distance.PointToPoint(foot, side) * new Vector(foot - side));
+            corner = (Point)AddPoints(corner, n / 2d / Distance.PointToPoint(foot, normal) * new Vector(foot - normal));
             // Each edge is then n long from the corner, along the side and normal directions.
-            Point toSide = (Point)abn(corner, n / Distance.PointToPoint(foot, side) * new Vector(side - foot));
-            Point toNormal = (Point)abn(corner, n / Distance.PointToPoint(foot, normal) * new Vector(normal - foot));
+            Point toSide = (Point)AddPoints(corner, n / Distance.PointToPoint(foot, side) * new Vector(side - foot));
+            Point toNormal = (Point)AddPoints(corner, n / Distance.PointToPoint(foot, normal) * new Vector(normal - foot));
 
             return CreateControlPlane(corner, toSide, toNormal) != null;
         }
@@ -134,8 +134,8 @@ namespace ZENRERIX
                 h.Line.Point2 = foot;
             }
 
-            // The model is committed only after abp succeeds.
-            if (!abp(h))
+            // The model is committed only after ModifyObject succeeds.
+            if (!ModifyObject(h))
             {
                 return false;
             }
@@ -150,8 +150,8 @@ namespace ZENRERIX
             points.Add(new Point(system.Origin));
             // Points 1000 along the X and Y axes from the origin give three points in the object's
             // plane.
-            points.Add(new Point((Point)abn(system.Origin, system.AxisX * 1000d)));
-            points.Add(new Point((Point)abn(system.Origin, system.AxisY * 1000d)));
+            points.Add(new Point((Point)AddPoints(system.Origin, system.AxisX * 1000d)));
+            points.Add(new Point((Point)AddPoints(system.Origin, system.AxisY * 1000d)));
             return 平面处理(h, points, n);
         }
 

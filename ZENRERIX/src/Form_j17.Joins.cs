@@ -9,13 +9,14 @@ using Point = Tekla.Structures.Geometry3d.Point;
 namespace ZENRERIX
 {
     /// <summary>
-    /// Form_j17's pieces name one member under several spellings: the obfuscated names of .3-.6 and
-    /// .8 point here at the readable proxies of Form_j17.Designer.cs, the .cs/.2/.7 names at the
-    /// builders of .6/.7/.8 (through the Designer's Check proxies, which follow the command order).
+    /// Form_j17's pieces name one member under several spellings: the builder names the commands call
+    /// point here at the builders of Form_j17.CircleAndLineBuilders.cs, Form_j17.ShapeBuilders.cs and
+    /// Form_j17.Handlers.cs (through the Check proxies of Form_j17.Proxies.cs, which follow the command
+    /// order).
     /// </summary>
     public partial class Form_j17
     {
-        // Builders called by the commands of .cs and .2.
+        // Builders called by the commands of Form_j17.cs and Form_j17.ShapeCommands.cs.
         private static bool BuildFromTwoPoints(object h, object m) => Check01(h, m);
         private static bool BuildFromControlLine(object h, object m) => Check02(h, m);
         private static bool BuildFromTwoPointsAndCount(object h, object m, int n) => Check03(h, m, n);
@@ -30,7 +31,7 @@ namespace ZENRERIX
         private static bool BuildFromPolygon(object h) => Check11(h);
         private static bool BuildBesideLine(object h, object m) => Check12(h, m);
 
-        // Builders called by the commands of .3 and .4.
+        // Builders called by the commands of Form_j17.CircleAndPlaneCommands.cs and Form_j17.TrimAndCadCommands.cs.
         private static bool BuildQuarterArc(object h, object m) => Check13(h, m);
         private static bool BuildFilletBetweenLines(object h, object m, object n, double o) => Check14(h, m, n, o);
         private static bool BuildFilletBetweenCircles(object h, object m, object n, double o) => Check15(h, m, n, o);
@@ -43,7 +44,7 @@ namespace ZENRERIX
         private static bool ExtendLineToFace(object h, object m, object n) => Check21(h, m, n);
         private static bool ExtendLineToControlPlane(object h, object m, object n) => Check22(h, m, n);
 
-        // .7's helper names.
+        // Form_j17.ShapeBuilders.cs's helper names.
         private static object CreateLine(object h, object m) => CreateControlLine(h, m);
         private static object CreateArc(object h, object m, object n) => CreateControlCircle(h, m, n);
         private static object FindPoint(object h, object m) => ProjectPointOnPlane(h, m);
@@ -51,50 +52,11 @@ namespace ZENRERIX
         private static object BuildPointList(object h, object m, object n) => CreatePlanePoints(h, m, n);
         private static bool ProcessPoints(object h, object m) => CreateLineToFoundPoint(h, m);
 
-        // The obfuscated proxies of .3-.6 and .8: the same proxies as the Designer's readable ones.
-        private static int nw8FpY6hL5DngnclxHd(object h) => GetListCount(h);
-        private static void uR3ZOg6N7BQkb3gWxRY(object h) => SetPrompt(h);
-        private static object wygYhj6IWmaf7K8AOVq(object h, int m) => GetListItem(h, m);
-        private static object PmoR8V6JxmV4O9D5HfO(object h) => GetToolStripItemText(h);
-        private static double I8vYC26MWx72yTAM41C(object h) => ParseNumber(h);
-        private static object dGCtnJ6PtbCBspHQnWx(object h) => GetControlLineSegment(h);
-        private static object JCrchC68kTrZ4RLjUTi(object h) => GetSegmentStart(h);
-        private static object FqMAJc6HSf7IhGqCGs4(object h) => GetSegmentEnd(h);
-        private static bool RJuscM6tR4kjO426Tke(object h, object m, object n) => ArePointsCollinear(h, m, n);
-        private static object mm0TwP6iDjM5XArAJaK(object h, object m, object n) => CreatePlanePoints(h, m, n);
-        private static bool HSlvM56zkPHi5moGjJG(object h, object m) => IsPointOnPlane(h, m);
-        private static object ZF3gOsjUpj4IKUJG4rU(object h, object m, double d, object n) => GetParallelLine(h, m, d, n);
-        private static object e0q8PxjRDa6qdZLaB4X(object h, object m, object n, object o) => GetLineIntersection(h, m, n, o);
-        private static bool mYdMUjjFK6d3UKJHgDg(object h, object m) => PointsEqual(h, m);
-        private static double Oo40ZtjaF1jGnX2mP38(object h, object m) => GetPointDistance(h, m);
-        private static object Cj9jO1jpVP2FXMlYMgT(object h, object m, object n) => ProjectPointOnLine(h, m, n);
-        private static object Vha5M4jvLDv2pj2D3uL(object h, object m) => GetMirrorPoint(h, m);
-        private static object ahADYMjWLG78LDDc7ud(object h, object m, object n) => CreateControlCircle(h, m, n);
-        private static object DCIgunjT1ey6JxjB2Vl(object h) => GetCirclePoint1(h);
-        private static object abl(object h) => GetCirclePoint2(h);
-        private static object LKLCVgjEWuYhgDSQBR7(object h) => GetCirclePoint3(h);
-        private static object XytiLHjSrk8dQmQMAGR(object h, object m, object n) => GetPointOnCircle(h, m, n);
-        private static object LXw9Q1jgZ52G0x0Zbx0(object h, object m, object n, double d) => OffsetCircle(h, m, n, d);
-        private static object V5vJZKjLvZHohpaSdwO(object h, object m, object n, object o, object p, object q) => GetCircleIntersections(h, m, n, o, p, q);
-        private static object qKNKrBjDW1pFgabGVva(object h, double r, object m, object n) => GetPointOnCircleByRadius(h, r, m, n);
-        private static object gEwpEMjxtIK3u7KyWIL(object h, object m, object n, object o, object p) => GetLineCircleIntersections(h, m, n, o, p);
-        private static void abm(object h, object m) => AddListRange(h, m);
-        private static object uGguTIjoflAjv0IFrJC(object h, object m, object n) => GetAngleBisector(h, m, n);
-        private static int ffGYpajrLD49TQk4RS9(object h, object m) => AddListItem(h, m);
-        private static double RgEKomjZ3Kc4EHSiSlF(object h, object m, object n) => GetPointToLineDistance(h, m, n);
-        private static object wrBtCwjQHgpWgVVPw6Y(object h, object m) => CreateControlLine(h, m);
-        private static object VQsKiSjV63XZJakxWYo(object h, double m) => ScaleVector(h, m);
-        private static object abn(object h, object m) => AddPoints(h, m);
-        private static object dePFsvjhK12J1Gl8MuF(object h, object m) => SubtractPoints(h, m);
-        private static bool abp(object h) => ModifyObject(h);
-        private static object ybE9rP6e7QDYhsoNXPv() => SelectCadLineOrArc();
-        private static object TVYApK6yN86y10UyY4P(object h) => ConcatStrings(h);
-        private static RuntimeTypeHandle waoWjg6Aaj9k9UMyQi0(int h) => ResolveTypeHandle(h);
-        private static Type yO8pkr6moMKvd9bZ52o(RuntimeTypeHandle h) => GetTypeFromHandle(h);
-        private static bool ynj7X26qJT5UXaRr0L5(string h, string m) => 文本操作.匹配(m, h);
-        private static object alw4Hm6ftQKMZ40PnUR(string h, string m) => Regex.Match(h, m).Value;
+        // The pattern helpers of the hint text (ExtractMatchedValue).
+        private static bool MatchesPattern(string h, string m) => 文本操作.匹配(m, h);
+        private static object GetMatchedText(string h, string m) => Regex.Match(h, m).Value;
 
-        // The obfuscator's string lookup of .2 (a placeholder, as the decoder stand-in).
+        // The obfuscator's string lookup of Form_j17.ShapeCommands.cs (a placeholder, as the decoder stand-in).
         private static class WindowLanguage
         {
             internal static string GetString(int id) => HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(id);

@@ -6,7 +6,7 @@ namespace ZENRERIX
 {
     /// <summary>
     /// The tool bars of Form_j17 (its designer did not ship): the controls Form_j17.cs declares, each
-    /// command item wired to its 事件NN (FORM_J17.8.cs), a caption item before each value box, and the
+    /// command item wired to its 事件NN (Form_j17.Handlers.cs), a caption item before each value box, and the
     /// hint handlers on the two tool strips.
     /// </summary>
     public partial class Form_j17

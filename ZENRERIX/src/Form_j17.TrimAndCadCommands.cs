@@ -26,12 +26,12 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool ApplyValueToControlLine()
         {
-            double value = I8vYC26MWx72yTAM41C(PmoR8V6JxmV4O9D5HfO(toolStripTextBox6));
+            double value = ParseNumber(GetToolStripItemText(toolStripTextBox6));
             // Values of 100 or less are rejected before any picking starts, so the user is never
             // asked to pick anything for an out-of-range value.
             if (value <= 100.0)
             {
-                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54910));
+                SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54910));
                 return false;
             }
 
@@ -43,45 +43,45 @@ namespace ZENRERIX
                 selected = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54954));
                 if (selected == null)
                 {
-                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54972));
+                    SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54972));
                     return false;
                 }
                 if (selected is ControlLine)
                 {
                     break;
                 }
-                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54990));
+                SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(54990));
             }
 
             ArrayList points = TS模型.选择点(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55026));
-            if (nw8FpY6hL5DngnclxHd(points) == 0)
+            if (GetListCount(points) == 0)
             {
-                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55060));
+                SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55060));
                 return false;
             }
 
             // Only the first picked point is passed on; any further points the pick returns are
             // ignored.
-            if (!BuildSquareFrame(selected as ControlLine, wygYhj6IWmaf7K8AOVq(points, 0) as Tekla.Structures.Geometry3d.Point, value))
+            if (!BuildSquareFrame(selected as ControlLine, GetListItem(points, 0) as Tekla.Structures.Geometry3d.Point, value))
             {
-                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55114));
+                SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55114));
                 return false;
             }
 
-            uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55094));
+            SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55094));
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReportSelectedObjectCheck()
         {
-            ArrayList objects = (ArrayList)ybE9rP6e7QDYhsoNXPv();
+            ArrayList objects = (ArrayList)SelectCadLineOrArc();
             int passed = 0;
             // The index runs from 1 to the count and is shifted by one on access, so every element
             // from 0 to count-1 is checked once; an empty list gives 0 passed and 0 failed.
-            for (int index = 1; index <= nw8FpY6hL5DngnclxHd(objects); index++)
+            for (int index = 1; index <= GetListCount(objects); index++)
             {
-                if (ConvertCadObjectToTekla(wygYhj6IWmaf7K8AOVq(objects, index - 1)))
+                if (ConvertCadObjectToTekla(GetListItem(objects, index - 1)))
                 {
                     passed++;
                 }
@@ -93,9 +93,9 @@ namespace ZENRERIX
             parts[2] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55148);
             // The failed count is the total minus the passed count, so the two numbers always add
             // up to the number of objects. For example, 7 objects with 5 passing gives 5 and 2.
-            parts[3] = (nw8FpY6hL5DngnclxHd(objects) - passed).ToString();
+            parts[3] = (GetListCount(objects) - passed).ToString();
             parts[4] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55160);
-            uR3ZOg6N7BQkb3gWxRY(TVYApK6yN86y10UyY4P(parts));
+            SetPrompt(ConcatStrings(parts));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -103,22 +103,22 @@ namespace ZENRERIX
         {
             // Only objects of these two types can be picked in the multi-object selection below.
             System.Type[] types = new System.Type[2];
-            types[0] = yO8pkr6moMKvd9bZ52o(waoWjg6Aaj9k9UMyQi0(16777508));
-            types[1] = yO8pkr6moMKvd9bZ52o(waoWjg6Aaj9k9UMyQi0(16777510));
+            types[0] = GetTypeFromHandle(ResolveTypeHandle(16777508));
+            types[1] = GetTypeFromHandle(ResolveTypeHandle(16777510));
 
             ArrayList objects = TS模型.选择多个对象(types, false, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55180));
             // An empty selection ends the method before counting, so no report is shown with zero
             // totals.
-            if (nw8FpY6hL5DngnclxHd(objects) == 0)
+            if (GetListCount(objects) == 0)
             {
-                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55206));
+                SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55206));
                 return;
             }
 
             int passed = 0;
-            for (int index = 1; index <= nw8FpY6hL5DngnclxHd(objects); index++)
+            for (int index = 1; index <= GetListCount(objects); index++)
             {
-                if (ConvertTeklaObjectToCad(wygYhj6IWmaf7K8AOVq(objects, index - 1)))
+                if (ConvertTeklaObjectToCad(GetListItem(objects, index - 1)))
                 {
                     passed++;
                 }
@@ -128,9 +128,9 @@ namespace ZENRERIX
             parts[0] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55232);
             parts[1] = passed.ToString();
             parts[2] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55244);
-            parts[3] = (nw8FpY6hL5DngnclxHd(objects) - passed).ToString();
+            parts[3] = (GetListCount(objects) - passed).ToString();
             parts[4] = HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55256);
-            uR3ZOg6N7BQkb3gWxRY(TVYApK6yN86y10UyY4P(parts));
+            SetPrompt(ConcatStrings(parts));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -139,9 +139,9 @@ namespace ZENRERIX
             // The base points are picked once up front and reused for every control line chosen in
             // the loop below.
             ArrayList basePoints = TS模型.选择点(4, null);
-            if (nw8FpY6hL5DngnclxHd(basePoints) == 0)
+            if (GetListCount(basePoints) == 0)
             {
-                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55276));
+                SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55276));
                 return;
             }
 
@@ -152,23 +152,23 @@ namespace ZENRERIX
                 ModelObject selected = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55292));
                 if (selected == null)
                 {
-                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55314));
+                    SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55314));
                     return;
                 }
                 if (!(selected is ControlLine))
                 {
-                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55336));
+                    SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55336));
                     continue;
                 }
 
                 ArrayList points = TS模型.选择点(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55372));
-                if (nw8FpY6hL5DngnclxHd(points) == 0)
+                if (GetListCount(points) == 0)
                 {
-                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55396));
+                    SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55396));
                     return;
                 }
 
-                ExtendLineToFace(selected as ControlLine, basePoints, wygYhj6IWmaf7K8AOVq(points, 0) as Tekla.Structures.Geometry3d.Point);
+                ExtendLineToFace(selected as ControlLine, basePoints, GetListItem(points, 0) as Tekla.Structures.Geometry3d.Point);
             }
         }
 
@@ -183,14 +183,14 @@ namespace ZENRERIX
                 plane = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55422));
                 if (plane == null)
                 {
-                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55444));
+                    SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55444));
                     return;
                 }
                 if (plane is ControlPlane)
                 {
                     break;
                 }
-                uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55466));
+                SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55466));
             }
 
             // Only a cancelled line pick or an empty point pick leaves this loop; non-ControlLine
@@ -200,23 +200,23 @@ namespace ZENRERIX
                 ModelObject line = TS模型.选择一个对象(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55506));
                 if (line == null)
                 {
-                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55528));
+                    SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55528));
                     return;
                 }
                 if (!(line is ControlLine))
                 {
-                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55550));
+                    SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55550));
                     continue;
                 }
 
                 ArrayList points = TS模型.选择点(0, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55586));
-                if (nw8FpY6hL5DngnclxHd(points) == 0)
+                if (GetListCount(points) == 0)
                 {
-                    uR3ZOg6N7BQkb3gWxRY(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55610));
+                    SetPrompt(HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55610));
                     return;
                 }
 
-                ExtendLineToControlPlane(line as ControlLine, plane as ControlPlane, wygYhj6IWmaf7K8AOVq(points, 0) as Tekla.Structures.Geometry3d.Point);
+                ExtendLineToControlPlane(line as ControlLine, plane as ControlPlane, GetListItem(points, 0) as Tekla.Structures.Geometry3d.Point);
             }
         }
 
@@ -227,13 +227,13 @@ namespace ZENRERIX
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string ExtractMatchedValue(string text)
         {
-            if (ynj7X26qJT5UXaRr0L5(text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55636)))
+            if (MatchesPattern(text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55636)))
             {
-                return (string)alw4Hm6ftQKMZ40PnUR(text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55668));
+                return (string)GetMatchedText(text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55668));
             }
-            if (ynj7X26qJT5UXaRr0L5(text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55696)))
+            if (MatchesPattern(text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55696)))
             {
-                return (string)alw4Hm6ftQKMZ40PnUR(text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55728));
+                return (string)GetMatchedText(text, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(55728));
             }
             return "";
         }
