@@ -50,8 +50,8 @@ namespace ZENRERIX.Tests
             using (Form_j1 form = OpenWithoutModel())
             {
                 Assert.False(form.连接状态);
-                Assert.Null(TestKit.Get<string>(form, "jr"));
-                Assert.Empty(TestKit.Get<ComboBox>(form, "jq").Items);
+                Assert.Null(TestKit.Get<string>(form, "attributeFolder"));
+                Assert.Empty(TestKit.Get<ComboBox>(form, "materialComboBox").Items);
             }
             // With a model the constructor makes the part folder, then stops where the template files
             // are listed: the search pattern there is a placeholder ("\r\n") that GetFiles refuses.
@@ -65,8 +65,8 @@ namespace ZENRERIX.Tests
         {
             using (Form_j1 form = OpenWithoutModel())
             {
-                var text = TestKit.Get<TextBox>(form, "jo");
-                var catalog = TestKit.Get<Tekla.Structures.Dialog.UIControls.MaterialCatalog>(form, "IKyXqa6QS");
+                var text = TestKit.Get<TextBox>(form, "catalogMaterialTextBox");
+                var catalog = TestKit.Get<Tekla.Structures.Dialog.UIControls.MaterialCatalog>(form, "materialCatalog");
                 text.Text = "Q345B";
                 Assert.Equal("Q345B", catalog.SelectedMaterial);
                 catalog.SelectedMaterial = "S355";
@@ -83,7 +83,7 @@ namespace ZENRERIX.Tests
                 var button = TestKit.Get<Button>(form, "pickPartsButton");
                 TestKit.Call(form, "显示控件说明", button, EventArgs.Empty);
                 string hint = button.Name + new INI文件(Properties.Resources.j1).读("", button.Name);
-                Assert.Equal(hint, TestKit.Get<StatusStrip>(form, "kARxI0OSF").Items[0].Text);
+                Assert.Equal(hint, TestKit.Get<StatusStrip>(form, "statusStrip").Items[0].Text);
             }
         }
 

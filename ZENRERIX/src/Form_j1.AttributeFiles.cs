@@ -40,21 +40,21 @@ namespace ZENRERIX
             for (int n = 0; n < m.Length; n++)
             {
                 h = m[n];
-                // A file that already exists in jr is never overwritten, so edits made there
+                // A file that already exists in attributeFolder is never overwritten, so edits made there
                 // survive repeated copying of the templates.
-                bool o = File.Exists(h.Replace(templateDirectory, jr));
+                bool o = File.Exists(h.Replace(templateDirectory, attributeFolder));
                 if (o)
                 {
                     continue;
                 }
-                File.Copy(h, h.Replace(templateDirectory, jr));
+                File.Copy(h, h.Replace(templateDirectory, attributeFolder));
             }
         }
 
         private void LoadAttributeFileList()
         {
-            DivB751JI.Rows.Clear();
-            string[] h = Directory.GetFiles(jr, "\r\n" + LXSRURRBf3);
+            attributeGrid.Rows.Clear();
+            string[] h = Directory.GetFiles(attributeFolder, "\r\n" + attributeFileExtension);
             foreach (string m in h)
             {
                 // Files whose Layout value is below the supported version are left out of the
@@ -64,9 +64,9 @@ namespace ZENRERIX
                 {
                     continue;
                 }
-                int n = DivB751JI.Rows.Add();
-                DivB751JI.Rows[n].Cells[0].Value = Path.GetFileNameWithoutExtension(m);
-                DivB751JI.Rows[n].Cells[1].Value = ReadIniValue("参数", "说明", "", m);
+                int n = attributeGrid.Rows.Add();
+                attributeGrid.Rows[n].Cells[0].Value = Path.GetFileNameWithoutExtension(m);
+                attributeGrid.Rows[n].Cells[1].Value = ReadIniValue("参数", "说明", "", m);
             }
         }
 
@@ -74,26 +74,26 @@ namespace ZENRERIX
         {
             // The caller always gets a cleared selection first. It returns the zero-based row
             // index, or -1 when no name matches.
-            ji.SelectedIndex = 0;
-            DivB751JI.CurrentCell = null;
-            int m = DivB751JI.Rows.Count;
+            tabControl.SelectedIndex = 0;
+            attributeGrid.CurrentCell = null;
+            int m = attributeGrid.Rows.Count;
             int n = 1;
             while (n <= m)
             {
-                if (Convert.ToString(DivB751JI[0, n - 1].Value) == h)
+                if (Convert.ToString(attributeGrid[0, n - 1].Value) == h)
                 {
-                    DivB751JI.CurrentCell = DivB751JI[0, n - 1];
+                    attributeGrid.CurrentCell = attributeGrid[0, n - 1];
                     return n - 1;
                 }
                 n++;
             }
-            DivB751JI.CurrentCell = null;
+            attributeGrid.CurrentCell = null;
             return -1;
         }
 
         private string FindAttributeFileName(string h)
         {
-            string[] m = Directory.GetFiles(jr, "\r\n" + LXSRURRBf3);
+            string[] m = Directory.GetFiles(attributeFolder, "\r\n" + attributeFileExtension);
             for (int by = 0; by < m.Length; by++)
             {
                 string n = m[by];
@@ -120,11 +120,11 @@ namespace ZENRERIX
         private string GetAttributeFilePath(string h)
         {
             string[] o = new string[5];
-            o[0] = jr;
+            o[0] = attributeFolder;
             o[1] = ",";
             o[2] = h;
             o[3] = ")'";
-            o[4] = LXSRURRBf3;
+            o[4] = attributeFileExtension;
             string n = string.Concat(o);
             return n;
         }
@@ -132,7 +132,7 @@ namespace ZENRERIX
         private ArrayList RemoveOutdatedFiles()
         {
             ArrayList h = new ArrayList();
-            string[] m = Directory.GetFiles(jr, "\r\n" + LXSRURRBf3);
+            string[] m = Directory.GetFiles(attributeFolder, "\r\n" + attributeFileExtension);
             foreach (string n in m)
             {
                 // This test is the inverse of the filter in LoadAttributeFileList, so a file is
@@ -152,13 +152,13 @@ namespace ZENRERIX
         {
             // The value before editing is kept so CellEndEdit can tell whether anything changed
             // and can put the old value back.
-            uOURaVZPiH = Convert.ToString(DivB751JI[e.ColumnIndex, e.RowIndex].Value);
+            valueBeforeEdit = Convert.ToString(attributeGrid[e.ColumnIndex, e.RowIndex].Value);
         }
 
         private void AttributeGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            string n = Convert.ToString(DivB751JI[e.ColumnIndex, e.RowIndex].Value);
-            if (n == uOURaVZPiH)
+            string n = Convert.ToString(attributeGrid[e.ColumnIndex, e.RowIndex].Value);
+            if (n == valueBeforeEdit)
             {
                 return;
             }
@@ -166,50 +166,50 @@ namespace ZENRERIX
             // a file to an empty name.
             if (n == "")
             {
-                DivB751JI[e.ColumnIndex, e.RowIndex].Value = uOURaVZPiH;
+                attributeGrid[e.ColumnIndex, e.RowIndex].Value = valueBeforeEdit;
                 return;
             }
             if (e.ColumnIndex == 0)
             {
                 string[] by = new string[5];
-                by[0] = jr;
+                by[0] = attributeFolder;
                 by[1] = ",";
                 by[2] = n;
                 by[3] = ")'";
-                by[4] = LXSRURRBf3;
+                by[4] = attributeFileExtension;
                 // This builds the same path as GetAttributeFilePath(n). The rename only happens
                 // when that target is free, so File.Move never meets an existing file.
                 if (!File.Exists(string.Concat(by)))
                 {
-                    File.Move(GetAttributeFilePath(uOURaVZPiH), GetAttributeFilePath(n));
+                    File.Move(GetAttributeFilePath(valueBeforeEdit), GetAttributeFilePath(n));
                 }
                 else
                 {
                     MessageBox.Show("wjhupo54");
-                    DivB751JI[e.ColumnIndex, e.RowIndex].Value = uOURaVZPiH;
+                    attributeGrid[e.ColumnIndex, e.RowIndex].Value = valueBeforeEdit;
                 }
             }
             else
             {
-                string o = DivB751JI[0, e.RowIndex].Value.ToString();
+                string o = attributeGrid[0, e.RowIndex].Value.ToString();
                 // The column header text is used as the key, so header text and key names must
                 // stay identical.
-                WriteIniValue("连接字符串_wait9999ch55", DivB751JI.Columns[e.ColumnIndex].HeaderText, n, GetAttributeFilePath(o));
+                WriteIniValue("连接字符串_wait9999ch55", attributeGrid.Columns[e.ColumnIndex].HeaderText, n, GetAttributeFilePath(o));
             }
         }
 
         private void AttributeGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (DivB751JI.CurrentRow != null && DivB751JI.CurrentRow.Cells[0] != null)
+            if (attributeGrid.CurrentRow != null && attributeGrid.CurrentRow.Cells[0] != null)
             {
-                读取参数(Convert.ToString(DivB751JI.CurrentRow.Cells[0].Value));
+                读取参数(Convert.ToString(attributeGrid.CurrentRow.Cells[0].Value));
             }
         }
 
         private void PickPartsButton_Click(object sender, EventArgs e)
         {
-            // Picking continues only if jh is checked or tQxHOZJrb returns true.
-            if (!jh.Checked && !检查输入())
+            // Picking continues only if rememberSettingsCheckBox is checked or tQxHOZJrb returns true.
+            if (!rememberSettingsCheckBox.Checked && !检查输入())
             {
                 return;
             }
@@ -246,11 +246,11 @@ namespace ZENRERIX
             // which this line does not guard.
             string @do = @as.Profile.ProfileString;
             string @if = "";
-            if (!jh.Checked)
+            if (!rememberSettingsCheckBox.Checked)
             {
                 保存参数("mon", @do);
                 LoadAttributeFileList();
-                @if = string.Concat(jr, "X17Muを", LXSRURRBf3);
+                @if = string.Concat(attributeFolder, "X17Muを", attributeFileExtension);
                 CreateJ1(@if, o, @as, by);
             }
             else
@@ -259,11 +259,11 @@ namespace ZENRERIX
                 if (@in != "")
                 {
                     string[] on = new string[5];
-                    on[0] = jr;
+                    on[0] = attributeFolder;
                     on[1] = "sred";
                     on[2] = @in;
                     on[3] = "V1V2";
-                    on[4] = LXSRURRBf3;
+                    on[4] = attributeFileExtension;
                     @if = string.Concat(on);
                     CreateJ1(@if, o, @as, by);
                 }

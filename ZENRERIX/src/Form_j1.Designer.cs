@@ -5,11 +5,11 @@ namespace ZENRERIX
     partial class Form_j1
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.TabControl ji;
+        private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage 参数文件页;
         private System.Windows.Forms.TabPage 参数页;
         private System.Windows.Forms.TabPage 材质页;
-        private System.Windows.Forms.DataGridView DivB751JI;
+        private System.Windows.Forms.DataGridView attributeGrid;
         private System.Windows.Forms.DataGridViewTextBoxColumn 文件名列;
         private System.Windows.Forms.DataGridViewTextBoxColumn 说明列;
         private System.Windows.Forms.Button 输入参数文件名按钮;
@@ -17,8 +17,8 @@ namespace ZENRERIX
         private System.Windows.Forms.Button 删除参数文件按钮;
         private System.Windows.Forms.Button 显示参数文件列表按钮;
         private System.Windows.Forms.Button pickPartsButton;
-        private System.Windows.Forms.CheckBox jh;
-        private System.Windows.Forms.CheckBox myeG5RyV6;
+        private System.Windows.Forms.CheckBox rememberSettingsCheckBox;
+        private System.Windows.Forms.CheckBox parametersEnabledCheckBox;
         private System.Windows.Forms.TextBox fTT65UlW7;
         private System.Windows.Forms.TextBox gZwK22DSe;
         private System.Windows.Forms.TextBox qnwj0flQ9;
@@ -26,19 +26,19 @@ namespace ZENRERIX
         private System.Windows.Forms.TextBox jm;
         private System.Windows.Forms.TextBox vdP58muDc;
         private System.Windows.Forms.TextBox Chq3R3yuE;
-        private System.Windows.Forms.TextBox jo;
-        private System.Windows.Forms.ComboBox jq;
-        private Tekla.Structures.Dialog.UIControls.MaterialCatalog IKyXqa6QS;
-        private System.Windows.Forms.StatusStrip kARxI0OSF;
+        private System.Windows.Forms.TextBox catalogMaterialTextBox;
+        private System.Windows.Forms.ComboBox materialComboBox;
+        private Tekla.Structures.Dialog.UIControls.MaterialCatalog materialCatalog;
+        private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel 状态标签;
 
         private static int 支持参数文件版本号;
-        private static string fZOzScc1E;
-        private static string LXSRURRBf3;
-        private bool VVZRvCJVDE;
-        private string jr;
-        private string NbsRHtSj8V;
-        private string uOURaVZPiH;
+        private static string toolName;
+        private static string attributeFileExtension;
+        private bool isConnected;
+        private string attributeFolder;
+        private string settingsFile;
+        private string valueBeforeEdit;
 
         protected override void Dispose(bool disposing)
         {
@@ -51,11 +51,11 @@ namespace ZENRERIX
 
         private void InitializeComponent()
         {
-            this.ji = new System.Windows.Forms.TabControl();
+            this.tabControl = new System.Windows.Forms.TabControl();
             this.参数文件页 = new System.Windows.Forms.TabPage();
             this.参数页 = new System.Windows.Forms.TabPage();
             this.材质页 = new System.Windows.Forms.TabPage();
-            this.DivB751JI = new System.Windows.Forms.DataGridView();
+            this.attributeGrid = new System.Windows.Forms.DataGridView();
             this.文件名列 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.说明列 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.输入参数文件名按钮 = new System.Windows.Forms.Button();
@@ -63,8 +63,8 @@ namespace ZENRERIX
             this.删除参数文件按钮 = new System.Windows.Forms.Button();
             this.显示参数文件列表按钮 = new System.Windows.Forms.Button();
             this.pickPartsButton = new System.Windows.Forms.Button();
-            this.jh = new System.Windows.Forms.CheckBox();
-            this.myeG5RyV6 = new System.Windows.Forms.CheckBox();
+            this.rememberSettingsCheckBox = new System.Windows.Forms.CheckBox();
+            this.parametersEnabledCheckBox = new System.Windows.Forms.CheckBox();
             this.fTT65UlW7 = new System.Windows.Forms.TextBox();
             this.gZwK22DSe = new System.Windows.Forms.TextBox();
             this.qnwj0flQ9 = new System.Windows.Forms.TextBox();
@@ -72,32 +72,32 @@ namespace ZENRERIX
             this.jm = new System.Windows.Forms.TextBox();
             this.vdP58muDc = new System.Windows.Forms.TextBox();
             this.Chq3R3yuE = new System.Windows.Forms.TextBox();
-            this.jo = new System.Windows.Forms.TextBox();
-            this.jq = new System.Windows.Forms.ComboBox();
-            this.IKyXqa6QS = new Tekla.Structures.Dialog.UIControls.MaterialCatalog();
-            this.kARxI0OSF = new System.Windows.Forms.StatusStrip();
+            this.catalogMaterialTextBox = new System.Windows.Forms.TextBox();
+            this.materialComboBox = new System.Windows.Forms.ComboBox();
+            this.materialCatalog = new Tekla.Structures.Dialog.UIControls.MaterialCatalog();
+            this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.状态标签 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.ji.SuspendLayout();
+            this.tabControl.SuspendLayout();
             this.参数文件页.SuspendLayout();
             this.参数页.SuspendLayout();
             this.材质页.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.DivB751JI)).BeginInit();
-            this.kARxI0OSF.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.attributeGrid)).BeginInit();
+            this.statusStrip.SuspendLayout();
             this.SuspendLayout();
             // 
-            // ji
+            // tabControl
             // 
-            this.ji.Controls.Add(this.参数文件页);
-            this.ji.Controls.Add(this.参数页);
-            this.ji.Controls.Add(this.材质页);
-            this.ji.Location = new System.Drawing.Point(12, 10);
-            this.ji.Name = "ji";
-            this.ji.SelectedIndex = 0;
-            this.ji.Size = new System.Drawing.Size(372, 486);
+            this.tabControl.Controls.Add(this.参数文件页);
+            this.tabControl.Controls.Add(this.参数页);
+            this.tabControl.Controls.Add(this.材质页);
+            this.tabControl.Location = new System.Drawing.Point(12, 10);
+            this.tabControl.Name = "ji";
+            this.tabControl.SelectedIndex = 0;
+            this.tabControl.Size = new System.Drawing.Size(372, 486);
             // 
             // 参数文件页
             // 
-            this.参数文件页.Controls.Add(this.DivB751JI);
+            this.参数文件页.Controls.Add(this.attributeGrid);
             this.参数文件页.Controls.Add(this.输入参数文件名按钮);
             this.参数文件页.Controls.Add(this.读取参数按钮);
             this.参数文件页.Controls.Add(this.删除参数文件按钮);
@@ -105,21 +105,21 @@ namespace ZENRERIX
             this.参数文件页.Name = "参数文件页";
             this.参数文件页.Text = "参数文件";
             // 
-            // DivB751JI
+            // attributeGrid
             // 
-            this.DivB751JI.AllowUserToAddRows = false;
-            this.DivB751JI.AllowUserToDeleteRows = false;
-            this.DivB751JI.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.attributeGrid.AllowUserToAddRows = false;
+            this.attributeGrid.AllowUserToDeleteRows = false;
+            this.attributeGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.文件名列,
             this.说明列});
-            this.DivB751JI.Location = new System.Drawing.Point(8, 6);
-            this.DivB751JI.MultiSelect = false;
-            this.DivB751JI.Name = "DivB751JI";
-            this.DivB751JI.Size = new System.Drawing.Size(350, 414);
-            this.DivB751JI.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.AttributeGrid_CellBeginEdit);
-            this.DivB751JI.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.AttributeGrid_CellEndEdit);
-            this.DivB751JI.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.AttributeGrid_CellDoubleClick);
-            this.DivB751JI.MouseEnter += new System.EventHandler(this.显示控件说明);
+            this.attributeGrid.Location = new System.Drawing.Point(8, 6);
+            this.attributeGrid.MultiSelect = false;
+            this.attributeGrid.Name = "DivB751JI";
+            this.attributeGrid.Size = new System.Drawing.Size(350, 414);
+            this.attributeGrid.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.AttributeGrid_CellBeginEdit);
+            this.attributeGrid.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.AttributeGrid_CellEndEdit);
+            this.attributeGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.AttributeGrid_CellDoubleClick);
+            this.attributeGrid.MouseEnter += new System.EventHandler(this.显示控件说明);
             // 
             // 文件名列, 说明列 (CellEndEdit writes under the header text as key)
             // 
@@ -157,7 +157,7 @@ namespace ZENRERIX
             // 
             // 参数页
             // 
-            this.参数页.Controls.Add(this.myeG5RyV6);
+            this.参数页.Controls.Add(this.parametersEnabledCheckBox);
             this.参数页.Controls.Add(this.fTT65UlW7);
             this.参数页.Controls.Add(this.gZwK22DSe);
             this.参数页.Controls.Add(this.qnwj0flQ9);
@@ -167,10 +167,10 @@ namespace ZENRERIX
             this.参数页.Controls.Add(this.Chq3R3yuE);
             this.参数页.Name = "参数页";
             this.参数页.Text = "参数";
-            this.myeG5RyV6.Location = new System.Drawing.Point(20, 16);
-            this.myeG5RyV6.Name = "myeG5RyV6";
-            this.myeG5RyV6.Text = "启用";
-            this.myeG5RyV6.MouseEnter += new System.EventHandler(this.显示控件说明);
+            this.parametersEnabledCheckBox.Location = new System.Drawing.Point(20, 16);
+            this.parametersEnabledCheckBox.Name = "myeG5RyV6";
+            this.parametersEnabledCheckBox.Text = "启用";
+            this.parametersEnabledCheckBox.MouseEnter += new System.EventHandler(this.显示控件说明);
             System.Windows.Forms.TextBox[] 参数框 = { this.fTT65UlW7, this.gZwK22DSe, this.qnwj0flQ9, this.q2mScDYoX, this.jm, this.vdP58muDc, this.Chq3R3yuE };
             string[] 参数框名 = { "fTT65UlW7", "gZwK22DSe", "qnwj0flQ9", "q2mScDYoX", "jm", "vdP58muDc", "Chq3R3yuE" };
             for (int i = 0; i < 参数框.Length; i++)
@@ -183,26 +183,26 @@ namespace ZENRERIX
             // 
             // 材质页
             // 
-            this.材质页.Controls.Add(this.jo);
-            this.材质页.Controls.Add(this.IKyXqa6QS);
-            this.材质页.Controls.Add(this.jq);
+            this.材质页.Controls.Add(this.catalogMaterialTextBox);
+            this.材质页.Controls.Add(this.materialCatalog);
+            this.材质页.Controls.Add(this.materialComboBox);
             this.材质页.Name = "材质页";
             this.材质页.Text = "材质";
-            this.jo.Location = new System.Drawing.Point(20, 20);
-            this.jo.Name = "jo";
-            this.jo.Size = new System.Drawing.Size(150, 21);
-            this.jo.TextChanged += new System.EventHandler(this.材质文本_Changed);
-            this.jo.MouseEnter += new System.EventHandler(this.显示控件说明);
-            this.IKyXqa6QS.Location = new System.Drawing.Point(180, 18);
-            this.IKyXqa6QS.Name = "IKyXqa6QS";
-            this.IKyXqa6QS.Size = new System.Drawing.Size(76, 25);
-            this.IKyXqa6QS.SelectionDone += new System.EventHandler(this.材质目录_SelectionDone);
-            this.jq.Location = new System.Drawing.Point(20, 56);
-            this.jq.Name = "jq";
-            this.jq.Size = new System.Drawing.Size(150, 20);
-            this.jq.MouseEnter += new System.EventHandler(this.显示控件说明);
+            this.catalogMaterialTextBox.Location = new System.Drawing.Point(20, 20);
+            this.catalogMaterialTextBox.Name = "jo";
+            this.catalogMaterialTextBox.Size = new System.Drawing.Size(150, 21);
+            this.catalogMaterialTextBox.TextChanged += new System.EventHandler(this.材质文本_Changed);
+            this.catalogMaterialTextBox.MouseEnter += new System.EventHandler(this.显示控件说明);
+            this.materialCatalog.Location = new System.Drawing.Point(180, 18);
+            this.materialCatalog.Name = "IKyXqa6QS";
+            this.materialCatalog.Size = new System.Drawing.Size(76, 25);
+            this.materialCatalog.SelectionDone += new System.EventHandler(this.材质目录_SelectionDone);
+            this.materialComboBox.Location = new System.Drawing.Point(20, 56);
+            this.materialComboBox.Name = "jq";
+            this.materialComboBox.Size = new System.Drawing.Size(150, 20);
+            this.materialComboBox.MouseEnter += new System.EventHandler(this.显示控件说明);
             // 
-            // pickPartsButton, jh
+            // pickPartsButton, rememberSettingsCheckBox
             // 
             this.pickPartsButton.Location = new System.Drawing.Point(249, 498);
             this.pickPartsButton.Name = "pickPartsButton";
@@ -210,19 +210,19 @@ namespace ZENRERIX
             this.pickPartsButton.Text = "拾取零件";
             this.pickPartsButton.Click += new System.EventHandler(this.PickPartsButton_Click);
             this.pickPartsButton.MouseEnter += new System.EventHandler(this.显示控件说明);
-            this.jh.AutoSize = true;
-            this.jh.Location = new System.Drawing.Point(159, 507);
-            this.jh.Name = "jh";
-            this.jh.Text = "记住设置";
-            this.jh.CheckedChanged += new System.EventHandler(this.构件信息属性名_CheckedChanged);
-            this.jh.MouseEnter += new System.EventHandler(this.显示控件说明);
+            this.rememberSettingsCheckBox.AutoSize = true;
+            this.rememberSettingsCheckBox.Location = new System.Drawing.Point(159, 507);
+            this.rememberSettingsCheckBox.Name = "jh";
+            this.rememberSettingsCheckBox.Text = "记住设置";
+            this.rememberSettingsCheckBox.CheckedChanged += new System.EventHandler(this.构件信息属性名_CheckedChanged);
+            this.rememberSettingsCheckBox.MouseEnter += new System.EventHandler(this.显示控件说明);
             // 
-            // kARxI0OSF
+            // statusStrip
             // 
-            this.kARxI0OSF.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.状态标签});
-            this.kARxI0OSF.Name = "kARxI0OSF";
-            this.kARxI0OSF.Size = new System.Drawing.Size(404, 22);
+            this.statusStrip.Name = "kARxI0OSF";
+            this.statusStrip.Size = new System.Drawing.Size(404, 22);
             this.状态标签.Name = "状态标签";
             // 
             // Form_j1
@@ -230,21 +230,21 @@ namespace ZENRERIX
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(404, 561);
-            this.Controls.Add(this.jh);
+            this.Controls.Add(this.rememberSettingsCheckBox);
             this.Controls.Add(this.pickPartsButton);
-            this.Controls.Add(this.ji);
-            this.Controls.Add(this.kARxI0OSF);
+            this.Controls.Add(this.tabControl);
+            this.Controls.Add(this.statusStrip);
             this.Name = "Form_j1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.ji.ResumeLayout(false);
+            this.tabControl.ResumeLayout(false);
             this.参数文件页.ResumeLayout(false);
             this.参数页.ResumeLayout(false);
             this.参数页.PerformLayout();
             this.材质页.ResumeLayout(false);
             this.材质页.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.DivB751JI)).EndInit();
-            this.kARxI0OSF.ResumeLayout(false);
-            this.kARxI0OSF.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.attributeGrid)).EndInit();
+            this.statusStrip.ResumeLayout(false);
+            this.statusStrip.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -9,16 +9,16 @@ namespace ZENRERIX {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static Form_j1() {
 			支持参数文件版本号 = 20210803;
-			fZOzScc1E = "";
-			LXSRURRBf3 = (string)Concat2(fZOzScc1E, "");
-			templateDirectory = (string)Concat3(GetStartupPath(), "", fZOzScc1E);
+			toolName = "";
+			attributeFileExtension = (string)Concat2(toolName, "");
+			templateDirectory = (string)Concat3(GetStartupPath(), "", toolName);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void 输入参数文件名_Click(object h, EventArgs m){
 			string n = "";
 			bool o = 检查输入();
 			if (o) {
-				n = (string)AutoName(jr);
+				n = (string)AutoName(attributeFolder);
 				n = (string)InputBox("", "", n, -1, -1);
 				// The list is reloaded only after the name passes this second check, and before
 				// the name is passed on, so a rejected name leaves the dialog untouched.
@@ -36,9 +36,9 @@ namespace ZENRERIX {
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void 删除参数文件_Click(object h, EventArgs m){
-			string[] n = new string[] { jr, "", GetCellValue(GetCell(GetCells(GetCurrentRow(DivB751JI)), 0)).ToString(), "_", LXSRURRBf3 };
+			string[] n = new string[] { attributeFolder, "", GetCellValue(GetCell(GetCells(GetCurrentRow(attributeGrid)), 0)).ToString(), "_", attributeFileExtension };
 			DeleteFile(ConcatArray(n));
-			RemoveRow(GetGridRows(DivB751JI), GetCurrentRow(DivB751JI));
+			RemoveRow(GetGridRows(attributeGrid), GetCurrentRow(attributeGrid));
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void 显示参数文件列表_Click(object h, EventArgs m){
@@ -59,23 +59,23 @@ namespace ZENRERIX {
 			if (control == null) return;
 			string str = (string)Concat3(GetControlName(control), "", ReadIniValue(ini, "", GetControlName(control)));
 			// The hint text is fitted to the current width of the status bar.
-			str = (string)WrapText(kARxI0OSF, str, GetSize(kARxI0OSF).Width);
+			str = (string)WrapText(statusStrip, str, GetSize(statusStrip).Width);
 			// The hint always goes into the first status item, so the bar needs at least one item.
-			SetToolStripItemText(GetToolStripItem(kARxI0OSF.Items, 0), str);
+			SetToolStripItemText(GetToolStripItem(statusStrip.Items, 0), str);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void 构件信息属性名_CheckedChanged(object h, EventArgs m){
-					WriteIni("设置", "记住设置", IsChecked(jh).ToString(), NbsRHtSj8V);
+					WriteIni("设置", "记住设置", IsChecked(rememberSettingsCheckBox).ToString(), settingsFile);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void 材质文本_Changed(object h, EventArgs m){
 					// Together with the selection handler below, this keeps the text box and the
 					// material catalog showing the same value.
-					IKyXqa6QS.SelectedMaterial = jo.Text;
+					materialCatalog.SelectedMaterial = catalogMaterialTextBox.Text;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void 材质目录_SelectionDone(object h, EventArgs m){
-						jo.Text = IKyXqa6QS.SelectedMaterial;
+						catalogMaterialTextBox.Text = materialCatalog.SelectedMaterial;
 		}
     }
 

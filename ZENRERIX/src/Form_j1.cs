@@ -11,8 +11,8 @@ namespace ZENRERIX
     {
         public bool 连接状态
         {
-            get { return VVZRvCJVDE; }
-            private set { VVZRvCJVDE = value; }
+            get { return isConnected; }
+            private set { isConnected = value; }
         }
 
         #region 对话框生成及加载
@@ -25,22 +25,22 @@ namespace ZENRERIX
             Tekla.Structures.Model.Model model = new Tekla.Structures.Model.Model();
 
             连接状态 = model.GetConnectionStatus();
-            // The paths and folders are set up only when connected. Without a connection jr and
-            // NbsRHtSj8V stay unassigned here.
+            // The paths and folders are set up only when connected. Without a connection attributeFolder and
+            // settingsFile stay unassigned here.
             if (连接状态)
             {
                 string 模型目录 = model.GetInfo().ModelPath;
-                jr = 模型目录 + @"\零件\" + fZOzScc1E;
-                NbsRHtSj8V = jr + @"\" + fZOzScc1E + ".ini";
-                Directory.CreateDirectory(jr);
+                attributeFolder = 模型目录 + @"\零件\" + toolName;
+                settingsFile = attributeFolder + @"\" + toolName + ".ini";
+                Directory.CreateDirectory(attributeFolder);
                 Directory.CreateDirectory(templateDirectory);
                 CopyMissingTemplateFiles();
                 LoadAttributeFileList();
                 SelectRowByName("standard");
                 读取参数("standard");
                 // ReadValue defaults to "", so a missing key leaves the box unchecked.
-                jh.Checked = INI文件.读配置项("设置", "记住设置", "", NbsRHtSj8V) == "True";
-                jq.Items.AddRange("Q235B,Q345B".Split(','));
+                rememberSettingsCheckBox.Checked = INI文件.读配置项("设置", "记住设置", "", settingsFile) == "True";
+                materialComboBox.Items.AddRange("Q235B,Q345B".Split(','));
             }
             else
             {
@@ -65,16 +65,16 @@ namespace ZENRERIX
             // The version number is written so each file records which format it was saved in.
             INI文件.写配置项("参数", "版本号", 支持参数文件版本号.ToString(), 文件);
             INI文件.写配置项("参数", "说明", 说明, 文件);
-            INI文件.写配置项("参数", "启用", myeG5RyV6.Checked.ToString(), 文件);
+            INI文件.写配置项("参数", "启用", parametersEnabledCheckBox.Checked.ToString(), 文件);
             INI文件.写配置项("参数", "参数1", fTT65UlW7.Text, 文件);
             INI文件.写配置项("参数", "参数2", gZwK22DSe.Text, 文件);
             INI文件.写配置项("参数", "参数3", qnwj0flQ9.Text, 文件);
-            INI文件.写配置项("参数", "参数4", jo.Text, 文件);
+            INI文件.写配置项("参数", "参数4", catalogMaterialTextBox.Text, 文件);
             INI文件.写配置项("参数", "参数5", q2mScDYoX.Text, 文件);
             INI文件.写配置项("参数", "参数6", jm.Text, 文件);
             INI文件.写配置项("参数", "参数7", vdP58muDc.Text, 文件);
             INI文件.写配置项("参数", "参数8", Chq3R3yuE.Text, 文件);
-            INI文件.写配置项("参数", "参数9", jq.Text, 文件);
+            INI文件.写配置项("参数", "参数9", materialComboBox.Text, 文件);
             return true;
         }
 
@@ -87,16 +87,16 @@ namespace ZENRERIX
                 return false;
             }
 
-            myeG5RyV6.Checked = INI文件.读配置项("参数", "启用", "", 文件) == "True";
+            parametersEnabledCheckBox.Checked = INI文件.读配置项("参数", "启用", "", 文件) == "True";
             fTT65UlW7.Text = INI文件.读配置项("参数", "参数1", "", 文件);
             gZwK22DSe.Text = INI文件.读配置项("参数", "参数2", "", 文件);
             qnwj0flQ9.Text = INI文件.读配置项("参数", "参数3", "", 文件);
-            jo.Text = INI文件.读配置项("参数", "参数4", "", 文件);
+            catalogMaterialTextBox.Text = INI文件.读配置项("参数", "参数4", "", 文件);
             q2mScDYoX.Text = INI文件.读配置项("参数", "参数5", "", 文件);
             jm.Text = INI文件.读配置项("参数", "参数6", "", 文件);
             vdP58muDc.Text = INI文件.读配置项("参数", "参数7", "", 文件);
             Chq3R3yuE.Text = INI文件.读配置项("参数", "参数8", "", 文件);
-            jq.Text = INI文件.读配置项("参数", "参数9", "", 文件);
+            materialComboBox.Text = INI文件.读配置项("参数", "参数9", "", 文件);
             return true;
         }
 
@@ -106,19 +106,19 @@ namespace ZENRERIX
 
         /// <summary>
         /// Checks stop at the first bad field, switch to the tab holding it and focus it, so the
-        /// user sees one message at a time. The numeric checks run only when myeG5RyV6 is checked;
+        /// user sees one message at a time. The numeric checks run only when parametersEnabledCheckBox is checked;
         /// the material checks always run.
         /// </summary>
         private bool 检查输入()
         {
-            if (myeG5RyV6.Checked)
+            if (parametersEnabledCheckBox.Checked)
             {
                 // Conversion.Val reads only the leading number and returns 0 for text that does
                 // not start with one, so "12abc" passes as 12 and "abc" fails. An empty field is
                 // allowed explicitly.
                 if (!(Conversion.Val(gZwK22DSe.Text) > 0 || gZwK22DSe.Text == ""))
                 {
-                    ji.SelectedIndex = 1;
+                    tabControl.SelectedIndex = 1;
                     MessageBox.Show("参数1输入有误！");
                     gZwK22DSe.Focus();
                     return false;
@@ -126,7 +126,7 @@ namespace ZENRERIX
 
                 if (!(Conversion.Val(qnwj0flQ9.Text) > 0))
                 {
-                    ji.SelectedIndex = 1;
+                    tabControl.SelectedIndex = 1;
                     MessageBox.Show("参数2必须大于0！");
                     qnwj0flQ9.Focus();
                     return false;
@@ -135,7 +135,7 @@ namespace ZENRERIX
                 // Any non-zero value, negative included, is accepted here.
                 if (!(Conversion.Val(q2mScDYoX.Text) != 0 || q2mScDYoX.Text == ""))
                 {
-                    ji.SelectedIndex = 1;
+                    tabControl.SelectedIndex = 1;
                     MessageBox.Show("参数3输入有误！");
                     q2mScDYoX.Focus();
                     return false;
@@ -145,7 +145,7 @@ namespace ZENRERIX
                 // as "0.0", fall through to the error.
                 if (!(Conversion.Val(jm.Text) > 0 || jm.Text == "" || jm.Text == "0"))
                 {
-                    ji.SelectedIndex = 1;
+                    tabControl.SelectedIndex = 1;
                     MessageBox.Show("参数4输入有误！");
                     jm.Focus();
                     return false;
@@ -153,7 +153,7 @@ namespace ZENRERIX
 
                 if (!(Conversion.Val(vdP58muDc.Text) > 0))
                 {
-                    ji.SelectedIndex = 1;
+                    tabControl.SelectedIndex = 1;
                     MessageBox.Show("参数5必须大于0！");
                     vdP58muDc.Focus();
                     return false;
@@ -167,28 +167,28 @@ namespace ZENRERIX
                 }
                 else if (!(Conversion.Val(Chq3R3yuE.Text) > 0))
                 {
-                    ji.SelectedIndex = 1;
+                    tabControl.SelectedIndex = 1;
                     MessageBox.Show("参数6必须大于0！");
                     Chq3R3yuE.Focus();
                     return false;
                 }
             }
 
-            if (jq.Text == "")
+            if (materialComboBox.Text == "")
             {
-                ji.SelectedIndex = 2;
+                tabControl.SelectedIndex = 2;
                 MessageBox.Show("请选择材质！");
-                jq.Focus();
+                materialComboBox.Focus();
                 return false;
             }
 
             // FindStringExact ignores case, so a differently cased material name still counts as
             // in the list.
-            if (jq.FindStringExact(jq.Text) == -1)
+            if (materialComboBox.FindStringExact(materialComboBox.Text) == -1)
             {
-                ji.SelectedIndex = 2;
+                tabControl.SelectedIndex = 2;
                 MessageBox.Show("材质不在列表中！");
-                jq.Focus();
+                materialComboBox.Focus();
                 return false;
             }
 
