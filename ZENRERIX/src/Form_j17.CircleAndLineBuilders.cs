@@ -8,12 +8,12 @@ namespace ZENRERIX
     public partial class Form_j17 : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool FilletCircleAndLine(object h, object m, object n, double o)
+        private static bool FilletCircleAndLine(object circle, object line, object referencePoint, double radius)
         {
-            var facePoints = (ArrayList)GetPointOnCircle(GetCirclePoint1(h), GetCirclePoint2(h), GetCirclePoint3(h));
-            var offsetFace = (ArrayList)OffsetCircle(GetListItem(facePoints, 0) as Point, GetListItem(facePoints, 1) as Point, GetListItem(facePoints, 2) as Point, o);
-            var upperLine = (ArrayList)GetParallelLine(GetSegmentStart(GetControlLineSegment(m)), GetSegmentEnd(GetControlLineSegment(m)), o, GetCirclePoint1(h));
-            var lowerLine = (ArrayList)GetParallelLine(GetSegmentStart(GetControlLineSegment(m)), GetSegmentEnd(GetControlLineSegment(m)), -o, GetCirclePoint1(h));
+            var facePoints = (ArrayList)GetPointOnCircle(GetCirclePoint1(circle), GetCirclePoint2(circle), GetCirclePoint3(circle));
+            var offsetFace = (ArrayList)OffsetCircle(GetListItem(facePoints, 0) as Point, GetListItem(facePoints, 1) as Point, GetListItem(facePoints, 2) as Point, radius);
+            var upperLine = (ArrayList)GetParallelLine(GetSegmentStart(GetControlLineSegment(line)), GetSegmentEnd(GetControlLineSegment(line)), radius, GetCirclePoint1(circle));
+            var lowerLine = (ArrayList)GetParallelLine(GetSegmentStart(GetControlLineSegment(line)), GetSegmentEnd(GetControlLineSegment(line)), -radius, GetCirclePoint1(circle));
             var firstHits = (ArrayList)GetLineCircleIntersections(GetListItem(offsetFace, 0) as Point, GetListItem(offsetFace, 1) as Point, GetListItem(offsetFace, 2) as Point, GetListItem(upperLine, 0) as Point, GetListItem(upperLine, 1) as Point);
             var secondHits = (ArrayList)GetLineCircleIntersections(GetListItem(offsetFace, 0) as Point, GetListItem(offsetFace, 1) as Point, GetListItem(offsetFace, 2) as Point, GetListItem(lowerLine, 0) as Point, GetListItem(lowerLine, 1) as Point);
             var hits = new ArrayList();
@@ -31,7 +31,7 @@ namespace ZENRERIX
             // The counter is 1-based and the list is 0-based, hence i - 1.
             for (int i = 1; i <= GetListCount(hits); i++)
             {
-                var distance = GetPointDistance(GetListItem(hits, i - 1) as Point, n);
+                var distance = GetPointDistance(GetListItem(hits, i - 1) as Point, referencePoint);
                 // The strict comparison keeps the earliest of equally near hits.
                 if (!(distance < minDistance))
                     continue;
@@ -39,23 +39,23 @@ namespace ZENRERIX
                 minDistance = distance;
             }
 
-            var check = (ArrayList)GetPointOnCircleByRadius(nearest, o, GetSegmentStart(GetControlLineSegment(m)), GetSegmentEnd(GetControlLineSegment(m)));
+            var check = (ArrayList)GetPointOnCircleByRadius(nearest, radius, GetSegmentStart(GetControlLineSegment(line)), GetSegmentEnd(GetControlLineSegment(line)));
             if (CreateControlCircle(GetListItem(check, 0) as Point, GetListItem(check, 1) as Point, GetListItem(check, 2) as Point) == null)
                 return false;
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool CreateCircleTangentToThreeLines(object h, object m, object n, object o)
+        private static bool CreateCircleTangentToThreeLines(object firstLine, object secondLine, object thirdLine, object referencePoint)
         {
-            var cornerA = (Point)GetLineIntersection(GetSegmentStart(GetControlLineSegment(h)), GetSegmentEnd(GetControlLineSegment(h)), GetSegmentStart(GetControlLineSegment(m)), GetSegmentEnd(GetControlLineSegment(m)));
+            var cornerA = (Point)GetLineIntersection(GetSegmentStart(GetControlLineSegment(firstLine)), GetSegmentEnd(GetControlLineSegment(firstLine)), GetSegmentStart(GetControlLineSegment(secondLine)), GetSegmentEnd(GetControlLineSegment(secondLine)));
             // Each pair of lines must give a crossing; any missing corner ends the check.
             if (PointsEqual(cornerA, null))
                 return false;
-            var cornerB = (Point)GetLineIntersection(GetSegmentStart(GetControlLineSegment(m)), GetSegmentEnd(GetControlLineSegment(m)), GetSegmentStart(GetControlLineSegment(n)), GetSegmentEnd(GetControlLineSegment(n)));
+            var cornerB = (Point)GetLineIntersection(GetSegmentStart(GetControlLineSegment(secondLine)), GetSegmentEnd(GetControlLineSegment(secondLine)), GetSegmentStart(GetControlLineSegment(thirdLine)), GetSegmentEnd(GetControlLineSegment(thirdLine)));
             if (PointsEqual(cornerB, null))
                 return false;
-            var cornerC = (Point)GetLineIntersection(GetSegmentStart(GetControlLineSegment(n)), GetSegmentEnd(GetControlLineSegment(n)), GetSegmentStart(GetControlLineSegment(h)), GetSegmentEnd(GetControlLineSegment(h)));
+            var cornerC = (Point)GetLineIntersection(GetSegmentStart(GetControlLineSegment(thirdLine)), GetSegmentEnd(GetControlLineSegment(thirdLine)), GetSegmentStart(GetControlLineSegment(firstLine)), GetSegmentEnd(GetControlLineSegment(firstLine)));
             if (PointsEqual(cornerC, null))
                 return false;
             // The three corners are tested together before the five derived points are built from
@@ -75,47 +75,47 @@ namespace ZENRERIX
             AddListItem(candidates, GetLineIntersection(cornerB, pointBC, cornerC, pointCA));
             AddListItem(candidates, GetLineIntersection(cornerC, pointCA, cornerA, pointAC));
 
-            // Of the four candidates, the one nearest o is taken; on ties the earlier candidate
+            // Of the four candidates, the one nearest referencePoint is taken; on ties the earlier candidate
             // wins.
             Point nearest = null;
             var minDistance = double.MaxValue;
             for (int i = 1; i <= GetListCount(candidates); i++)
             {
-                var distance = GetPointDistance(GetListItem(candidates, i - 1) as Point, o);
+                var distance = GetPointDistance(GetListItem(candidates, i - 1) as Point, referencePoint);
                 if (!(distance < minDistance))
                     continue;
                 nearest = GetListItem(candidates, i - 1) as Point;
                 minDistance = distance;
             }
 
-            var offset = GetPointToLineDistance(GetSegmentStart(GetControlLineSegment(h)), GetSegmentEnd(GetControlLineSegment(h)), nearest);
-            // The found point must still pass the three-point test with the offset taken from h's
+            var offset = GetPointToLineDistance(GetSegmentStart(GetControlLineSegment(firstLine)), GetSegmentEnd(GetControlLineSegment(firstLine)), nearest);
+            // The found point must still pass the three-point test with the offset taken from firstLine's
             // line.
-            var check = (ArrayList)GetPointOnCircleByRadius(nearest, offset, GetSegmentStart(GetControlLineSegment(h)), GetSegmentEnd(GetControlLineSegment(h)));
+            var check = (ArrayList)GetPointOnCircleByRadius(nearest, offset, GetSegmentStart(GetControlLineSegment(firstLine)), GetSegmentEnd(GetControlLineSegment(firstLine)));
             if (CreateControlCircle(GetListItem(check, 0) as Point, GetListItem(check, 1) as Point, GetListItem(check, 2) as Point) == null)
                 return false;
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool CreateLineBetweenPoints(object h, object m)
+        private static bool CreateLineBetweenPoints(object start, object end)
         {
-            // False only when CreateControlLine gives null for h and m.
-            var filter = CreateControlLine(h, m) == null;
+            // False only when CreateControlLine gives null for start and end.
+            var filter = CreateControlLine(start, end) == null;
             if (filter)
                 return false;
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool CreatePerpendicularLine(object h, object m)
+        private static bool CreatePerpendicularLine(object line, object point)
         {
-            var projected = (Point)ProjectPointOnLine(GetSegmentStart(GetControlLineSegment(h)), GetSegmentEnd(GetControlLineSegment(h)), m);
+            var projected = (Point)ProjectPointOnLine(GetSegmentStart(GetControlLineSegment(line)), GetSegmentEnd(GetControlLineSegment(line)), point);
             // A point lying within 1 unit of its projection is rejected, so the call below only
             // gets segments at least 1 long.
-            if (GetPointDistance(m, projected) < 1d)
+            if (GetPointDistance(point, projected) < 1d)
                 return false;
-            if (CreateControlLine(m, projected) == null)
+            if (CreateControlLine(point, projected) == null)
                 return false;
             return true;
         }
@@ -143,26 +143,26 @@ namespace ZENRERIX
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool CreateTangentLine(object h, object m, double n = 1000d)
+        private static bool CreateTangentLine(object circle, object pickedPoint, double length = 1000d)
         {
-            // A zero or negative n is rejected before any geometry is built, so the ratio below
-            // never uses n of zero.
-            if (n <= 0d)
+            // A zero or negative length is rejected before any geometry is built, so the ratio below
+            // never uses length of zero.
+            if (length <= 0d)
                 return false;
-            var corners = (ArrayList)GetPointOnCircle(GetCirclePoint1(h), GetCirclePoint2(h), GetCirclePoint3(h));
+            var corners = (ArrayList)GetPointOnCircle(GetCirclePoint1(circle), GetCirclePoint2(circle), GetCirclePoint3(circle));
             Point reference;
             // Corner 0 is the reference unless ArePointsCollinear holds for it with the first
-            // point of h and m; then corner 1 is used.
-            if (ArePointsCollinear(GetCirclePoint1(h), m, GetListItem(corners, 0) as Point))
+            // point of circle and pickedPoint; then corner 1 is used.
+            if (ArePointsCollinear(GetCirclePoint1(circle), pickedPoint, GetListItem(corners, 0) as Point))
                 reference = GetListItem(corners, 1) as Point;
             else
                 reference = GetListItem(corners, 0) as Point;
-            Point point = 三维图形.取垂线上点((Point)GetCirclePoint1(h), (Point)m, (Point)m, reference);
-            // This is a ratio, not a length: with n = 1000 and point 250 from m, 1000 / 2 / 250
+            Point point = 三维图形.取垂线上点((Point)GetCirclePoint1(circle), (Point)pickedPoint, (Point)pickedPoint, reference);
+            // This is a ratio, not a length: with length = 1000 and point 250 from pickedPoint, 1000 / 2 / 250
             // gives 2.
-            var distance = n / 2d / GetPointDistance(m, point);
-            point = (Point)AddPoints(m, ScaleVector(new Vector((Point)SubtractPoints(point, m)), distance));
-            var mirrored = (Point)GetMirrorPoint(point, m);
+            var distance = length / 2d / GetPointDistance(pickedPoint, point);
+            point = (Point)AddPoints(pickedPoint, ScaleVector(new Vector((Point)SubtractPoints(point, pickedPoint)), distance));
+            var mirrored = (Point)GetMirrorPoint(point, pickedPoint);
             if (CreateControlLine(point, mirrored) == null)
                 return false;
             return true;
