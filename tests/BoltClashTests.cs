@@ -30,7 +30,7 @@ namespace ZENRERIX.Tests
             using (var form = new Form_j8())
             {
                 var grid = TestKit.Get<DataGridView>(form, "dataGridView1");
-                TestKit.Call(form, "qd_Click");
+                TestKit.Call(form, "clashCheckButton_Click");
                 Assert.Equal("未选中任何对象", Operation.Prompts.Last());
 
                 Beam clashing = InsertBeam(new Point(0, 0, 0), new Point(1000, 0, 0), "H200*100");
@@ -44,7 +44,7 @@ namespace ZENRERIX.Tests
                 outer.AddBoltDistX(50);
                 Assert.True(outer.Modify());
                 new ModelObjectSelector().Select(new ArrayList { clashing, clear, enclosing });
-                TestKit.Call(form, "qd_Click");
+                TestKit.Call(form, "clashCheckButton_Click");
                 // Boxes that overlap make a pair: x 140..210 meets 90..160, and 70..190 holds 90..160; 590..660 meets neither.
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(new[] { clashing.Identifier.ToString(), a.Identifier.ToString(), b.Identifier.ToString() }, Row(grid.Rows[0]));
@@ -53,7 +53,7 @@ namespace ZENRERIX.Tests
 
                 // A rerun on the part without clashes clears the grid.
                 new ModelObjectSelector().Select(new ArrayList { clear });
-                TestKit.Call(form, "qd_Click");
+                TestKit.Call(form, "clashCheckButton_Click");
                 Assert.Equal(0, grid.Rows.Count);
                 Assert.Equal(Hidden(71) + "0" + Hidden(81), Operation.Prompts.Last());
             }
@@ -65,16 +65,16 @@ namespace ZENRERIX.Tests
             using (var form = new Form_j8())
             {
                 form.Show();
-                Assert.Equal(new[] { Hidden(90) }, TestKit.Dialogs(() => TestKit.Call(form, "xz_Click")));
+                Assert.Equal(new[] { Hidden(90) }, TestKit.Dialogs(() => TestKit.Call(form, "selectButton_Click")));
 
                 Beam part = InsertBeam(new Point(0, 0, 0), new Point(1000, 0, 0), "H200*100");
                 Bolts(part, 100);
                 BoltArray b = Bolts(part, 150);
                 new ModelObjectSelector().Select(new ArrayList { part });
-                TestKit.Call(form, "qd_Click");
+                TestKit.Call(form, "clashCheckButton_Click");
                 var grid = TestKit.Get<DataGridView>(form, "dataGridView1");
                 grid.CurrentCell = grid.Rows[0].Cells[2];
-                TestKit.Call(form, "xz_Click");
+                TestKit.Call(form, "selectButton_Click");
                 ModelObjectEnumerator selected = new ModelObjectSelector().GetSelectedObjects();
                 Assert.Equal(1, selected.GetSize());
                 Assert.True(selected.MoveNext());

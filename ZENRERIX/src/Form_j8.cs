@@ -160,12 +160,12 @@ namespace ZENRERIX
         #endregion
         #endregion
 
-        private void qd_Click(object sender, EventArgs e)
+        private void clashCheckButton_Click(object sender, EventArgs e)
         {
             螺栓检查碰撞();
         }
 
-        private void xz_Click(object sender, EventArgs e)
+        private void selectButton_Click(object sender, EventArgs e)
         {
             选中对象();
         }
@@ -179,12 +179,12 @@ namespace ZENRERIX
         {
             toolStrip1 = new StatusStrip();
             label = new ToolStripStatusLabel();
-            qd = new Button();
+            clashCheckButton = new Button();
             dataGridView1 = new DataGridView();
-            wbddzl = new DataGridViewTextBoxColumn();
-            sdzhcpdx = new DataGridViewTextBoxColumn();
-            sdzhcpdcd = new DataGridViewTextBoxColumn();
-            xz = new Button();
+            partColumn = new DataGridViewTextBoxColumn();
+            firstBoltGroupColumn = new DataGridViewTextBoxColumn();
+            secondBoltGroupColumn = new DataGridViewTextBoxColumn();
+            selectButton = new Button();
 
             toolStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
@@ -202,23 +202,23 @@ namespace ZENRERIX
             label.Size = new Size(0, 17);
             label.TextAlign = ContentAlignment.MiddleLeft;
             //
-            //qd
+            //clashCheckButton
             //
-            qd.Location = new Point(128,539);
-            qd.Name = "qd";
-            qd.Size = new Size(68, 50);
-            qd.TabIndex = 57;
-            qd.Text = "确定";
-            qd.UseVisualStyleBackColor = true;
-            qd.Click += new System.EventHandler(qd_Click);
-            qd.MouseEnter += new System.EventHandler(label_MouseEnter);
+            clashCheckButton.Location = new Point(128,539);
+            clashCheckButton.Name = "qd";
+            clashCheckButton.Size = new Size(68, 50);
+            clashCheckButton.TabIndex = 57;
+            clashCheckButton.Text = "确定";
+            clashCheckButton.UseVisualStyleBackColor = true;
+            clashCheckButton.Click += new System.EventHandler(clashCheckButton_Click);
+            clashCheckButton.MouseEnter += new System.EventHandler(label_MouseEnter);
             // 
             // dataGridView1
             // 
             dataGridView1.AllowUserToAddRows = false;
             dataGridView1.AllowUserToDeleteRows = false;
             dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridView1.Columns.AddRange(new DataGridViewColumn[] { wbddzl, sdzhcpdx, sdzhcpdcd });
+            dataGridView1.Columns.AddRange(new DataGridViewColumn[] { partColumn, firstBoltGroupColumn, secondBoltGroupColumn });
             dataGridView1.Location = new Point(12, 12);
             dataGridView1.MultiSelect = false;
             dataGridView1.Name = "dataGridView1";
@@ -230,29 +230,29 @@ namespace ZENRERIX
             //
             //零件标识
             //
-            wbddzl.HeaderText = "螺栓对象";
-            wbddzl.Name = "wbddzl";
+            partColumn.HeaderText = "螺栓对象";
+            partColumn.Name = "wbddzl";
             //
             //碰撞对象
             //
-            sdzhcpdx.HeaderText = "碰撞对象";
-            sdzhcpdx.Name = "sdzhcpdx";
+            firstBoltGroupColumn.HeaderText = "碰撞对象";
+            firstBoltGroupColumn.Name = "sdzhcpdx";
             //
             //螺栓组标识
             //
-            sdzhcpdcd.HeaderText = "螺栓组标识";
-            sdzhcpdcd.Name = "sdzhcpdcd";
+            secondBoltGroupColumn.HeaderText = "螺栓组标识";
+            secondBoltGroupColumn.Name = "sdzhcpdcd";
             //
-            //xz
+            //selectButton
             //
-            xz.Location = new Point(249, 539);
-            xz.Name = "xz";
-            xz.Size = new Size(68, 50);
-            xz.TabIndex = 58;
-            xz.Text = "显示";
-            xz.UseVisualStyleBackColor = true;
-            xz.Click += new System.EventHandler(xz_Click);
-            xz.MouseEnter += new System.EventHandler(label_MouseEnter);
+            selectButton.Location = new Point(249, 539);
+            selectButton.Name = "xz";
+            selectButton.Size = new Size(68, 50);
+            selectButton.TabIndex = 58;
+            selectButton.Text = "显示";
+            selectButton.UseVisualStyleBackColor = true;
+            selectButton.Click += new System.EventHandler(selectButton_Click);
+            selectButton.MouseEnter += new System.EventHandler(label_MouseEnter);
 
             // 
             // Form_j8
@@ -260,8 +260,8 @@ namespace ZENRERIX
             AutoScaleDimensions = new SizeF(6F, 12F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(494, 661);
-            Controls.Add(xz);
-            Controls.Add(qd);
+            Controls.Add(selectButton);
+            Controls.Add(clashCheckButton);
             Controls.Add(this.dataGridView1);
             Controls.Add(toolStrip1);
             MaximizeBox = false;
@@ -297,12 +297,12 @@ namespace ZENRERIX
         private System.ComponentModel.IContainer components = null;
         private StatusStrip toolStrip1;
         private ToolStripStatusLabel label;
-        private System.Windows.Forms.Button xz;
+        private System.Windows.Forms.Button selectButton;
         private DataGridView dataGridView1;
-        private DataGridViewTextBoxColumn wbddzl;
-        private DataGridViewTextBoxColumn sdzhcpdcd;
-        private DataGridViewTextBoxColumn sdzhcpdx;
-        private Button qd;
+        private DataGridViewTextBoxColumn partColumn;
+        private DataGridViewTextBoxColumn secondBoltGroupColumn;
+        private DataGridViewTextBoxColumn firstBoltGroupColumn;
+        private Button clashCheckButton;
 
         #endregion
     }
