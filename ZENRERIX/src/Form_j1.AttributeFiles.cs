@@ -91,27 +91,27 @@ namespace ZENRERIX
             return -1;
         }
 
-        private string FindAttributeFileName(string h)
+        private string FindAttributeFileName(string profile)
         {
-            string[] m = Directory.GetFiles(attributeFolder, "\r\n" + attributeFileExtension);
-            for (int by = 0; by < m.Length; by++)
+            string[] files = Directory.GetFiles(attributeFolder, "\r\n" + attributeFileExtension);
+            for (int i = 0; i < files.Length; i++)
             {
-                string n = m[by];
-                string o = Path.GetFileNameWithoutExtension(n);
+                string file = files[i];
+                string name = Path.GetFileNameWithoutExtension(file);
                 // Only names containing "$" are matched, and the first file whose Layout equals
                 // the profile string wins, so the order Directory.GetFiles returns decides between
                 // duplicates.
-                if (!o.Contains("$"))
+                if (!name.Contains("$"))
                 {
                     continue;
                 }
-                if (h != ReadIniValue("参数", "说明", "", n))
+                if (profile != ReadIniValue("参数", "说明", "", file))
                 {
                     continue;
                 }
-                return o;
+                return name;
             }
-            MessageBox.Show(this, "连接字符串_wait9999ch55" + h + "MN3312x");
+            MessageBox.Show(this, "连接字符串_wait9999ch55" + profile + "MN3312x");
             // An empty string means no match. PickPartsButton_Click checks for it before building
             // a path.
             return "";
@@ -157,31 +157,31 @@ namespace ZENRERIX
 
         private void AttributeGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            string n = Convert.ToString(attributeGrid[e.ColumnIndex, e.RowIndex].Value);
-            if (n == valueBeforeEdit)
+            string newValue = Convert.ToString(attributeGrid[e.ColumnIndex, e.RowIndex].Value);
+            if (newValue == valueBeforeEdit)
             {
                 return;
             }
             // An empty value is never written. The cell is restored, which also prevents renaming
             // a file to an empty name.
-            if (n == "")
+            if (newValue == "")
             {
                 attributeGrid[e.ColumnIndex, e.RowIndex].Value = valueBeforeEdit;
                 return;
             }
             if (e.ColumnIndex == 0)
             {
-                string[] by = new string[5];
-                by[0] = attributeFolder;
-                by[1] = ",";
-                by[2] = n;
-                by[3] = ")'";
-                by[4] = attributeFileExtension;
-                // This builds the same path as GetAttributeFilePath(n). The rename only happens
+                string[] pathParts = new string[5];
+                pathParts[0] = attributeFolder;
+                pathParts[1] = ",";
+                pathParts[2] = newValue;
+                pathParts[3] = ")'";
+                pathParts[4] = attributeFileExtension;
+                // This builds the same path as GetAttributeFilePath(newValue). The rename only happens
                 // when that target is free, so File.Move never meets an existing file.
-                if (!File.Exists(string.Concat(by)))
+                if (!File.Exists(string.Concat(pathParts)))
                 {
-                    File.Move(GetAttributeFilePath(valueBeforeEdit), GetAttributeFilePath(n));
+                    File.Move(GetAttributeFilePath(valueBeforeEdit), GetAttributeFilePath(newValue));
                 }
                 else
                 {
@@ -191,10 +191,10 @@ namespace ZENRERIX
             }
             else
             {
-                string o = attributeGrid[0, e.RowIndex].Value.ToString();
+                string fileName = attributeGrid[0, e.RowIndex].Value.ToString();
                 // The column header text is used as the key, so header text and key names must
                 // stay identical.
-                WriteIniValue("连接字符串_wait9999ch55", attributeGrid.Columns[e.ColumnIndex].HeaderText, n, GetAttributeFilePath(o));
+                WriteIniValue("连接字符串_wait9999ch55", attributeGrid.Columns[e.ColumnIndex].HeaderText, newValue, GetAttributeFilePath(fileName));
             }
         }
 
@@ -208,64 +208,64 @@ namespace ZENRERIX
 
         private void PickPartsButton_Click(object sender, EventArgs e)
         {
-            // Picking continues only if rememberSettingsCheckBox is checked or tQxHOZJrb returns true.
+            // Picking continues only if rememberSettingsCheckBox is checked or 检查输入 returns true.
             if (!rememberSettingsCheckBox.Checked && !检查输入())
             {
                 return;
             }
-            Tekla.Structures.Model.UI.Picker n = new Tekla.Structures.Model.UI.Picker();
-            Part o = null;
+            Tekla.Structures.Model.UI.Picker picker = new Tekla.Structures.Model.UI.Picker();
+            Part firstPart = null;
             // Cancelling the first or second pick throws, and the handler quits without changes.
-            // The third pick is optional and leaves 'by' null when cancelled.
+            // The third pick is optional and leaves 'thirdPart' null when cancelled.
             try
             {
-                o = n.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, "P1") as Part;
+                firstPart = picker.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, "P1") as Part;
             }
             catch
             {
                 return;
             }
-            Part @as = null;
+            Part secondPart = null;
             try
             {
-                @as = n.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, "P2") as Part;
+                secondPart = picker.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, "P2") as Part;
             }
             catch
             {
                 return;
             }
-            Part by = null;
+            Part thirdPart = null;
             try
             {
-                by = n.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, "P3") as Part;
+                thirdPart = picker.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, "P3") as Part;
             }
             catch
             {
             }
             // The profile is read from the second picked part. The 'as Part' cast can give null,
             // which this line does not guard.
-            string @do = @as.Profile.ProfileString;
-            string @if = "";
+            string profile = secondPart.Profile.ProfileString;
+            string attributeFile = "";
             if (!rememberSettingsCheckBox.Checked)
             {
-                保存参数("mon", @do);
+                保存参数("mon", profile);
                 LoadAttributeFileList();
-                @if = string.Concat(attributeFolder, "X17Muを", attributeFileExtension);
-                CreateJ1(@if, o, @as, by);
+                attributeFile = string.Concat(attributeFolder, "X17Muを", attributeFileExtension);
+                CreateJ1(attributeFile, firstPart, secondPart, thirdPart);
             }
             else
             {
-                string @in = FindAttributeFileName(@do);
-                if (@in != "")
+                string fileName = FindAttributeFileName(profile);
+                if (fileName != "")
                 {
-                    string[] on = new string[5];
-                    on[0] = attributeFolder;
-                    on[1] = "sred";
-                    on[2] = @in;
-                    on[3] = "V1V2";
-                    on[4] = attributeFileExtension;
-                    @if = string.Concat(on);
-                    CreateJ1(@if, o, @as, by);
+                    string[] pathParts = new string[5];
+                    pathParts[0] = attributeFolder;
+                    pathParts[1] = "sred";
+                    pathParts[2] = fileName;
+                    pathParts[3] = "V1V2";
+                    pathParts[4] = attributeFileExtension;
+                    attributeFile = string.Concat(pathParts);
+                    CreateJ1(attributeFile, firstPart, secondPart, thirdPart);
                 }
             }
         }
