@@ -299,31 +299,31 @@ namespace ZENRERIX
         {
             规格文本框.Text = INI文件.读配置项(节名, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(438), "", 配置文件);
             类型下拉框.Text = INI文件.读配置项(节名, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(450), "", 配置文件);
-            string text = INI文件.读配置项(节名, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(462), "", 配置文件);
-            string[] array = text.Split(new string[]
+            string 参数名串 = INI文件.读配置项(节名, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(462), "", 配置文件);
+            string[] 参数名列表 = 参数名串.Split(new string[]
             {
                 HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(470)
             }, StringSplitOptions.RemoveEmptyEntries);
-            for (int i = 1; i <= array.Length; i++)
+            for (int i = 1; i <= 参数名列表.Length; i++)
             {
-                参数表.Rows[i - 1].Cells[0].Value = array[i - 1];
+                参数表.Rows[i - 1].Cells[0].Value = 参数名列表[i - 1];
             }
-            string value = INI文件.读配置项(节名, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(476), "", 配置文件);
-            string value2 = INI文件.读配置项(节名, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(488), "", 配置文件);
-            string[] array2 = value.Split(new string[]
+            string 方式串 = INI文件.读配置项(节名, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(476), "", 配置文件);
+            string 内容串 = INI文件.读配置项(节名, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(488), "", 配置文件);
+            string[] 方式列表 = 方式串.Split(new string[]
             {
                 HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(502)
             }, StringSplitOptions.RemoveEmptyEntries);
-            string[] array3 = value2.Split(new string[]
+            string[] 内容列表 = 内容串.Split(new string[]
             {
                 HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(508)
             }, StringSplitOptions.RemoveEmptyEntries);
             重组表.Rows.Clear();
-            for (int i = 1; i <= array2.Length; i++)
+            for (int i = 1; i <= 方式列表.Length; i++)
             {
                 int 行号 = 重组表.Rows.Add();
-                重组表.Rows[行号].Cells[0].Value = array2[i - 1];
-                重组表.Rows[行号].Cells[1].Value = array3[i - 1];
+                重组表.Rows[行号].Cells[0].Value = 方式列表[i - 1];
+                重组表.Rows[行号].Cells[1].Value = 内容列表[i - 1];
             }
             大写复选框.Checked = INI文件.读配置项(节名, HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(514), "", 配置文件) == HDq2fcVn6AMiW91bXM.Bm5xLebfnEYI8GSKJv.lMZFeCUfc(526);
             结果文本框.Text = "";
@@ -484,18 +484,18 @@ namespace ZENRERIX
         /// </summary>
         private void 规格文本框_TextChanged(object sender, EventArgs e)
         {
-            double[] array = 截面操作.取参数(规格文本框.Text);
-            if (array.Length > 参数表.Rows.Count)
+            double[] 参数值 = 截面操作.取参数(规格文本框.Text);
+            if (参数值.Length > 参数表.Rows.Count)
             {
-                参数表.Rows.Add(array.Length - 参数表.Rows.Count);
+                参数表.Rows.Add(参数值.Length - 参数表.Rows.Count);
             }
-            while (array.Length < 参数表.Rows.Count)
+            while (参数值.Length < 参数表.Rows.Count)
             {
                 参数表.Rows.RemoveAt(参数表.Rows.Count - 1);
             }
-            for (int i = 1; i <= array.Length; i++)
+            for (int i = 1; i <= 参数值.Length; i++)
             {
-                参数表.Rows[i - 1].Cells[1].Value = array[i - 1].ToString();
+                参数表.Rows[i - 1].Cells[1].Value = 参数值[i - 1].ToString();
             }
         }
 
@@ -641,10 +641,10 @@ namespace ZENRERIX
         {
             // The hint is chosen by the control's Name, so renaming a control in the designer
             // silently drops its hint.
-            string text = (sender as Control).Name;
-            string text2 = 取提示文本(text);
-            text2 = 文本操作.自动换行(状态栏, text2, 状态栏.Size.Width);
-            状态栏.Items[0].Text = text2;
+            string 控件名 = (sender as Control).Name;
+            string 提示 = 取提示文本(控件名);
+            提示 = 文本操作.自动换行(状态栏, 提示, 状态栏.Size.Width);
+            状态栏.Items[0].Text = 提示;
         }
 
         protected override void Dispose(bool disposing)
