@@ -27,8 +27,7 @@ namespace ZENRERIX
             // Four points are requested to define the plane; an empty result ends the command
             // before any part is picked, showing a prompt instead of projecting.
             ArrayList 目标点 = TS模型.选择点(4, null);
-            bool boo = (目标点.Count == 0);
-            if (boo == true)
+            if (目标点.Count == 0)
             {
                 TS模型.置提示("选择投影确定的面");
                 return;
@@ -50,8 +49,7 @@ namespace ZENRERIX
                 ArrayList 二点选择 = TS模型.选择点(1, "选择二点，确定方向");
                 // The direction needs exactly two points; it runs from the first picked point to
                 // the second, so their order sets its sense.
-                boo = (二点选择.Count != 2);
-                if (boo == true)
+                if (二点选择.Count != 2)
                 {
                     TS模型.置提示("需选择二点确定投影方向");
                     return;
@@ -116,8 +114,7 @@ namespace ZENRERIX
 
         public static bool 垂直到面(Part 零件, ArrayList 面点集)
         {
-            bool flag = TS模型.零件投影到面(零件, 面点集);
-            return flag;
+            return TS模型.零件投影到面(零件, 面点集);
         }
 
         public static bool 方向到面(Part 零件, ArrayList 面点集, Vector 投影方向) 
