@@ -89,7 +89,7 @@ namespace ZENRERIX.Tests
             using (var form = new Form_j8())
             {
                 TestKit.Call(form, "label_MouseEnter", new Button { Name = Hidden(100) }, EventArgs.Empty);
-                Assert.Equal(Hidden(100) + Hidden(110), TestKit.Get<StatusStrip>(form, "toolStrip1").Items[0].Text.Replace("\r\n", ""));
+                Assert.Equal(Hidden(100) + Hidden(110), TestKit.Get<StatusStrip>(form, "statusStrip").Items[0].Text.Replace("\r\n", ""));
             }
         }
     }

@@ -154,8 +154,8 @@ namespace ZENRERIX
         {
             string tips = 取提示信息(((Control)sender).Name);
             // Text is wrapped to the status strip's width before being shown in its only label.
-            tips = 文本操作.自动换行(toolStrip1, tips, toolStrip1.Size.Width);
-            toolStrip1.Items[0].Text = tips;
+            tips = 文本操作.自动换行(statusStrip, tips, statusStrip.Size.Width);
+            statusStrip.Items[0].Text = tips;
         }
         #endregion
         #endregion
@@ -177,7 +177,7 @@ namespace ZENRERIX
         /// </summary>
         private void InitializeComponent()
         {
-            toolStrip1 = new StatusStrip();
+            statusStrip = new StatusStrip();
             label = new ToolStripStatusLabel();
             clashCheckButton = new Button();
             dataGridView1 = new DataGridView();
@@ -186,18 +186,18 @@ namespace ZENRERIX
             secondBoltGroupColumn = new DataGridViewTextBoxColumn();
             selectButton = new Button();
 
-            toolStrip1.SuspendLayout();
+            statusStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             SuspendLayout();
             // 
-            // toolStrip1
+            // statusStrip
             // 
-            toolStrip1.Items.AddRange(new ToolStripItem[] { label });
-            toolStrip1.Location = new Point(0, 639);
-            toolStrip1.Name = "toolStrip1";
-            toolStrip1.Size = new Size(494, 22);
-            toolStrip1.TabIndex = 51;
-            toolStrip1.Text = "toolStrip1";
+            statusStrip.Items.AddRange(new ToolStripItem[] { label });
+            statusStrip.Location = new Point(0, 639);
+            statusStrip.Name = "toolStrip1";
+            statusStrip.Size = new Size(494, 22);
+            statusStrip.TabIndex = 51;
+            statusStrip.Text = "toolStrip1";
             label.Name = "label";
             label.Size = new Size(0, 17);
             label.TextAlign = ContentAlignment.MiddleLeft;
@@ -263,15 +263,15 @@ namespace ZENRERIX
             Controls.Add(selectButton);
             Controls.Add(clashCheckButton);
             Controls.Add(this.dataGridView1);
-            Controls.Add(toolStrip1);
+            Controls.Add(statusStrip);
             MaximizeBox = false;
             MaximumSize = new System.Drawing.Size(510, 700);
             MinimumSize = new System.Drawing.Size(510, 700);
             Name = "Form_J8";
             StartPosition = FormStartPosition.CenterScreen;
             Text = GZ公用函数.公用函数.spi.TSbuzhou(128);
-            toolStrip1.ResumeLayout(false);
-            toolStrip1.PerformLayout();
+            statusStrip.ResumeLayout(false);
+            statusStrip.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             ResumeLayout(false);
             PerformLayout();
@@ -295,7 +295,7 @@ namespace ZENRERIX
         #region 申明
 
         private System.ComponentModel.IContainer components = null;
-        private StatusStrip toolStrip1;
+        private StatusStrip statusStrip;
         private ToolStripStatusLabel label;
         private System.Windows.Forms.Button selectButton;
         private DataGridView dataGridView1;
