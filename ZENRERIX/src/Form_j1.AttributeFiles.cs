@@ -54,38 +54,38 @@ namespace ZENRERIX
         private void LoadAttributeFileList()
         {
             attributeGrid.Rows.Clear();
-            string[] h = Directory.GetFiles(attributeFolder, "\r\n" + attributeFileExtension);
-            foreach (string m in h)
+            string[] files = Directory.GetFiles(attributeFolder, "\r\n" + attributeFileExtension);
+            foreach (string file in files)
             {
                 // Files whose Layout value is below the supported version are left out of the
                 // grid. Convert.ToInt32 throws on a missing or non-numeric Layout, so one such
                 // file stops the whole listing.
-                if (Convert.ToInt32(ReadIniValue("参数", "版本号", "", m)) < 支持参数文件版本号)
+                if (Convert.ToInt32(ReadIniValue("参数", "版本号", "", file)) < 支持参数文件版本号)
                 {
                     continue;
                 }
-                int n = attributeGrid.Rows.Add();
-                attributeGrid.Rows[n].Cells[0].Value = Path.GetFileNameWithoutExtension(m);
-                attributeGrid.Rows[n].Cells[1].Value = ReadIniValue("参数", "说明", "", m);
+                int row = attributeGrid.Rows.Add();
+                attributeGrid.Rows[row].Cells[0].Value = Path.GetFileNameWithoutExtension(file);
+                attributeGrid.Rows[row].Cells[1].Value = ReadIniValue("参数", "说明", "", file);
             }
         }
 
-        private int SelectRowByName(string h)
+        private int SelectRowByName(string name)
         {
             // The caller always gets a cleared selection first. It returns the zero-based row
             // index, or -1 when no name matches.
             tabControl.SelectedIndex = 0;
             attributeGrid.CurrentCell = null;
-            int m = attributeGrid.Rows.Count;
-            int n = 1;
-            while (n <= m)
+            int rowCount = attributeGrid.Rows.Count;
+            int row = 1;
+            while (row <= rowCount)
             {
-                if (Convert.ToString(attributeGrid[0, n - 1].Value) == h)
+                if (Convert.ToString(attributeGrid[0, row - 1].Value) == name)
                 {
-                    attributeGrid.CurrentCell = attributeGrid[0, n - 1];
-                    return n - 1;
+                    attributeGrid.CurrentCell = attributeGrid[0, row - 1];
+                    return row - 1;
                 }
-                n++;
+                row++;
             }
             attributeGrid.CurrentCell = null;
             return -1;
@@ -131,21 +131,21 @@ namespace ZENRERIX
 
         private ArrayList RemoveOutdatedFiles()
         {
-            ArrayList h = new ArrayList();
-            string[] m = Directory.GetFiles(attributeFolder, "\r\n" + attributeFileExtension);
-            foreach (string n in m)
+            ArrayList removedNames = new ArrayList();
+            string[] files = Directory.GetFiles(attributeFolder, "\r\n" + attributeFileExtension);
+            foreach (string file in files)
             {
                 // This test is the inverse of the filter in LoadAttributeFileList, so a file is
                 // either listed there or deleted here, never both. The same Convert.ToInt32 throw
                 // applies to a missing Layout value.
-                if (Convert.ToInt32(ReadIniValue("参数", "版本号", "", n)) >= 支持参数文件版本号)
+                if (Convert.ToInt32(ReadIniValue("参数", "版本号", "", file)) >= 支持参数文件版本号)
                 {
                     continue;
                 }
-                File.Delete(n);
-                h.Add(Path.GetFileNameWithoutExtension(n));
+                File.Delete(file);
+                removedNames.Add(Path.GetFileNameWithoutExtension(file));
             }
-            return h;
+            return removedNames;
         }
 
         private void AttributeGrid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
