@@ -12,7 +12,7 @@ namespace ZENRERIX.Tests
 {
     /// <summary>
     /// Form_j9, batch single-part drawings of plates, created as the main window creates it. Its folder is the
-    /// model path + pluginName (Form_j9.5.cs); the INI sections, keys and separators of Form_j9.cs are blank.
+    /// model path + pluginName (Form_j9.StaticSetup.cs); the INI sections, keys and separators of Form_j9.cs are blank.
     /// The file list looks in the subfolder pluginName (the extension holds it), which nothing creates: the
     /// window opens only where that folder exists (on .NET Framework too), so the tests make it first.
     /// </summary>

@@ -69,7 +69,7 @@ namespace ZENRERIX
 
         /// <summary>
         /// Shows the window, as the twin call at the end of Form_j7's constructor does
-        /// (abFO6Y9jqDdmvqZE8iD, Form_j7.6.cs).
+        /// (ShowControl, Form_j7.Helpers.cs).
         /// </summary>
         internal static void ShowControl(object control)
         {

@@ -9,7 +9,7 @@ namespace ZENRERIX
     public partial class Form_j9 : Form
     {
         /// <summary>
-        /// The lost designer code, ported from the twin Form_j5 (Form_j5.6.cs): same controls, names, texts
+        /// The lost designer code, ported from the twin Form_j5 (Form_j5.Designer.cs): same controls, names, texts
         /// and layout; the three buttons, the settings combo and MouseEnter are wired to this window's handlers.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
