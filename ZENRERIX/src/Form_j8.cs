@@ -100,13 +100,10 @@ namespace ZENRERIX
                     // fetched once per earlier group paired with it.
                     Solid boltSolidNow = boltGroups[m - 1].GetSolid();
                     //两个螺栓组的包围盒在三个方向上都有重叠即视为碰撞
-                    bool bMax = boltSolidNow.MinimumPoint.X <= boltSolid.MaximumPoint.X && boltSolidNow.MaximumPoint.X >= boltSolid.MinimumPoint.X
+                    bool overlap = boltSolidNow.MinimumPoint.X <= boltSolid.MaximumPoint.X && boltSolidNow.MaximumPoint.X >= boltSolid.MinimumPoint.X
                         && boltSolidNow.MinimumPoint.Y <= boltSolid.MaximumPoint.Y && boltSolidNow.MaximumPoint.Y >= boltSolid.MinimumPoint.Y
                         && boltSolidNow.MinimumPoint.Z <= boltSolid.MaximumPoint.Z && boltSolidNow.MaximumPoint.Z >= boltSolid.MinimumPoint.Z;
-                    bool bMin = boltSolidNow.MinimumPoint.X <= boltSolid.MaximumPoint.X && boltSolidNow.MinimumPoint.X >= boltSolid.MinimumPoint.X
-                        && boltSolidNow.MinimumPoint.Y <= boltSolid.MaximumPoint.Y && boltSolidNow.MinimumPoint.Y >= boltSolid.MinimumPoint.Y
-                        && boltSolidNow.MinimumPoint.Z <= boltSolid.MaximumPoint.Z && boltSolidNow.MinimumPoint.Z >= boltSolid.MinimumPoint.Z;
-                    if (bMax || bMin)
+                    if (overlap)
                     {
                         arrList.Add(boltGroups[i - 1].Identifier);
                         arrList.Add(boltGroups[m - 1].Identifier);

@@ -657,7 +657,7 @@ namespace ZENRERIX
                     // A point is appended only after it has been compared against the last kept
                     // entry without sharing its column. An empty input list fails at the seed line
                     // above, before this loop.
-                    if (!同列 && j == 点集.Count)
+                    if (j == 点集.Count)
                         点集.Add(当前点);
                 }
             }
@@ -701,7 +701,7 @@ namespace ZENRERIX
                         break;
                     }
                     if (同行) break;
-                    if (!同行 && j == 点集.Count)
+                    if (j == 点集.Count)
                         点集.Add(当前点);
                 }
             }
