@@ -170,7 +170,10 @@ namespace ZENRERIX.Tests
             var connection = new Connection();
             connection.SetPrimaryObject(from);
             connection.SetSecondaryObjects(new ArrayList { other });
-            Assert.True(bolt.Insert() && weld.Insert() && cut.Insert() && connection.Insert());
+            var seam = new Seam(); // the part as a secondary, swapped in place
+            seam.SetPrimaryObject(other);
+            seam.SetSecondaryObjects(new ArrayList { other, from });
+            Assert.True(bolt.Insert() && weld.Insert() && cut.Insert() && connection.Insert() && seam.Insert());
             // A bolt made by a component belongs to it and stays on the old part.
             BaseComponent.Definitions["made"] = c => new[] { new BoltArray { PartToBoltTo = from, PartToBeBolted = other, FirstPosition = new Point(50, 150, 0), SecondPosition = new Point(150, 150, 0) } };
             try { Assert.True(new Component { Name = "made" }.Insert()); } finally { BaseComponent.Definitions.Clear(); }
@@ -182,8 +185,9 @@ namespace ZENRERIX.Tests
             Assert.Equal(to, ((Weld)model.SelectModelObject(weld.Identifier)).SecondaryObject);
             Assert.Equal(to, ((BooleanPart)model.SelectModelObject(cut.Identifier)).Father);
             Assert.Equal(to, ((Connection)model.SelectModelObject(connection.Identifier)).GetPrimaryObject());
+            Assert.Equal(new ModelObject[] { other, to }, ((Seam)model.SelectModelObject(seam.Identifier)).GetSecondaryObjects().Cast<ModelObject>());
             Assert.Equal(1, from.GetChildren().GetSize());
-            Assert.Equal(4, to.GetChildren().GetSize());
+            Assert.Equal(5, to.GetChildren().GetSize());
         }
 
         [Fact]

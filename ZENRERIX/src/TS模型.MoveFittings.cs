@@ -43,7 +43,7 @@ namespace ZENRERIX
                             Connection cn = mo as Connection;
                             // The primary part is changed only when it is 零件1; any other primary
                             // stays as it is.
-                            if (cn.GetPrimaryObject() == 零件1)
+                            if (object.Equals(cn.GetPrimaryObject(), 零件1))
                             {
                                 配件信息.SetConnectionPrimaryPart(cn, 零件2);
                             }
@@ -54,7 +54,7 @@ namespace ZENRERIX
                             foreach (var t in ts)
                             {
                                 var mo1 = t as ModelObject;
-                                if (mo1 == 零件1)
+                                if (object.Equals(mo1, 零件1))
                                 {
                                     ns.Add(零件2);
                                 }
@@ -76,7 +76,7 @@ namespace ZENRERIX
                             foreach (var m in input1)
                             {
                                 var mo1 = m as ModelObject;
-                                if (mo1 == 零件1)
+                                if (object.Equals(mo1, 零件1))
                                 {
                                     input.AddInputObject(零件2);
                                 }
@@ -94,7 +94,7 @@ namespace ZENRERIX
                         else if (mo is Seam)
                         {
                             var s = mo as Seam;
-                            if (s.GetPrimaryObject() == 零件1)
+                            if (object.Equals(s.GetPrimaryObject(), 零件1))
                             {
                                 s.SetPrimaryObject(零件2);
                             }
@@ -103,7 +103,7 @@ namespace ZENRERIX
                             foreach (var t in ts)
                             {
                                 var mo1 = t as ModelObject;
-                                if (mo1 == 零件1)
+                                if (object.Equals(mo1, 零件1))
                                 {
                                     ns.Add(零件2);
                                 }
@@ -127,13 +127,13 @@ namespace ZENRERIX
                         // When 零件1 is the bolt-to or to-be-bolted part, those slots are
                         // reassigned. Otherwise it can only be one of the other parts, so it is
                         // removed from that list and 零件2 is added in its place.
-                        if (b.PartToBoltTo == 零件1 || b.PartToBeBolted == 零件1)
+                        if (object.Equals(b.PartToBoltTo, 零件1) || object.Equals(b.PartToBeBolted, 零件1))
                         {
-                            if (b.PartToBoltTo == 零件1)
+                            if (object.Equals(b.PartToBoltTo, 零件1))
                             {
                                 b.PartToBoltTo = 零件2;
                             }
-                            if (b.PartToBeBolted == 零件1)
+                            if (object.Equals(b.PartToBeBolted, 零件1))
                             {
                                 b.PartToBeBolted = 零件2;
                             }
@@ -155,11 +155,11 @@ namespace ZENRERIX
                     {
                         // Only one role is reassigned: if 零件1 is the main object, the secondary is
                         // not checked.
-                        if (w.MainObject == 零件1)
+                        if (object.Equals(w.MainObject, 零件1))
                         {
                             w.MainObject = 零件2;
                         }
-                        else if (w.SecondaryObject == 零件1)
+                        else if (object.Equals(w.SecondaryObject, 零件1))
                         {
                             w.SecondaryObject = 零件2;
                         }

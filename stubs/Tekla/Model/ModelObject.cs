@@ -1,7 +1,7 @@
 // Stand-in for Tekla.Structures.Model.Object, ModelObject and ModelObjectEnumerator (not Tekla's
 // code). Insert stores a copy under a new Identifier, Modify replaces it, Delete removes it (with
 // the bolts, welds, cuts and components that hang on a deleted part), Select reloads it.
-// Two model objects are equal (Equals, ==) when they carry the same nonzero Identifier.
+// Two model objects are equal (Equals) when they carry the same nonzero Identifier; == compares references.
 // GetReportProperty answers from what the object holds (NAME, PROFILE, MATERIAL, CLASS, FINISH,
 // PART_POS, ASSEMBLY_POS, LENGTH, ...) and else from its user properties.
 using System;
@@ -148,8 +148,6 @@ namespace Tekla.Structures.Model
         public override bool Equals(object obj) =>
             ReferenceEquals(this, obj) || obj is ModelObject o && Identifier.ID != 0 && o.Identifier.ID == Identifier.ID;
         public override int GetHashCode() => Identifier.ID;
-        public static bool operator ==(ModelObject a, ModelObject b) => ReferenceEquals(a, null) ? ReferenceEquals(b, null) : a.Equals(b);
-        public static bool operator !=(ModelObject a, ModelObject b) => !(a == b);
     }
 
     /// <summary>Deep copies of the stand-in's data, mapping coordinates on the way.</summary>
