@@ -58,15 +58,14 @@ namespace ZENRERIX
 
             Connection 连接 = new Connection();
             连接.SetPrimaryObject(主零件);
-            // Attributes are loaded after the primary object is set and before the name and number
-            // are assigned, so those two values are the ones the connection ends with.
+            // The name and number are set first: they tell which component's attribute file to load.
+            连接.Name = "檩条连接";
+            连接.Number = 80000001;
             if (连接.LoadAttributesFromFile(焊接文件名) == false)
             {
                 Operation.DisplayPrompt("无法载入连接属性文件");
                 return false;
             }
-            连接.Name = "檩条连接";
-            连接.Number = 80000001;
 
             if (檩条2 == null)
             {
